@@ -2,7 +2,19 @@ using System;
 
 namespace IxdaRa
 {
-    public enum EUnitType { Normal = 0, Wind = 1 };//室内机类型
+    public enum EUnitType
+    {
+        Normal = 0,
+        Wind = 1,
+        /// <summary>
+        /// 室内机（参数表中类型 0）
+        /// </summary>
+        IDUS = 0,
+        /// <summary>
+        /// 室外机（参数表中类型 1）
+        /// </summary>
+        ODUS = 1
+    };//室内机类型
     public enum EGeneration
     {
         /// <summary>
@@ -26,7 +38,19 @@ namespace IxdaRa
         /// <summary>
         /// 380V电源
         /// </summary>
-        ThreePhase380 = 1 };
+        ThreePhase380 = 1,
+        /// <summary>
+        /// 220V（上传工程时记为 220）
+        /// </summary>
+        P_220 = 2,
+        /// <summary>
+        /// 380V（上传工程时记为 380）
+        /// </summary>
+        P_380 = 3,
+        /// <summary>
+        /// 常规供电
+        /// </summary>
+        PowerNormal = 4 };
 
     /// <summary>
     /// 电源形式：AC交流电; DC直流电; ACDC 交直流电
@@ -57,7 +81,34 @@ namespace IxdaRa
     /// Flags: needs combine, e.g. Cool | Heat = 5.
     /// </summary>
     [Flags]
-    public enum ETemperatureNeed { No = 0, Cool = 1, SubHeat = 2, Heat = 4, FloorHeat = 8, HeatWater = 16 };//温度需求类型
+    public enum ETemperatureNeed
+    {
+        No = 0, Cool = 1, SubHeat = 2, Heat = 4, FloorHeat = 8, HeatWater = 16,
+        /// <summary>
+        /// 冷暖
+        /// </summary>
+        Warm_Cool = 32,
+        /// <summary>
+        /// 制热
+        /// </summary>
+        Warm = 64,
+        /// <summary>
+        /// 冷冻
+        /// </summary>
+        Freeze = 128,
+        /// <summary>
+        /// 单热水
+        /// </summary>
+        Single_Hot_Water = 256,
+        /// <summary>
+        /// 单冷水
+        /// </summary>
+        Single_Cold_Water = 512,
+        /// <summary>
+        /// 制冷（新工程的缺省值）
+        /// </summary>
+        Cooling = 1024
+    };//温度需求类型
     public enum EUnitContainType
     {
         /// <summary>
@@ -75,7 +126,31 @@ namespace IxdaRa
         /// <summary>
         /// 包含全部风
         /// </summary>
-        AllWind = 3
+        AllWind = 3,
+        /// <summary>
+        /// 只有普通室内机（同 AllNormal）
+        /// </summary>
+        NoWindIDUSOnlyExist = 1,
+        /// <summary>
+        /// 普通室内机和新风机都有（同 NormalAndWind）
+        /// </summary>
+        WindAndNoWindIDUSExist = 2,
+        /// <summary>
+        /// 只有新风机（同 AllWind）
+        /// </summary>
+        WindIDUSOnlyExist = 3,
+        /// <summary>
+        /// 室内机（同 AllNormal）
+        /// </summary>
+        IDUS = 1,
+        /// <summary>
+        /// CAU
+        /// </summary>
+        CAU = 4,
+        /// <summary>
+        /// HEX
+        /// </summary>
+        HEX = 5
     };
     /// <summary>
     /// 辅机的供电方式

@@ -7,7 +7,7 @@ namespace DranoRen.ErrorManager
     /// The four constructors follow the standard exception pattern; the SerializationInfo one lets
     /// the type be rebuilt after serialization.
     /// </summary>
-    [DataContract]
+    [Serializable]
     public class WCFException:Exception
     {
         public WCFException() : base() { }

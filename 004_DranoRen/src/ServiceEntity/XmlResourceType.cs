@@ -6,6 +6,10 @@ namespace DranoRen.ServiceEntity
     public enum XmlResourceType
     {
         FileStream = 1,
-        StringStream = 2
+        StringStream = 2,
+        /// <summary>
+        /// 文件路径（为空时只生成 XML 文本）
+        /// </summary>
+        File = 3
     }
 }
