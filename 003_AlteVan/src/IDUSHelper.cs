@@ -256,7 +256,7 @@ namespace AlteVan
 
 
         /// <summary>
-        /// Every argument is ignored and the method returns true without writing anything.
+        /// 增加一个室内机机型;数值列经ConvertDouble转换,其余按字符串保存
         /// </summary>
         public static bool AddToDB(string Class, string SeriesName, string Refrigerant, string Name, string NameCN,
             string NameCustomer, string FuncType, string Comment, string PDF_Name, string CoolCap, string HeatCap,
@@ -267,7 +267,14 @@ namespace AlteVan
             string PLineDia, string PLineCount, string Breaker, string Noise, string Static_Pressure, string ConMethod,
             string _Anti_electric_shock_protect_type, string Drain_pipeDia, string Drain_pipeThic, string PacDim_W,
             string PacDim_D, string PacDim_H,string  AddRefrigerant)
-        { return true; }
+        {
+            return adapter.Insert(Class, SeriesName, Refrigerant, Name, NameCN, NameCustomer, Utiltity.ConvertDouble(FuncType), Comment, PDF_Name,
+                Utiltity.ConvertDouble(CoolCap), Utiltity.ConvertDouble(HeatCap), AiHeatPower, AiHeat_Curr, Fan_Power, Fan_Curr, WindVol, WindVol_M,
+                WindVol_L, StaSurPres, AdjSurPres, GPipe_Unit, HighPressure, GasPipeDia, LiPipeDia, DPipe_Unit, DrPipeThickness, DrPipeODia,
+                Length, Width, Height, Weight, Volt, Utiltity.ConvertDouble(Freq), Utiltity.ConvertDouble(Phases), Utiltity.ConvertDouble(PLineDia),
+                Utiltity.ConvertDouble(PLineCount), Breaker, Noise, Static_Pressure, ConMethod, _Anti_electric_shock_protect_type, Drain_pipeDia,
+                Drain_pipeThic, PacDim_W, PacDim_D, PacDim_H, AddRefrigerant) > 0;
+        }
 
     }
 }
