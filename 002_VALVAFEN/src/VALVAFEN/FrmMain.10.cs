@@ -4,30 +4,23 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using System.IO;
-using VALVAFEN.Drawing;
-using VALVAFEN.Property;
 using VALVAFEN.Project;
-using VALVAFEN.Client;
 using VALVAFEN.Forms;
 using System.Diagnostics;
 using VALVAFEN.Common;
 using AlteVan;
 using ReserveInfo;
 using System.ServiceModel;
-using Utility;
 using DranoRen;
 using System.Management;
 using DranoRen.ServiceFacade;
 using VALVAFEN.Comm;
 using GarsaLin.Forms;
 using GarsaLin.Common;
-using MessageControl;
 using System.Xml.Serialization;
 using VALVAFEN.UIUtil;
 using VALVAFEN.Room;
-using VALVAFEN.Core;
 using VALVAFEN.UndoSupport;
-using Csv;
 
 
 
@@ -732,7 +725,7 @@ namespace VALVAFEN
             Graphics outg = Graphics.FromImage(outimg);
             outg.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
 
-            Image bgImg = Image.FromFile(Application.StartupPath + "\\skin\\5.png");
+            Image bgImg = Image.FromFile(Application.StartupPath + "/skin/5.png");
             outg.DrawImage(bgImg, new Rectangle(new Point(0, 0), new Size(imgWidth, imgHeight)), new Rectangle(0, 0, bgImg.Width, bgImg.Height), GraphicsUnit.Pixel);
             // Connection lines are recomputed, because they have to follow the shifted positions.
             VALVAFEN.Room.DrawConnectLines.isGetConLineAgain = true;
@@ -741,7 +734,7 @@ namespace VALVAFEN
 
             // The output folder is created if it does not exist. A later export of the same system
             // overwrites its image.
-            string bPath = AppDomain.CurrentDomain.BaseDirectory + "temp\\Output\\" + floor.FloorId.ToString() + ".jpg";
+            string bPath = AppDomain.CurrentDomain.BaseDirectory + "temp/Output/" + floor.FloorId.ToString() + ".jpg";
             string directoryName = Path.GetDirectoryName(bPath);
             if (!Directory.Exists(directoryName))
                 Directory.CreateDirectory(directoryName);

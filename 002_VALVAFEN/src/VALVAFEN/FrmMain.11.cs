@@ -20,16 +20,11 @@ using VALVAFEN;
 using VALVAFEN.ACSystem;
 using VALVAFEN.Common;
 using VALVAFEN.Comm;
-using VALVAFEN.Linq;
 using VALVAFEN.Draw;
-using VALVAFEN.Manager;
 using VALVAFEN.Project;
 using VALVAFEN.Room;
-using VALVAFEN.SelectCalc;
 using VALVAFEN.UndoSupport;
 using VALVAFEN.UIUtil;
-using VALVAFEN.Layout;
-using VALVAFEN.WCFService;
 using GarsaLin.Common;
 using System.Management;     
 namespace VALVAFEN

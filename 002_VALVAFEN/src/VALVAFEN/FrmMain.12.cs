@@ -7,7 +7,6 @@ using System.Linq;
 using System.Windows.Forms;
 using VALVAFEN.Common;
 using VALVAFEN.Comm;
-using VALVAFEN.BaseModel;
 using VALVAFEN.ACSystem;
 using VALVAFEN.Room;
 using VALVAFEN.Project;
@@ -16,13 +15,10 @@ using System.Runtime.InteropServices;
 using DranoRen;
 using VALVAFEN.Forms;
 using VALVAFEN.ModelView;
-using VALVAFEN.Report;
 using DranoRen.ServiceEntity;
 using DranoRen.ServiceFacade;
-using DranoRen.ServiceSerializeEntity;
 using System.ServiceModel;
 using NPOI.HSSF.Util;
-using VALVAFEN.Tools;
 
 namespace VALVAFEN
 {
@@ -949,7 +945,7 @@ namespace VALVAFEN
                 graph.SmoothingMode = SmoothingMode.AntiAlias;
 
                 //绘制图形
-                Image imgCopy = Image.FromFile(Application.StartupPath + "\\skin\\5.png");
+                Image imgCopy = Image.FromFile(Application.StartupPath + "/skin/5.png");
                 // The background skin is stretched over the whole export area first, so rooms and
                 // the frame-selection rectangle are painted on top of it.
                 graph.DrawImage(imgCopy, new Rectangle(new Point(0, 0), new Size(nPanelWidth, nPanelHeight)), new Rectangle(0, 0, imgCopy.Width, imgCopy.Height), GraphicsUnit.Pixel);

@@ -6,12 +6,8 @@ using IxdaRa;
 using AlteVan;
 using VALVAFEN.Project;
 using System.Drawing.Printing;
-using GMVCAD;
-using VALVAFEN.Project.Bom;
 using VALVAFEN.Forms;
-using VALVAFEN.Forms.sundry;
 using System.Net.NetworkInformation;
-using VALVAFEN.Forms.login;
 using VALVAFEN.Draw;
 using VALVAFEN.Room;
 using DranoRen;
@@ -19,17 +15,9 @@ using System.ServiceModel;
 using System.Linq;
 using GarsaLin.Common;
 using GarsaLin.Forms;
-using VALVAFEN.Project.Help;
-using VALVAFEN.Project.MachineRoom;
-using VALVAFEN.Project.Heat;
-using VALVAFEN.Project.PriceQ;
-using VALVAFEN.Forms.result;
 using static VALVAFEN.Room.DrawConnectLines;
 using System.Runtime.InteropServices;
 using System.Collections.Concurrent;
-using VALVAFEN.VRF;
-using VALVAFEN.Project.IceStorage;
-using VALVAFEN.Controls;
 
 namespace VALVAFEN
 {

@@ -13,14 +13,8 @@ using VALVAFEN.Common;
 using VALVAFEN.Room;
 using VALVAFEN.UIUtil;
 using VALVAFEN.Project;
-using VALVAFEN.Unit;
 using VALVAFEN.Comm;
-using VALVAFEN.PipeOp;
-using VALVAFEN.ACLookup;
-using VALVAFEN.ElementaryFunction;
 using VALVAFEN.UndoSupport;
-using VALVAFEN.EvtHandler;
-using ServiceLibrary;
 
 namespace VALVAFEN
 {

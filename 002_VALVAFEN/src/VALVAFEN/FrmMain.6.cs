@@ -8,19 +8,15 @@ using System.Management;
 
 using System.Security.Cryptography; 
 
-using VALVAFEN.Dat;
 using VALVAFEN.Comm;
 using VALVAFEN.Common;
 using VALVAFEN.Room;
-using VALVAFEN.Room.Extension;
 using VALVAFEN.Draw;
 using VALVAFEN.ACSystem;
 using VALVAFEN.ModelView;
 using VALVAFEN.Forms;
 using IxdaRa;
-using VALVAFEN.ServiceReference;
 
-using GarsaLin.CAD;
 using GarsaLin.Forms;
 
 namespace VALVAFEN

@@ -6,21 +6,11 @@ using System.Windows.Forms;
 using VALVAFEN.Common;
 using VALVAFEN.Draw;
 using VALVAFEN.Forms;
-using VALVAFEN.Forms.PictureSet;
-using VALVAFEN.Forms.Tools;
-using VALVAFEN.Forms.Tools.Detail;
 using VALVAFEN.ACSystem;
 using VALVAFEN.Room;
 using VALVAFEN.Project;
 using VALVAFEN.UndoSupport;
-using VALVAFEN.Transfer;
-using VALVAFEN.Forms.ProjectReport;
-using VALVAFEN.Forms.ProjectReport.Integrate;
-using VALVAFEN.Forms.ProjectReport.Engineering;
-using VALVAFEN.Forms.ProjectReport.MaterialSummary_Ver_1_0_0_0;
-using VALVAFEN.Forms.ProjectReport.Summary_Ver_1_3_25_2;
 using VALVAFEN.ModelView;
-using VALVAFEN.Permit;
 
 using NPOI.SS.Formula.Eval;
 using NPOI.HSSF.UserModel;
@@ -35,9 +25,7 @@ using NPOI.XSSF.Util;
 
 using IxdaRa;
 using AlteVan;
-using VALVAFEN.Db;
 using NPOI.SS.Formula;
-using GMVCAD;
 
 namespace VALVAFEN
 {

@@ -5,23 +5,16 @@ using System.Linq;
 using System.ServiceModel;
 using System.Windows.Forms;
 using VALVAFEN.ACSystem;
-using VALVAFEN.BaseControls.Forms;
 using VALVAFEN.Comm;
 using VALVAFEN.Common;
-using VALVAFEN.CoolingRoad;
 using VALVAFEN.Forms;
 using VALVAFEN.ModelView;
 using VALVAFEN.Project;
-using VALVAFEN.Report;
 using VALVAFEN.Room;
 using VALVAFEN.UndoSupport;
-using VALVAFEN.Server;
 using IxdaRa;
-using VALVAFEN.BaseControls;
 using DranoRen.ServiceFacade;
-using VALVAFEN.FlatBar;
 using GarsaLin.Common;
-using VALVAFEN.Project.CheckProject;
 using GarsaLin;
 namespace VALVAFEN
 {

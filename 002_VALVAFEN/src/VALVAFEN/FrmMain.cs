@@ -8,19 +8,13 @@ using VALVAFEN.ACSystem;
 using VALVAFEN.Common;
 using VALVAFEN.Comm;
 using VALVAFEN.Draw;
-using VALVAFEN.Model;
 using VALVAFEN.ModelView;
-using VALVAFEN.ModelView.Sum;
 using VALVAFEN.Project;
 using VALVAFEN.Room;
 using VALVAFEN.UndoSupport;
-using VALVAFEN.ACSystem.ACCheck;
 using System.Data;
-using VALVAFEN.ACSystem.LoadCalc;
-using VALVAFEN.Setting;
 using AlteVan;
 using GarsaLin.Common;
-using VALVAFEN.Project.Quotation;
 
 namespace VALVAFEN
 {

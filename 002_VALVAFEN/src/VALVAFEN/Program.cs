@@ -6,7 +6,6 @@ using IxdaRa;
 using GarsaLin.Common;
 using GarsaLin.Forms;
 using AlteVan;
-using AlteVan.tblEntity;
 using DranoRen;
 using DranoRen.ServiceFacade;
 using iTextSharp.text.pdf;

@@ -14,10 +14,10 @@ namespace DranoRen.ServiceFacade
         {
 
 
-            // The connection always targets the local machine on port 8181 over basic HTTP. The
-            // TimeSpan is built from 5 ticks, not 5 seconds.
+            // The connection always targets the local machine on port 8181 over basic HTTP, with
+            // a 30-second send/receive timeout.
             IServerFace authenticator = WCFManager.Client.CreatRemoteObject<IServerFace>(WCFManager.WCFBindingType.basicHttpBinding, "127.0.0.1", 8181,
-            "ServerFace", new TimeSpan(5), null);
+            "ServerFace", new TimeSpan(0, 0, 30), null);
             return authenticator;
         }
         /// <summary>

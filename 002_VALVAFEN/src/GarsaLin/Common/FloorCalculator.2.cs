@@ -5,7 +5,6 @@ using VALVAFEN;
 using VALVAFEN.ACSystem;
 using VALVAFEN.Common;
 using VALVAFEN.Comm;
-using VALVAFEN.FileHelper;
 using VALVAFEN.ModelView;
 using VALVAFEN.Project;
 using VALVAFEN.Room;

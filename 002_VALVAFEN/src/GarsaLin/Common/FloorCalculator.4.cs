@@ -3,7 +3,6 @@ using System.Linq;
 using System.Data;
 using System.Windows.Forms;
 using System.Drawing;
-using VALVAFEN.Row;
 using VALVAFEN.Room;
 using VALVAFEN.Common;
 using VALVAFEN.Project;

@@ -4,8 +4,6 @@ using VALVAFEN.Draw;
 using VALVAFEN.ACSystem;
 using VALVAFEN.Project;
 using AlteVan;
-using VALVAFENMisc;
-using VALVAFEN.Sys;
 using System;
 using System.Collections.Generic;
 using System.Linq;

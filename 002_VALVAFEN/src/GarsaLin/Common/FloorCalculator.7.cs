@@ -8,7 +8,6 @@ using AlteVan.db5DataSetTableAdapters;
 using AlteVan;
 using VALVAFEN.Common;
 using VALVAFEN.ModelView;
-using IxdaRa.Algorithm;
 
 namespace GarsaLin.Common
 {

@@ -791,6 +791,14 @@ namespace GarsaLin.Common
             dv = sortedEnumerable.AsDataView<DataRow>();
             return dv.ToTable();
         }
+
+        /// <summary>
+        /// 排序序号：按数值升序，不是数字（转换为0）的行排在最后
+        /// </summary>
+        private static int GetSortIndex(int value)
+        {
+            return value > 0 ? value : int.MaxValue;
+        }
         #endregion
 
         #region Branch Elbow Pipe

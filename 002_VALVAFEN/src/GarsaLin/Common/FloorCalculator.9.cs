@@ -1,7 +1,6 @@
 using VALVAFEN.UIUtil;
 using AlteVan;
 using VALVAFEN.Common;
-using VALVAFEN.Model.Selector;
 
 namespace GarsaLin.Common
 {

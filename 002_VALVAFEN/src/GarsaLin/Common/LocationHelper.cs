@@ -511,7 +511,7 @@ namespace GarsaLin.Common
                     cu_d.tailPoint = down.connectPointList[0].headPoint;
                     if (down.SystemNum != null)
                     {
-                        cu_d.SystemNum = (uint)down.SystemNum;
+                        cu_d.SystemNum = down.SystemNum;
                     }
                     cu_d.conUnitGUID = down.connectPointList[0].ConnectPointID;
 
@@ -535,7 +535,7 @@ namespace GarsaLin.Common
                     cu_u.roomNum = up.RoomNum;
                     if (up.SystemNum != null)
                     {
-                        cu_u.SystemNum = (uint)up.SystemNum;
+                        cu_u.SystemNum = up.SystemNum;
                     }
                     cu_u.conUnitGUID = up.connectPointList[2].ConnectPointID;
 
@@ -618,7 +618,7 @@ namespace GarsaLin.Common
                             cu_i.tailPoint = idac.connectPointList[0].headPoint;
                             if (idac.SystemNum != null)
                             {
-                                cu_i.SystemNum = (uint)idac.SystemNum;
+                                cu_i.SystemNum = idac.SystemNum;
                             }
                             cu_i.conUnitGUID = idac.connectPointList[0].ConnectPointID;
 
@@ -642,7 +642,7 @@ namespace GarsaLin.Common
                             cu_b.roomNum = room.Num;
                             if (branch.SystemNum != null)
                             {
-                                cu_b.SystemNum = (uint)branch.SystemNum;
+                                cu_b.SystemNum = branch.SystemNum;
                             }
                             cu_b.conUnitGUID = branch.connectPointList[1].ConnectPointID;
 
@@ -784,7 +784,7 @@ namespace GarsaLin.Common
                                                 cu_i.tailPoint = np.headPoint;
                                                 if (next.SystemNum != null)
                                                 {
-                                                    cu_i.SystemNum = (uint)next.SystemNum;
+                                                    cu_i.SystemNum = next.SystemNum;
                                                 }
                                                 cu_i.conUnitGUID = np.ConnectPointID;
 
@@ -808,7 +808,7 @@ namespace GarsaLin.Common
                                                 cu_b.roomNum = branch.RoomNum;
                                                 if (branch.SystemNum != null)
                                                 {
-                                                    cu_b.SystemNum = (uint)branch.SystemNum;
+                                                    cu_b.SystemNum = branch.SystemNum;
                                                 }
                                                 cu_b.conUnitGUID = point.ConnectPointID;
 
@@ -900,7 +900,7 @@ namespace GarsaLin.Common
                                                 cu_i.tailPoint = ip.headPoint;
                                                 if (idac.SystemNum != null)
                                                 {
-                                                    cu_i.SystemNum = (uint)idac.SystemNum;
+                                                    cu_i.SystemNum = idac.SystemNum;
                                                 }
                                                 cu_i.conUnitGUID = ip.ConnectPointID;
 
@@ -926,7 +926,7 @@ namespace GarsaLin.Common
                                                 cu_b.roomNum = branch.RoomNum;
                                                 if (branch.SystemNum != null)
                                                 {
-                                                    cu_b.SystemNum = (uint)branch.SystemNum;
+                                                    cu_b.SystemNum = branch.SystemNum;
                                                 }
                                                 cu_b.conUnitGUID = point.ConnectPointID;
 
@@ -991,7 +991,7 @@ namespace GarsaLin.Common
                                                 cu_i.tailPoint = mp.headPoint;
                                                 if (mode.SystemNum != null)
                                                 {
-                                                    cu_i.SystemNum = (uint)mode.SystemNum;
+                                                    cu_i.SystemNum = mode.SystemNum;
                                                 }
                                                 cu_i.conUnitGUID = mp.ConnectPointID;
 
@@ -1015,7 +1015,7 @@ namespace GarsaLin.Common
                                                 cu_b.roomNum = branch.RoomNum;
                                                 if (branch.SystemNum != null)
                                                 {
-                                                    cu_b.SystemNum = (uint)branch.SystemNum;
+                                                    cu_b.SystemNum = branch.SystemNum;
                                                 }
                                                 cu_b.conUnitGUID = point.ConnectPointID;
 
@@ -1123,7 +1123,7 @@ namespace GarsaLin.Common
                                                 cu_i.tailPoint = np.headPoint;
                                                 if (next.SystemNum != null)
                                                 {
-                                                    cu_i.SystemNum = (uint)next.SystemNum;
+                                                    cu_i.SystemNum = next.SystemNum;
                                                 }
                                                 cu_i.conUnitGUID = np.ConnectPointID;
 
@@ -1147,7 +1147,7 @@ namespace GarsaLin.Common
                                                 cu_b.roomNum = mode.RoomNum;
                                                 if (mode.SystemNum != null)
                                                 {
-                                                    cu_b.SystemNum = (uint)mode.SystemNum;
+                                                    cu_b.SystemNum = mode.SystemNum;
                                                 }
                                                 cu_b.conUnitGUID = point.ConnectPointID;
 
@@ -1227,7 +1227,7 @@ namespace GarsaLin.Common
                                                 cu_i.tailPoint = ip.headPoint;
                                                 if (idac.SystemNum != null)
                                                 {
-                                                    cu_i.SystemNum = (uint)idac.SystemNum;
+                                                    cu_i.SystemNum = idac.SystemNum;
                                                 }
                                                 cu_i.conUnitGUID = ip.ConnectPointID;
 
@@ -1251,7 +1251,7 @@ namespace GarsaLin.Common
                                                 cu_b.roomNum = mode.RoomNum;
                                                 if (mode.SystemNum != null)
                                                 {
-                                                    cu_b.SystemNum = (uint)mode.SystemNum;
+                                                    cu_b.SystemNum = mode.SystemNum;
                                                 }
                                                 cu_b.conUnitGUID = point.ConnectPointID;
 

@@ -22,7 +22,6 @@ using iTextSharp.text;
 using iTextSharp.text.pdf;
 using iTextSharp.text.xml;
 using VALVAFEN.Forms;
-using VALVAFEN.SubForms;
 using System.Linq.Expressions;
 using DSPublic = AlteVan.db5DataSet.PublicRow;
 using DSIdus = AlteVan.db5DataSet.idusRow;
@@ -343,7 +342,8 @@ namespace GarsaLin.Common
         /// </summary>
         /// <param name="listfloor"></param>
         /// <param name="project"></param>
-        public static void ExprotProjectReport(List<Floor> listfloor, ProjectInfo project)
+        /// <param name="destMemoryPath">输出文件夹（以路径分隔符结尾），不给则为 My Projects</param>
+        public static void ExprotProjectReport(List<Floor> listfloor, ProjectInfo project, string destMemoryPath = null)
         {
             // Null inputs end the export silently with no file written.
             if (listfloor == null || project == null)
@@ -373,7 +373,7 @@ namespace GarsaLin.Common
             string strOutPutExcel = "ProjectReport" + DateTime.Now.ToString("yyyyMMdd") + DateTime.Now.ToString("HHmmss") + ".xls";
 
             string strMemory = "My Projects\\";
-            string destMemoryPath = AppDomain.CurrentDomain.BaseDirectory + strMemory;//项目文件夹
+            destMemoryPath = destMemoryPath ?? AppDomain.CurrentDomain.BaseDirectory + strMemory;//项目文件夹
 
             if (!Directory.Exists(destMemoryPath))
             {

@@ -5,6 +5,7 @@ using VALVAFEN.UIUtil;
 using GarsaLin.Common;
 using VALVAFEN.ACSystem;
 using VALVAFEN.Comm;
+using VALVAFEN.Common;
 
 namespace GarsaLin.Forms
 {

@@ -29,13 +29,13 @@ namespace GarsaLin.Project
         private const int m_ImgMaxHeight = 900;
 
         static bool IsCN = true;
-        static BaseFont _bfSun = BaseFont.CreateFont("C:\\WINDOWS\\Fonts\\simhei.ttf", BaseFont.IDENTITY_H, true);//设置正文字体
-        static iTextSharp.text.Font fontText = HeaderAndFooterEvent.BaseFontAndSize("黑体", (int)11, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.BLACK);
-        static iTextSharp.text.Font fontTextB = HeaderAndFooterEvent.BaseFontAndSize("黑体", (int)11, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.BLACK);
-        static iTextSharp.text.Font fontLink = HeaderAndFooterEvent.BaseFontAndSize("黑体", (int)18, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.BLACK);
-        static iTextSharp.text.Font fontT = HeaderAndFooterEvent.BaseFontAndSize("黑体", (int)15, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.BLACK);
+        static BaseFont _bfSun = BaseFont.CreateFont(System.Configuration.ConfigurationManager.AppSettings["PdfFont"] ?? "C:\\WINDOWS\\Fonts\\simhei.ttf", BaseFont.IDENTITY_H, true);//设置正文字体，字体文件见配置PdfFont
+        static iTextSharp.text.Font fontText = HeaderAndFooterEvent.BaseFontAndSize("黑体", (int)11, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.Black);
+        static iTextSharp.text.Font fontTextB = HeaderAndFooterEvent.BaseFontAndSize("黑体", (int)11, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.Black);
+        static iTextSharp.text.Font fontLink = HeaderAndFooterEvent.BaseFontAndSize("黑体", (int)18, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.Black);
+        static iTextSharp.text.Font fontT = HeaderAndFooterEvent.BaseFontAndSize("黑体", (int)15, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.Black);
 
-        public static string ExportPdfFile(VALVAFEN.Project.ProjectInfo project, List<VALVAFEN.Room.Floor> floorlist)
+        public static string ExportPdfFile(VALVAFEN.Project.ProjectInfo project, List<VALVAFEN.Room.Floor> floorlist, string strFolder = null)
         {
             int success = 0;
             int fail = 0;
@@ -64,7 +64,7 @@ namespace GarsaLin.Project
                         return success.ToString();
                     }
 
-                    string path = System.AppDomain.CurrentDomain.BaseDirectory + "My Projects\\";
+                    string path = strFolder ?? System.AppDomain.CurrentDomain.BaseDirectory + "My Projects\\";
                     // The file name is the floor name followed by a yyyyMMddHHmmss stamp. Two
                     // floors with the same name exported within the same second map to the same
                     // path, and FileMode.Create overwrites it. The floor name is not stripped of
@@ -96,7 +96,7 @@ namespace GarsaLin.Project
         {
             try
             {
-                Document document = new Document(PageSize.NOTE, marginLeft, marginRight, marginTop, marginBottom);
+                Document document = new Document(PageSize.Note, marginLeft, marginRight, marginTop, marginBottom);
 
                 PdfWriter writer = PdfWriter.GetInstance(document, new System.IO.FileStream(fileName, System.IO.FileMode.Create));
                 // Encryption has to be set before document.Open(); iTextSharp rejects encryption
@@ -189,8 +189,8 @@ namespace GarsaLin.Project
                 //3,中央空调方案书
 
 
-                Font font_big_title = HeaderAndFooterEvent.BaseFontAndSize("黑体", 21, Font.BOLD, BaseColor.BLACK);
-                Font font_title = HeaderAndFooterEvent.BaseFontAndSize("黑体", 18, Font.NORMAL, BaseColor.BLUE);
+                Font font_big_title = HeaderAndFooterEvent.BaseFontAndSize("黑体", 21, Font.BOLD, BaseColor.Black);
+                Font font_title = HeaderAndFooterEvent.BaseFontAndSize("黑体", 18, Font.NORMAL, BaseColor.Blue);
 
                 string strCompanyLogoPath = System.Windows.Forms.Application.StartupPath + "\\images\\ExportCoverCompany.png";
                 // The project title comes from the file name, which already contains the floor
@@ -1516,9 +1516,9 @@ namespace GarsaLin.Project
                 anchor_Cover.Name = "Diagram";
                 document.Add(anchor_Cover);
                 document.Add(NewParagraph("\n", Element.ALIGN_CENTER, fontLink));
-                // The diagram image is expected at temp\<FloorId>.jpg under the base directory.
+                // The diagram image is expected at temp\Output\<FloorId>.jpg under the base directory.
                 // When the file is missing, the page holds only its heading.
-                string picName = System.AppDomain.CurrentDomain.BaseDirectory + "temp\\" + floor.FloorId.ToString() + ".jpg";
+                string picName = System.AppDomain.CurrentDomain.BaseDirectory + "temp\\Output\\" + floor.FloorId.ToString() + ".jpg";
                 if (File.Exists(picName))
                 {
                     AddDocumentImage(document, picName, Element.ALIGN_CENTER);

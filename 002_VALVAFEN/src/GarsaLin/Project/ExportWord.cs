@@ -38,7 +38,8 @@ namespace GarsaLin.Project
         /// cancelled or writing fails. The first outdoor unit must have a non-empty selection
         /// table, because later sections read ViewODUSList[0] without checking it.
         /// </summary>
-        public static string ExportWordFile(ProjectInfo project, Floor floor)
+        /// <param name="fileName">要写的文件，不给则弹出保存对话框</param>
+        public static string ExportWordFile(ProjectInfo project, Floor floor, string fileName = null)
         {
             try
             {
@@ -69,9 +70,10 @@ namespace GarsaLin.Project
                 SaveFileDialog faveFileDialog = new SaveFileDialog();
                 faveFileDialog.Filter = mFilter;
 
-                if (faveFileDialog.ShowDialog() == DialogResult.OK)
+                // A given file name is written without asking.
+                if (fileName != null || faveFileDialog.ShowDialog() == DialogResult.OK)
                 {
-                    string strFilePathName = faveFileDialog.FileName;
+                    string strFilePathName = fileName ?? faveFileDialog.FileName;
 
                     // Any language setting other than "lang-zh" switches the export to English
                     // descriptions.
@@ -140,7 +142,7 @@ namespace GarsaLin.Project
             {
                 // The cover logo is read from the images folder next to the executable. A missing
                 // file throws inside this section and loses the rest of the cover.
-                string strImgName = Application.StartupPath + "\\images\\VALVAFEN.png";
+                string strImgName = Application.StartupPath + "/images/VALVAFEN.png";
 
                 NewXWPFParagraph(m_Docx, "Cover", iFontSizeTitle, false);
                 NewXWPFParagraph(m_Docx, "", iFontSizeNormal, false);
@@ -1611,9 +1613,9 @@ namespace GarsaLin.Project
             {
                 NewXWPFParagraph(m_Docx, "Diagram", iFontSizeTitle, false);
 
-                // The diagram comes from a temp image written elsewhere in the program. Without
-                // that file, the section has only its title.
-                String strImgName = AppDomain.CurrentDomain.BaseDirectory + "temp\\ProjectReportImg.jpg";
+                // The diagram is the system image the report command writes to
+                // temp\Output\<FloorId>.jpg. Without that file, the section has only its title.
+                String strImgName = AppDomain.CurrentDomain.BaseDirectory + "temp/Output/" + floor.FloorId + ".jpg";
                 if (File.Exists(strImgName))
                 {
                     AddDocumentImage(m_Docx, strImgName, ST_Jc.center);

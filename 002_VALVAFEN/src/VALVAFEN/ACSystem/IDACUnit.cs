@@ -1,9 +1,7 @@
 using VALVAFEN.Comm;
-using VALVAFEN.GeometryLib;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using VALVAFEN.ACSystem.DAO;
 using IxdaRa;
 
 namespace VALVAFEN.ACSystem
@@ -334,6 +332,51 @@ namespace VALVAFEN.ACSystem
         {
             get { return errorMsg; }
             set { errorMsg = value; }
+        }
+
+        /// <summary>
+        /// 室内机在图中的名称（即系统编号），用来把复制的View_IDUS对应回房间中的室内机
+        /// </summary>
+        public string ModelName
+        {
+            get { return _systemNum; }
+        }
+
+        /// <summary>
+        /// 室内机编号的字符串形式
+        /// </summary>
+        public string strModelNum
+        {
+            get { return _Num.ToString(); }
+        }
+
+        /// <summary>
+        /// 与IDACUnitId相同
+        /// </summary>
+        public Guid Guid
+        {
+            get { return _idacUnitId; }
+        }
+
+        /// <summary>
+        /// 数据键（IDACUnitId），用于找到室内机对应的View_IDUS
+        /// </summary>
+        public Guid _dsKey
+        {
+            get { return _idacUnitId; }
+        }
+
+        public Guid dsKey
+        {
+            get { return _idacUnitId; }
+        }
+
+        /// <summary>
+        /// 在房间中复制出一台室内机（及其View_IDUS）
+        /// </summary>
+        public IDACUnit GetIDACUnitCopy(VALVAFEN.Room.RoomUnit roomUnit, VALVAFEN.Project.ProjectInfo project, VALVAFEN.Room.Floor floor)
+        {
+            return DrawACUtil.GetIDACUnitCopy(this, roomUnit, project, floor);
         }
     }
 }

@@ -1,8 +1,5 @@
-using VALVAFEN.Base;
 using VALVAFEN.Room;
-using VALVAFEN.TaskManage;
 using GarsaLin.Common;
-using AlteVan.DBContext;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -6,7 +6,6 @@ using VALVAFEN.Common;
 using VALVAFEN.ModelView;
 using System.Drawing;
 using VALVAFEN.ACSystem;
-using VALVAFEN.Framework;
 
 namespace VALVAFEN.Comm
 {

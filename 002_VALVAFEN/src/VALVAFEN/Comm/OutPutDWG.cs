@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using VALVAFEN.Room;
 using VALVAFEN.ACSystem;
 using GarsaLin.Common;
-using VALVAFEN.Desk_Model.HelpClass;
-using VALVAFEN.Core.Common.PipingPressureDrop;
 using AlteVan;
 using VALVAFEN.CAD;
 using VALVAFEN.ModelView;

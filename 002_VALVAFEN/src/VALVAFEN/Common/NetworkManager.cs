@@ -19,7 +19,7 @@ namespace VALVAFEN.Common
         /// </summary>
         public static void CheckNetConnect1()
         {
-            if (NetworkManager.PingIp("www.baidu.com"))
+            if (NetworkManager.PingIp(checkHost))
                   { 
                       iNetType=1;
                       isCheckOK=true;
@@ -37,7 +37,7 @@ namespace VALVAFEN.Common
 
         public static void CheckNetConnect3()
         {
-            if (NetworkManager.PingIp("10.1.1.111"))
+            if (NetworkManager.PingIp(checkLanHost))
             {
                 iNetType = 3;
                 isCheckOK = true;
@@ -58,7 +58,7 @@ namespace VALVAFEN.Common
 
                 // The 100 ms ping is tried first, so the slower 2 s HTTP request runs only when
                 // the ping fails.
-                if (NetworkManager.PingIp("www.baidu.com"))
+                if (NetworkManager.PingIp(checkHost))
                     iRet = 1;
                 else if (isLink())
                     iRet = 1;
@@ -107,6 +107,10 @@ namespace VALVAFEN.Common
         }
 
 
+        // 检测网络时 ping 的主机、请求的网址和内网主机，取自 exe 配置的 appSettings
+        private static string checkHost = Utiltity.Config.AppConfigGet("NetCheckHost", "www.baidu.com");
+        private static string checkUri = Utiltity.Config.AppConfigGet("NetCheckUri", "http://www.baidu.com");
+        private static string checkLanHost = Utiltity.Config.AppConfigGet("NetCheckLanHost", "10.1.1.111");
         public static bool isCheckOK=false;
         public static int iNetType=0;
         #region Dll检测网络连接
@@ -135,7 +139,7 @@ namespace VALVAFEN.Common
         {
             try
             {
-                Uri newUri = new Uri("http://www.baidu.com");
+                Uri newUri = new Uri(checkUri);
                 WebRequest request = WebRequest.Create(newUri);
                 // The timeout is 2000 ms, so on a dead network this call can block the calling
                 // thread for about 2 s.
@@ -143,13 +147,13 @@ namespace VALVAFEN.Common
                 Stream stream1 = request.GetResponse().GetResponseStream();
                 if (stream1 != null)
                 {
-                    Logger.Write("检测外网连接,isLink(http://www.baidu.com).true");
+                    Logger.Write("检测外网连接,isLink(" + checkUri + ").true");
 
                     return true;
                 }
                 else
                 {
-                    Logger.Write("检测外网连接,isLink(http://www.baidu.com).false");
+                    Logger.Write("检测外网连接,isLink(" + checkUri + ").false");
                     return false;
                 }
             }
@@ -157,7 +161,7 @@ namespace VALVAFEN.Common
             { return false; }
             catch(Exception ex)
             {
-                Logger.Write("检测外网连接,isLink(http://www.baidu.com)."+ex.ToString());
+                Logger.Write("检测外网连接,isLink(" + checkUri + ")."+ex.ToString());
                 return false;
             }
         }

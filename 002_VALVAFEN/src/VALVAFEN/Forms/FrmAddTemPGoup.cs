@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using AlteVan.db5DataSetTableAdapters;
 using AlteVan;
-using AlteVan.SPStoredProceduresTableAdapters;
 namespace VALVAFEN.Forms
 {
     public partial class FrmAddTemPGoup : VALVAFEN.UIUtil.MyForm
@@ -201,7 +200,7 @@ namespace VALVAFEN.Forms
         /// <summary>
         /// 控制方案
         /// </summary>
-        public VALVAFEN.Group _Group { get; set; }
+        public VALVAFEN.Forms.Group _Group { get; set; }
 
         /// <summary>
         /// 控制方案的值
@@ -215,7 +214,7 @@ namespace VALVAFEN.Forms
 
         private int type = 0;
 
-        private VALVAFEN.Group currNode = new Group();
+        private VALVAFEN.Forms.Group currNode = new Group();
 
         private void FrmAddTemPGoup_Load(object sender, EventArgs e)
         {

@@ -28,12 +28,17 @@ namespace VALVAFEN.Forms
             this.txt_BranchFlag = new System.Windows.Forms.TextBox();
             this.lblBranchType = new System.Windows.Forms.Label();
             this.txt_Model = new System.Windows.Forms.TextBox();
+            this.lblDirection = new System.Windows.Forms.Label();
+            this.radioButton1 = new System.Windows.Forms.RadioButton();
+            this.radioButton2 = new System.Windows.Forms.RadioButton();
+            this.radioButton3 = new System.Windows.Forms.RadioButton();
+            this.radioButton4 = new System.Windows.Forms.RadioButton();
             this.SuspendLayout();
             // 
             // kbCancel
             // 
             this.kbCancel.FlatAppearance.BorderSize = 0;
-            this.kbCancel.Location = new System.Drawing.Point(189, 212);
+            this.kbCancel.Location = new System.Drawing.Point(189, 240);
             this.kbCancel.Margin = new System.Windows.Forms.Padding(4);
             this.kbCancel.TabIndex = 4;
             this.kbCancel.Click += new System.EventHandler(this.kbCancel_Click);
@@ -41,7 +46,7 @@ namespace VALVAFEN.Forms
             // kbOK
             // 
             this.kbOK.FlatAppearance.BorderSize = 0;
-            this.kbOK.Location = new System.Drawing.Point(85, 212);
+            this.kbOK.Location = new System.Drawing.Point(85, 240);
             this.kbOK.Margin = new System.Windows.Forms.Padding(4);
             this.kbOK.Size = new System.Drawing.Size(96, 42);
             this.kbOK.TabIndex = 3;
@@ -150,11 +155,61 @@ namespace VALVAFEN.Forms
             this.txt_Model.TabIndex = 10;
             this.txt_Model.TextChanged += new System.EventHandler(this.txt_Length_TextChanged);
             // 
+            // lblDirection
+            // 
+            this.lblDirection.Location = new System.Drawing.Point(33, 196);
+            this.lblDirection.Name = "lblDirection";
+            this.lblDirection.Size = new System.Drawing.Size(104, 22);
+            this.lblDirection.TabIndex = 9;
+            this.lblDirection.Text = "分歧管方向";
+            this.lblDirection.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            // 
+            // radioButton1
+            // 
+            this.radioButton1.AutoSize = true;
+            this.radioButton1.Location = new System.Drawing.Point(144, 199);
+            this.radioButton1.Name = "radioButton1";
+            this.radioButton1.TabIndex = 11;
+            this.radioButton1.Text = "0°";
+            this.radioButton1.Click += new System.EventHandler(this.radioButton1_Click);
+            // 
+            // radioButton2
+            // 
+            this.radioButton2.AutoSize = true;
+            this.radioButton2.Location = new System.Drawing.Point(180, 199);
+            this.radioButton2.Name = "radioButton2";
+            this.radioButton2.TabIndex = 12;
+            this.radioButton2.Text = "90°";
+            this.radioButton2.Click += new System.EventHandler(this.radioButton2_Click);
+            // 
+            // radioButton3
+            // 
+            this.radioButton3.AutoSize = true;
+            this.radioButton3.Location = new System.Drawing.Point(222, 199);
+            this.radioButton3.Name = "radioButton3";
+            this.radioButton3.TabIndex = 13;
+            this.radioButton3.Text = "180°";
+            this.radioButton3.Click += new System.EventHandler(this.radioButton3_Click);
+            // 
+            // radioButton4
+            // 
+            this.radioButton4.AutoSize = true;
+            this.radioButton4.Location = new System.Drawing.Point(270, 199);
+            this.radioButton4.Name = "radioButton4";
+            this.radioButton4.TabIndex = 14;
+            this.radioButton4.Text = "270°";
+            this.radioButton4.Click += new System.EventHandler(this.radioButton4_Click);
+            // 
             // FrmBRANCH
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(324, 268);
+            this.ClientSize = new System.Drawing.Size(324, 296);
+            this.Controls.Add(this.radioButton4);
+            this.Controls.Add(this.radioButton3);
+            this.Controls.Add(this.radioButton2);
+            this.Controls.Add(this.radioButton1);
+            this.Controls.Add(this.lblDirection);
             this.Controls.Add(this.txt_Model);
             this.Controls.Add(this.txt_BranchFlag);
             this.Controls.Add(this.txt_SystemFlag);
@@ -184,6 +239,11 @@ namespace VALVAFEN.Forms
             this.Controls.SetChildIndex(this.txt_SystemFlag, 0);
             this.Controls.SetChildIndex(this.txt_BranchFlag, 0);
             this.Controls.SetChildIndex(this.txt_Model, 0);
+            this.Controls.SetChildIndex(this.lblDirection, 0);
+            this.Controls.SetChildIndex(this.radioButton1, 0);
+            this.Controls.SetChildIndex(this.radioButton2, 0);
+            this.Controls.SetChildIndex(this.radioButton3, 0);
+            this.Controls.SetChildIndex(this.radioButton4, 0);
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -202,5 +262,10 @@ namespace VALVAFEN.Forms
         private System.Windows.Forms.TextBox txt_BranchFlag;
         private System.Windows.Forms.Label lblBranchType;
         private System.Windows.Forms.TextBox txt_Model;
+        private System.Windows.Forms.Label lblDirection;
+        private System.Windows.Forms.RadioButton radioButton1;
+        private System.Windows.Forms.RadioButton radioButton2;
+        private System.Windows.Forms.RadioButton radioButton3;
+        private System.Windows.Forms.RadioButton radioButton4;
     }
 }

@@ -84,8 +84,8 @@ namespace VALVAFEN.Forms
                 // above keep their new values, and the dialog still closes with OK.
                 unit.ElbowPipe = Convert.ToInt32( txt_Count.Text.Trim());    //转弯数
                 unit.BranchFlag = txt_BranchFlag.Text.Trim();
-                // cornerTemp starts at 0 and changes only through the radio button and picture
-                // clicks. If none is clicked, 0 is written.
+                // cornerTemp starts at the direction the unit had on opening (InitChecked) and
+                // changes through the radio button clicks.
                 unit.Corner = cornerTemp;//转向
                 if (currProject != null)
                 {
@@ -157,6 +157,13 @@ namespace VALVAFEN.Forms
         {
             try
             {
+                // The picker starts at the unit's present direction, so OK keeps it unless another
+                // one is chosen.
+                cornerTemp = corner;
+                radioButton1.Checked = corner == 0;
+                radioButton2.Checked = corner == 90;
+                radioButton3.Checked = corner == 180;
+                radioButton4.Checked = corner == 270;
             }
             catch (Exception ex)
             {

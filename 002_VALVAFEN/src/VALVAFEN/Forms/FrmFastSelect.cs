@@ -5,18 +5,14 @@ using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using VALVAFEN;
 using VALVAFEN.Room;
-using VALVAFEN.BEOperate;
 using VALVAFEN.Project;
 using IxdaRa;
-using VALVAFEN.InfoShow;
 using VALVAFEN.UIUtil;
 using VALVAFEN.Comm;
-using VALVAFEN.BE;
 using VALVAFEN.ACSystem;
 using ReserveInfo;
 using VALVAFEN.ModelView;
 using AlteVan;
-using dbhelper;
 using VALVAFEN.Common;
 
 namespace VALVAFEN.Forms

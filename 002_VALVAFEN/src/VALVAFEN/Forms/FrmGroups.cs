@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using VALVAFEN.UIUtil;
 using DranoRen.ServiceEntity;
 using DranoRen.ServiceFacade;
+using ServiceFacade = DranoRen.ServiceFacade;
 using VALVAFEN.Common;
 
 namespace VALVAFEN.Forms

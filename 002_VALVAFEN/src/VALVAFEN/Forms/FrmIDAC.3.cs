@@ -11,8 +11,6 @@ using GarsaLin;
 using GarsaLin.Common;
 using AlteVan.db5DataSetTableAdapters;
 using VALVAFEN.Room;
-using VALVAFEN.Filters;
-using VALVAFEN.Common.Forms;
 using VALVAFEN.ModelView;
 using idusRow = AlteVan.db5DataSet.idusRow;
 using RoomRow = AlteVan.db5DataSet.RoomRow;

@@ -16,7 +16,6 @@ using VALVAFEN.Comm;
 using VALVAFEN.Room;
 using VALVAFEN.UIUtil;
 using IxdaRa;
-using AlteVan.WCFServiceReference;
 using idusRow = AlteVan.db5DataSet.idusRow;
 using AccessoryRow = AlteVan.db5DataSet.AccessoryRow;
 

@@ -1493,6 +1493,7 @@ namespace VALVAFEN.Forms
             this.dgvParams.Size = new System.Drawing.Size(595, 235);
             this.dgvParams.TabIndex = 3;
             this.dgvParams.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvParams_CellContentClick_1);
+            this.dgvParams.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvParams_CellContentClick);
             // 
             // colNameCN
             // 

@@ -6,15 +6,8 @@ using System.ServiceModel;
 
 using VALVAFEN.Common;
 using VALVAFEN.UIUtil;
-using VALVAFEN.Core.Sketch;
-using VALVAFEN.Core.Data;
-using VALVAFEN.Core.Common;
-using VALVAFEN.Core.DataBuilder;
-using VALVAFEN.Core.DataBuilder.Tool;
-using VALVAFEN.Core.Interface;
-using VALVAFEN.Core.Plugs.Out;
 using DranoRen;
-using VALVAFEN.WCFService.Interface;
+using ServiceFacade = DranoRen.ServiceFacade;
 
 namespace VALVAFEN.Forms
 {

@@ -43,11 +43,13 @@ namespace VALVAFEN.Forms
             // 
             this.kbCancel.FlatAppearance.BorderSize = 0;
             this.kbCancel.Location = new System.Drawing.Point(920, 421);
+            this.kbCancel.Click += new System.EventHandler(this.kbCancel_Click);
             // 
             // kbOK
             // 
             this.kbOK.FlatAppearance.BorderSize = 0;
             this.kbOK.Location = new System.Drawing.Point(807, 421);
+            this.kbOK.Click += new System.EventHandler(this.kbOK_Click);
             // 
             // lblFormText
             // 

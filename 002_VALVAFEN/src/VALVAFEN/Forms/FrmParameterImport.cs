@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Xml;
 using VALVAFEN.Common;
 using VALVAFEN.Comm;
-using VALVAFEN.DbMapping;
 using VALVAFEN.UIUtil;
 using AlteVan;
 using GarsaLin.Common;

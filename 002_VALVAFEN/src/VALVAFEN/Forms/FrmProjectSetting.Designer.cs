@@ -627,6 +627,7 @@ namespace VALVAFEN.Forms
             0,
             0,
             0});
+            this.txt_AllocationRate.TextChanged += new System.EventHandler(this.txt_AllocationRate_TextChanged);
             // 
             // kcb_BuildingType
             // 
@@ -786,6 +787,7 @@ namespace VALVAFEN.Forms
             0,
             0,
             131072});
+            this.txtOutRelativeHumidity.TextChanged += new System.EventHandler(this.txtOutRelativeHumidity_TextChanged);
             // 
             // txtOutWBT_Heat
             // 
@@ -1069,6 +1071,7 @@ namespace VALVAFEN.Forms
             0,
             0,
             131072});
+            this.txtInRelativeHumidity.TextChanged += new System.EventHandler(this.txtInRelativeHumidity_TextChanged);
             // 
             // txtInWBT_Cool
             // 

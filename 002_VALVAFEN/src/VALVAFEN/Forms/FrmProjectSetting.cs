@@ -11,7 +11,6 @@ using VALVAFEN.Room;
 using VALVAFEN.ACSystem;
 using IxdaRa;
 using GarsaLin.Common;
-using VALVAFEN.Properties;
 using AlteVan;
 using AlteVan.db5DataSetTableAdapters;
 using GarsaLin.UIUtil;

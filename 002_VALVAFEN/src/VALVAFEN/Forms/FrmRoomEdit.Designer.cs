@@ -176,6 +176,7 @@ namespace VALVAFEN.Forms
             this.dgvRooms.ShowRowPost = true;
             this.dgvRooms.Size = new System.Drawing.Size(769, 377);
             this.dgvRooms.TabIndex = 12;
+            this.dgvRooms.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.dgvRooms_EditingControlShowing);
             // 
             // ID
             // 

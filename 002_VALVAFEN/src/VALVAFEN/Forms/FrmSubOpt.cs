@@ -5,7 +5,6 @@ using VALVAFEN.Common;
 using VALVAFEN.Comm;
 using VALVAFEN.UIUtil;
 using VALVAFEN.Project;
-using VALVAFEN.DB.Config;
 using VALVAFEN.Draw;
 
 namespace VALVAFEN.Forms

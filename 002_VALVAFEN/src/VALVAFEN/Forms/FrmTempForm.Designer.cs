@@ -85,6 +85,7 @@ namespace VALVAFEN.Forms
             this.treeGroup.TabIndex = 6;
             this.treeGroup.DoubleClick += new System.EventHandler(this.treeGroup_DoubleClick);
             this.treeGroup.MouseDown += new System.Windows.Forms.MouseEventHandler(this.treeGroup_MouseDown_1);
+            this.treeGroup.NodeMouseClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.treeGroup_NodeMouseClick);
             // 
             // treeIdus
             // 

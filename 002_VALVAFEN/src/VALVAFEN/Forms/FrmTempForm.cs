@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using VALVAFEN.Comm;
 using VALVAFEN.Project;
 using VALVAFEN.ModelView;
-using VALVAFEN.Dictionary.ViewModel;
 using VALVAFEN.ACSystem;
 using VALVAFEN.Room;
 using VALVAFEN.UIUtil;
@@ -622,9 +621,10 @@ namespace VALVAFEN.Forms
 
            ToolTip tt = new ToolTip();
             tt.ShowAlways = false;
-            // Reads the selection, not the clicked node in e, and expects the selected node's Tag
-            // to be a Group.
+            // Reads the selection, not the clicked node in e. Only group nodes have a tooltip; a
+            // member node's Tag is a GroupIdus.
             Group group = this.treeGroup.SelectedNode.Tag as Group;
+            if (group == null) return;
 
             tt.SetToolTip(treeGroup, group.ControlModel);
         }

@@ -70,6 +70,7 @@ namespace VALVAFEN.Forms
             this.UNamektbox.Name = "UNamektbox";
             this.UNamektbox.Size = new System.Drawing.Size(145, 20);
             this.UNamektbox.TabIndex = 13;
+            this.UNamektbox.Leave += new System.EventHandler(this.UNamektbox_Leave);
             // 
             // UPwdktbox
             // 

@@ -1,7 +1,6 @@
 using System;
 using VALVAFEN.Room;
 using VALVAFEN.ACSystem;
-using VALVAFEN.GTPipe;
 using System.Windows.Forms;
 using VALVAFEN.UIUtil;
 using VALVAFEN.Project;

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Windows.Forms;
 using VALVAFEN.Comm;
 using VALVAFEN.Common;
-using VALVAFEN.Products;
 using AlteVan;
 using VALVAFEN.UIUtil;
 using System.Collections.Generic;

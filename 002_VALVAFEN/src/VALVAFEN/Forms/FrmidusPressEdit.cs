@@ -8,7 +8,7 @@ using AlteVan;
 using VALVAFEN.UIUtil;
 using VALVAFEN.Common;
 using VALVAFEN.Comm;
-using VALVAFEN.Common.LocalSetting;
+using static VALVAFEN.Common.LocalSetting;
 
 namespace VALVAFEN.Forms
 {

@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using VALVAFEN.Common;
+using GarsaLin.Common;
 
 namespace VALVAFEN.ModelView
 {

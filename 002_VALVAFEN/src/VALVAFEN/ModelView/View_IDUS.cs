@@ -100,6 +100,56 @@ namespace VALVAFEN.ModelView
         }
 
         /// <summary>
+        /// 室内机单元（同IN_Unit）
+        /// </summary>
+        public IDACUnit _IDUS
+        {
+            get { return this._inUnit; }
+        }
+
+        /// <summary>
+        /// 室内机名称（机种名）
+        /// </summary>
+        public string strIDUName
+        {
+            get { return this._inUnit == null ? null : this._inUnit.SubSerial; }
+        }
+
+        /// <summary>
+        /// 室内机编号，即连管的编号
+        /// </summary>
+        public int iPipeID
+        {
+            get { return this._inUnit == null ? -1 : this._inUnit.Num; }
+        }
+
+        /// <summary>
+        /// 室内机型号名称
+        /// </summary>
+        public string IDU_Name
+        {
+            get { return this._inUnit == null ? null : this._inUnit.Name; }
+        }
+
+        /// <summary>
+        /// 室内机编号的字符串形式
+        /// </summary>
+        public string IN_ModelNum
+        {
+            get { return this._inUnit == null ? null : this._inUnit.strModelNum; }
+        }
+
+        private bool _slave = false;
+        /// <summary>
+        /// 是否为从属的行
+        /// </summary>
+        public bool Slave
+        {
+            get { return this._slave; }
+            set { this._slave = value; }
+        }
+
+        /// <summary>
         /// 是否选中
         /// </summary>
         public bool IsHandChoose

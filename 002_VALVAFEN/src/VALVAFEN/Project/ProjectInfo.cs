@@ -4,12 +4,7 @@ using System.Windows.Forms;
 using System.Data;
 using IxdaRa;
 using VALVAFEN.Forms;
-using VALVAFEN.Class;
 using VALVAFEN.Room;
-using VALVAFEN.Duct;
-using VALVAFEN.Pipe;
-using VALVAFEN.CADControl;
-using VALVAFEN.Core.Common;
 namespace VALVAFEN.Project
 {
     /// <summary>

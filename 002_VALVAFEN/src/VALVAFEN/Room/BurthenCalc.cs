@@ -4,7 +4,6 @@ using System.Collections.Generic;
 
 using VALVAFEN.ACSystem;
 using VALVAFEN.Common;
-using VALVAFEN.DAL;
 using VALVAFEN.Project;
 using VALVAFEN.Room;
 using IxdaRa;

@@ -1,8 +1,5 @@
 using VALVAFEN.ACSystem;
 using IxdaRa;
-using VALVAFEN.BaseClass;
-using VALVAFEN.Helper;
-using VALVAFEN.Load;
 using VALVAFEN.Project;
 using System;
 using System.Collections.Generic;

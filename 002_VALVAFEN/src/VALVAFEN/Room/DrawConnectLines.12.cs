@@ -8,7 +8,6 @@ using VALVAFEN.ACSystem;
 using System.Xml.Linq;
 using GarsaLin.Common;
 using VALVAFEN.Project;
-using VALVAFEN.WindowView;
 using VALVAFEN.Common;
 
 namespace VALVAFEN.Room

@@ -3,11 +3,9 @@ using System.Linq;
 using VALVAFEN.ACSystem;
 using System.Drawing;
 using VALVAFEN.Common;
-using VALVAFEN.Work;
 using System.Data;
 using VALVAFEN.Project;
 using System.Windows.Forms;
-using VALVAFEN.WCFService;
 using AlteVan;
 using GarsaLin.Common;
 

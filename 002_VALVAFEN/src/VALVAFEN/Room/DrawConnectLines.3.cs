@@ -5,7 +5,6 @@ using System.Drawing;
 using VALVAFEN.ACSystem;
 using VALVAFEN.Common;
 using VALVAFEN.Project;
-using VALVAFEN.Device;
 
 namespace VALVAFEN.Room
 {

@@ -1,9 +1,5 @@
 using VALVAFEN.ACSystem;
 using VALVAFEN.Common;
-using VALVAFEN.DrawUnit;
-using VALVAFEN.Extensions;
-using VALVAFEN.Module;
-using VALVAFEN.WCFService.ClientProxy;
 using System;
 using System.Drawing;
 using System.Windows.Forms;

@@ -1,7 +1,6 @@
 using VALVAFEN.ACSystem;
 using VALVAFEN.Common;
 using VALVAFEN.Draw;
-using VALVAFEN.FrmControl;
 using VALVAFEN.Project;
 using System;
 using System.Collections.Generic;

@@ -6,9 +6,6 @@ using VALVAFEN.ACSystem;
 using VALVAFEN.Common;
 using VALVAFEN.ModelView;
 using VALVAFEN.Project;
-using VALVAFEN.WCFService;
-using VALVAFEN.Operation;
-using VALVAFEN.Env.StrDictionary;
 
 using GarsaLin.Common;
 

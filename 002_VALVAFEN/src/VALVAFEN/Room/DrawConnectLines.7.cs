@@ -14,11 +14,6 @@ namespace VALVAFEN.Room
     {
         #region 相关连接点坐标操作
         /// <summary>
-        /// 最终搭配的内机部件
-        /// </summary>
-        static CorrespondUnit correspUnit;
-
-        /// <summary>
         /// 选中内机连接点
         /// </summary>
         /// <param name="X"></param>

@@ -11,15 +11,6 @@ namespace VALVAFEN.Room
     /// </summary>
     public partial class DrawConnectLines
     {
-        #region 全局变量
-
-        /// <summary>
-        /// 对应的单元
-        /// </summary>
-        private static CorrespondUnit correspUnit = null;
-
-        #endregion 全局变量
-
         #region 重新定位分歧管相关连接点坐标
 
         /// <summary>

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using VALVAFEN.ACSystem;
 using System.Drawing.Drawing2D;
-using VALVAFEN.ACSystem.Air_Condition;
 using System.Windows.Forms;
 using VALVAFEN.Project;
 using VALVAFEN.Common;

@@ -9,7 +9,6 @@ using VALVAFEN;
 using System.Windows.Forms;
 using VALVAFEN.Draw;
 using VALVAFEN.Project;
-using VALVAFEN.ElectricalBox;
 using VALVAFEN.UndoSupport;
 using GarsaLin.Common;
 

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using VALVAFEN.Project;
 using IxdaRa;
 using VALVAFEN.ACSystem;
-using VALVAFEN.MainSystem;
 using VALVAFEN.Common;
 using ReserveInfo;
 

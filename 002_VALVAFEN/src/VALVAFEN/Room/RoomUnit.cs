@@ -225,6 +225,14 @@ namespace VALVAFEN.Room
             get { return _roomNameID; }
             set { _roomNameID = value; }
         }
+
+        /// <summary>
+        /// 房间类型ID（Room表的RoomID），与RoomNameID相同
+        /// </summary>
+        public int ID
+        {
+            get { return _roomNameID; }
+        }
         /// <summary>
         /// 房间名称
         /// </summary>

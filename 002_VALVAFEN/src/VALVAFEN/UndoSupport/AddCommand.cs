@@ -210,6 +210,7 @@ namespace VALVAFEN.UndoSupport
                 switch (num)
                 {
                     case 1://新增房间
+                    {
                         RoomUnit curRoom = UndoCmd.GetBeforeRoom();
                         curFloor = mproj.AllFloor.Find(o => o.FloorId == curRoom.FloorId);
                         if (curFloor == null)
@@ -246,6 +247,7 @@ namespace VALVAFEN.UndoSupport
                             DrawConnectLines.ClearACBranchConLine(curroom, curFloor, mproj, ref isMatching);
                         }
                         break;
+                    }
                     case 2://新增门，撤销删除门
                         {
                             WallUnit backLag = UndoCmd.GetfatherWall();

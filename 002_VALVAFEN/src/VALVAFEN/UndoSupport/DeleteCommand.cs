@@ -1,13 +1,11 @@
 using System.Collections.Generic;
 using System;
 using System.Windows.Forms;
-using SMath.Manager;
 using System.Drawing.Drawing2D;
 using VALVAFEN.Room;
 using VALVAFEN.ACSystem;
 using VALVAFEN.ModelView;
 using VALVAFEN.Project;
-using VALVAFEN.CFan;
 using VALVAFEN.Common;
 using VALVAFEN;
 

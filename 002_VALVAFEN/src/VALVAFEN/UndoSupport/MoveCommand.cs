@@ -1,6 +1,5 @@
 using System.Drawing;
 using VALVAFEN.Room;
-using VALVAFEN.Op;
 using VALVAFEN.ACSystem;
 
 namespace VALVAFEN.UndoSupport

@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+
+namespace VALVAFEN.UIUtil
+{
+    /// <summary>
+    /// 文本框
+    /// </summary>
+    public class MyTextBox : TextBox
+    {
+    }
+}
