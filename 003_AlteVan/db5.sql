@@ -86,7 +86,7 @@ CREATE TABLE BranchSort (
     ImageName TEXT,
     DisplayOrder INTEGER
 );
-INSERT INTO BranchSort (ID, Level, Sort, SortCN, SortEN, ImageName, DisplayOrder) VALUES (1, '1', 'branch', '分歧管', 'Branch joint', 'branch', 1);
+INSERT INTO BranchSort (ID, Level, Sort, SortCN, SortEN, ImageName, DisplayOrder) VALUES (1, '1', 'Branch-Y', '分歧管', 'Branch joint', 'branch', 1);
 
 -- 模式转换器类型 (heat recovery only); SplitCount 1, 4 or 8
 DROP TABLE IF EXISTS ModeConverterSort;
@@ -888,7 +888,7 @@ INSERT INTO HeatingCoefficient (O_RelHumid, Odoor_DBT, InDBT_16, InDBT_17, InDBT
 INSERT INTO HeatingCoefficient (O_RelHumid, Odoor_DBT, InDBT_16, InDBT_17, InDBT_18, InDBT_19, InDBT_20, InDBT_21, InDBT_22, InDBT_23, InDBT_24) VALUES (0.9, 0, 0.946, 0.936, 0.926, 0.916, 0.906, 0.896, 0.886, 0.876, 0.866);
 INSERT INTO HeatingCoefficient (O_RelHumid, Odoor_DBT, InDBT_16, InDBT_17, InDBT_18, InDBT_19, InDBT_20, InDBT_21, InDBT_22, InDBT_23, InDBT_24) VALUES (0.9, 7, 1.03, 1.02, 1.01, 1, 0.99, 0.98, 0.97, 0.96, 0.95);
 INSERT INTO HeatingCoefficient (O_RelHumid, Odoor_DBT, InDBT_16, InDBT_17, InDBT_18, InDBT_19, InDBT_20, InDBT_21, InDBT_22, InDBT_23, InDBT_24) VALUES (0.9, 15, 1.126, 1.116, 1.106, 1.096, 1.086, 1.076, 1.066, 1.056, 1.046);
--- 配比修正(制冷): RATION capacity ratio %, TOUT outdoor dry bulb, TIN indoor wet bulb; TC capacity, PI power factor
+-- 配比修正(制冷): RATION capacity ratio (1 = 100%), TOUT outdoor dry bulb, TIN indoor wet bulb; TC capacity, PI power factor
 DROP TABLE IF EXISTS CoolingMatchCoefficient;
 CREATE TABLE CoolingMatchCoefficient (
     ID INTEGER PRIMARY KEY AUTOINCREMENT,
@@ -898,42 +898,42 @@ CREATE TABLE CoolingMatchCoefficient (
     TC DOUBLE,
     PI DOUBLE
 );
-INSERT INTO CoolingMatchCoefficient (RATION, TOUT, TIN, TC, PI) VALUES (50, 25, 16, 0.94, 0.68);
-INSERT INTO CoolingMatchCoefficient (RATION, TOUT, TIN, TC, PI) VALUES (50, 25, 19, 1, 0.68);
-INSERT INTO CoolingMatchCoefficient (RATION, TOUT, TIN, TC, PI) VALUES (50, 25, 22, 1.06, 0.68);
-INSERT INTO CoolingMatchCoefficient (RATION, TOUT, TIN, TC, PI) VALUES (50, 35, 16, 0.84, 0.8);
-INSERT INTO CoolingMatchCoefficient (RATION, TOUT, TIN, TC, PI) VALUES (50, 35, 19, 0.9, 0.8);
-INSERT INTO CoolingMatchCoefficient (RATION, TOUT, TIN, TC, PI) VALUES (50, 35, 22, 0.96, 0.8);
-INSERT INTO CoolingMatchCoefficient (RATION, TOUT, TIN, TC, PI) VALUES (50, 43, 16, 0.76, 0.896);
-INSERT INTO CoolingMatchCoefficient (RATION, TOUT, TIN, TC, PI) VALUES (50, 43, 19, 0.82, 0.896);
-INSERT INTO CoolingMatchCoefficient (RATION, TOUT, TIN, TC, PI) VALUES (50, 43, 22, 0.88, 0.896);
-INSERT INTO CoolingMatchCoefficient (RATION, TOUT, TIN, TC, PI) VALUES (80, 25, 16, 1, 0.8);
-INSERT INTO CoolingMatchCoefficient (RATION, TOUT, TIN, TC, PI) VALUES (80, 25, 19, 1.06, 0.8);
-INSERT INTO CoolingMatchCoefficient (RATION, TOUT, TIN, TC, PI) VALUES (80, 25, 22, 1.12, 0.8);
-INSERT INTO CoolingMatchCoefficient (RATION, TOUT, TIN, TC, PI) VALUES (80, 35, 16, 0.9, 0.92);
-INSERT INTO CoolingMatchCoefficient (RATION, TOUT, TIN, TC, PI) VALUES (80, 35, 19, 0.96, 0.92);
-INSERT INTO CoolingMatchCoefficient (RATION, TOUT, TIN, TC, PI) VALUES (80, 35, 22, 1.02, 0.92);
-INSERT INTO CoolingMatchCoefficient (RATION, TOUT, TIN, TC, PI) VALUES (80, 43, 16, 0.82, 1.016);
-INSERT INTO CoolingMatchCoefficient (RATION, TOUT, TIN, TC, PI) VALUES (80, 43, 19, 0.88, 1.016);
-INSERT INTO CoolingMatchCoefficient (RATION, TOUT, TIN, TC, PI) VALUES (80, 43, 22, 0.94, 1.016);
-INSERT INTO CoolingMatchCoefficient (RATION, TOUT, TIN, TC, PI) VALUES (100, 25, 16, 1.04, 0.88);
-INSERT INTO CoolingMatchCoefficient (RATION, TOUT, TIN, TC, PI) VALUES (100, 25, 19, 1.1, 0.88);
-INSERT INTO CoolingMatchCoefficient (RATION, TOUT, TIN, TC, PI) VALUES (100, 25, 22, 1.16, 0.88);
-INSERT INTO CoolingMatchCoefficient (RATION, TOUT, TIN, TC, PI) VALUES (100, 35, 16, 0.94, 1);
-INSERT INTO CoolingMatchCoefficient (RATION, TOUT, TIN, TC, PI) VALUES (100, 35, 19, 1, 1);
-INSERT INTO CoolingMatchCoefficient (RATION, TOUT, TIN, TC, PI) VALUES (100, 35, 22, 1.06, 1);
-INSERT INTO CoolingMatchCoefficient (RATION, TOUT, TIN, TC, PI) VALUES (100, 43, 16, 0.86, 1.096);
-INSERT INTO CoolingMatchCoefficient (RATION, TOUT, TIN, TC, PI) VALUES (100, 43, 19, 0.92, 1.096);
-INSERT INTO CoolingMatchCoefficient (RATION, TOUT, TIN, TC, PI) VALUES (100, 43, 22, 0.98, 1.096);
-INSERT INTO CoolingMatchCoefficient (RATION, TOUT, TIN, TC, PI) VALUES (130, 25, 16, 1.1, 1);
-INSERT INTO CoolingMatchCoefficient (RATION, TOUT, TIN, TC, PI) VALUES (130, 25, 19, 1.16, 1);
-INSERT INTO CoolingMatchCoefficient (RATION, TOUT, TIN, TC, PI) VALUES (130, 25, 22, 1.22, 1);
-INSERT INTO CoolingMatchCoefficient (RATION, TOUT, TIN, TC, PI) VALUES (130, 35, 16, 1, 1.12);
-INSERT INTO CoolingMatchCoefficient (RATION, TOUT, TIN, TC, PI) VALUES (130, 35, 19, 1.06, 1.12);
-INSERT INTO CoolingMatchCoefficient (RATION, TOUT, TIN, TC, PI) VALUES (130, 35, 22, 1.12, 1.12);
-INSERT INTO CoolingMatchCoefficient (RATION, TOUT, TIN, TC, PI) VALUES (130, 43, 16, 0.92, 1.216);
-INSERT INTO CoolingMatchCoefficient (RATION, TOUT, TIN, TC, PI) VALUES (130, 43, 19, 0.98, 1.216);
-INSERT INTO CoolingMatchCoefficient (RATION, TOUT, TIN, TC, PI) VALUES (130, 43, 22, 1.04, 1.216);
+INSERT INTO CoolingMatchCoefficient (RATION, TOUT, TIN, TC, PI) VALUES (0.5, 25, 16, 0.94, 0.68);
+INSERT INTO CoolingMatchCoefficient (RATION, TOUT, TIN, TC, PI) VALUES (0.5, 25, 19, 1, 0.68);
+INSERT INTO CoolingMatchCoefficient (RATION, TOUT, TIN, TC, PI) VALUES (0.5, 25, 22, 1.06, 0.68);
+INSERT INTO CoolingMatchCoefficient (RATION, TOUT, TIN, TC, PI) VALUES (0.5, 35, 16, 0.84, 0.8);
+INSERT INTO CoolingMatchCoefficient (RATION, TOUT, TIN, TC, PI) VALUES (0.5, 35, 19, 0.9, 0.8);
+INSERT INTO CoolingMatchCoefficient (RATION, TOUT, TIN, TC, PI) VALUES (0.5, 35, 22, 0.96, 0.8);
+INSERT INTO CoolingMatchCoefficient (RATION, TOUT, TIN, TC, PI) VALUES (0.5, 43, 16, 0.76, 0.896);
+INSERT INTO CoolingMatchCoefficient (RATION, TOUT, TIN, TC, PI) VALUES (0.5, 43, 19, 0.82, 0.896);
+INSERT INTO CoolingMatchCoefficient (RATION, TOUT, TIN, TC, PI) VALUES (0.5, 43, 22, 0.88, 0.896);
+INSERT INTO CoolingMatchCoefficient (RATION, TOUT, TIN, TC, PI) VALUES (0.8, 25, 16, 1, 0.8);
+INSERT INTO CoolingMatchCoefficient (RATION, TOUT, TIN, TC, PI) VALUES (0.8, 25, 19, 1.06, 0.8);
+INSERT INTO CoolingMatchCoefficient (RATION, TOUT, TIN, TC, PI) VALUES (0.8, 25, 22, 1.12, 0.8);
+INSERT INTO CoolingMatchCoefficient (RATION, TOUT, TIN, TC, PI) VALUES (0.8, 35, 16, 0.9, 0.92);
+INSERT INTO CoolingMatchCoefficient (RATION, TOUT, TIN, TC, PI) VALUES (0.8, 35, 19, 0.96, 0.92);
+INSERT INTO CoolingMatchCoefficient (RATION, TOUT, TIN, TC, PI) VALUES (0.8, 35, 22, 1.02, 0.92);
+INSERT INTO CoolingMatchCoefficient (RATION, TOUT, TIN, TC, PI) VALUES (0.8, 43, 16, 0.82, 1.016);
+INSERT INTO CoolingMatchCoefficient (RATION, TOUT, TIN, TC, PI) VALUES (0.8, 43, 19, 0.88, 1.016);
+INSERT INTO CoolingMatchCoefficient (RATION, TOUT, TIN, TC, PI) VALUES (0.8, 43, 22, 0.94, 1.016);
+INSERT INTO CoolingMatchCoefficient (RATION, TOUT, TIN, TC, PI) VALUES (1, 25, 16, 1.04, 0.88);
+INSERT INTO CoolingMatchCoefficient (RATION, TOUT, TIN, TC, PI) VALUES (1, 25, 19, 1.1, 0.88);
+INSERT INTO CoolingMatchCoefficient (RATION, TOUT, TIN, TC, PI) VALUES (1, 25, 22, 1.16, 0.88);
+INSERT INTO CoolingMatchCoefficient (RATION, TOUT, TIN, TC, PI) VALUES (1, 35, 16, 0.94, 1);
+INSERT INTO CoolingMatchCoefficient (RATION, TOUT, TIN, TC, PI) VALUES (1, 35, 19, 1, 1);
+INSERT INTO CoolingMatchCoefficient (RATION, TOUT, TIN, TC, PI) VALUES (1, 35, 22, 1.06, 1);
+INSERT INTO CoolingMatchCoefficient (RATION, TOUT, TIN, TC, PI) VALUES (1, 43, 16, 0.86, 1.096);
+INSERT INTO CoolingMatchCoefficient (RATION, TOUT, TIN, TC, PI) VALUES (1, 43, 19, 0.92, 1.096);
+INSERT INTO CoolingMatchCoefficient (RATION, TOUT, TIN, TC, PI) VALUES (1, 43, 22, 0.98, 1.096);
+INSERT INTO CoolingMatchCoefficient (RATION, TOUT, TIN, TC, PI) VALUES (1.3, 25, 16, 1.1, 1);
+INSERT INTO CoolingMatchCoefficient (RATION, TOUT, TIN, TC, PI) VALUES (1.3, 25, 19, 1.16, 1);
+INSERT INTO CoolingMatchCoefficient (RATION, TOUT, TIN, TC, PI) VALUES (1.3, 25, 22, 1.22, 1);
+INSERT INTO CoolingMatchCoefficient (RATION, TOUT, TIN, TC, PI) VALUES (1.3, 35, 16, 1, 1.12);
+INSERT INTO CoolingMatchCoefficient (RATION, TOUT, TIN, TC, PI) VALUES (1.3, 35, 19, 1.06, 1.12);
+INSERT INTO CoolingMatchCoefficient (RATION, TOUT, TIN, TC, PI) VALUES (1.3, 35, 22, 1.12, 1.12);
+INSERT INTO CoolingMatchCoefficient (RATION, TOUT, TIN, TC, PI) VALUES (1.3, 43, 16, 0.92, 1.216);
+INSERT INTO CoolingMatchCoefficient (RATION, TOUT, TIN, TC, PI) VALUES (1.3, 43, 19, 0.98, 1.216);
+INSERT INTO CoolingMatchCoefficient (RATION, TOUT, TIN, TC, PI) VALUES (1.3, 43, 22, 1.04, 1.216);
 -- 配比修正(制热): RATION %, DBT/WBT outdoor dry/wet bulb, INTEMP indoor dry bulb
 DROP TABLE IF EXISTS HeatingMatchCoefficient;
 CREATE TABLE HeatingMatchCoefficient (
@@ -945,54 +945,54 @@ CREATE TABLE HeatingMatchCoefficient (
     TC DOUBLE,
     PI DOUBLE
 );
-INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (50, -15, -16, 16, 0.61, 0.91);
-INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (50, -15, -16, 20, 0.57, 0.91);
-INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (50, -15, -16, 24, 0.53, 0.91);
-INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (50, -7, -8, 16, 0.73, 0.87);
-INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (50, -7, -8, 20, 0.69, 0.87);
-INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (50, -7, -8, 24, 0.65, 0.87);
-INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (50, 2, 1, 16, 0.865, 0.825);
-INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (50, 2, 1, 20, 0.825, 0.825);
-INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (50, 2, 1, 24, 0.785, 0.825);
-INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (50, 7, 6, 16, 0.94, 0.8);
-INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (50, 7, 6, 20, 0.9, 0.8);
-INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (50, 7, 6, 24, 0.86, 0.8);
-INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (80, -15, -16, 16, 0.67, 1.03);
-INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (80, -15, -16, 20, 0.63, 1.03);
-INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (80, -15, -16, 24, 0.59, 1.03);
-INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (80, -7, -8, 16, 0.79, 0.99);
-INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (80, -7, -8, 20, 0.75, 0.99);
-INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (80, -7, -8, 24, 0.71, 0.99);
-INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (80, 2, 1, 16, 0.925, 0.945);
-INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (80, 2, 1, 20, 0.885, 0.945);
-INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (80, 2, 1, 24, 0.845, 0.945);
-INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (80, 7, 6, 16, 1, 0.92);
-INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (80, 7, 6, 20, 0.96, 0.92);
-INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (80, 7, 6, 24, 0.92, 0.92);
-INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (100, -15, -16, 16, 0.71, 1.11);
-INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (100, -15, -16, 20, 0.67, 1.11);
-INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (100, -15, -16, 24, 0.63, 1.11);
-INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (100, -7, -8, 16, 0.83, 1.07);
-INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (100, -7, -8, 20, 0.79, 1.07);
-INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (100, -7, -8, 24, 0.75, 1.07);
-INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (100, 2, 1, 16, 0.965, 1.025);
-INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (100, 2, 1, 20, 0.925, 1.025);
-INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (100, 2, 1, 24, 0.885, 1.025);
-INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (100, 7, 6, 16, 1.04, 1);
-INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (100, 7, 6, 20, 1, 1);
-INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (100, 7, 6, 24, 0.96, 1);
-INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (130, -15, -16, 16, 0.77, 1.23);
-INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (130, -15, -16, 20, 0.73, 1.23);
-INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (130, -15, -16, 24, 0.69, 1.23);
-INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (130, -7, -8, 16, 0.89, 1.19);
-INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (130, -7, -8, 20, 0.85, 1.19);
-INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (130, -7, -8, 24, 0.81, 1.19);
-INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (130, 2, 1, 16, 1.025, 1.145);
-INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (130, 2, 1, 20, 0.985, 1.145);
-INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (130, 2, 1, 24, 0.945, 1.145);
-INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (130, 7, 6, 16, 1.1, 1.12);
-INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (130, 7, 6, 20, 1.06, 1.12);
-INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (130, 7, 6, 24, 1.02, 1.12);
+INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (0.5, -15, -16, 16, 0.61, 0.91);
+INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (0.5, -15, -16, 20, 0.57, 0.91);
+INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (0.5, -15, -16, 24, 0.53, 0.91);
+INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (0.5, -7, -8, 16, 0.73, 0.87);
+INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (0.5, -7, -8, 20, 0.69, 0.87);
+INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (0.5, -7, -8, 24, 0.65, 0.87);
+INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (0.5, 2, 1, 16, 0.865, 0.825);
+INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (0.5, 2, 1, 20, 0.825, 0.825);
+INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (0.5, 2, 1, 24, 0.785, 0.825);
+INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (0.5, 7, 6, 16, 0.94, 0.8);
+INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (0.5, 7, 6, 20, 0.9, 0.8);
+INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (0.5, 7, 6, 24, 0.86, 0.8);
+INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (0.8, -15, -16, 16, 0.67, 1.03);
+INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (0.8, -15, -16, 20, 0.63, 1.03);
+INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (0.8, -15, -16, 24, 0.59, 1.03);
+INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (0.8, -7, -8, 16, 0.79, 0.99);
+INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (0.8, -7, -8, 20, 0.75, 0.99);
+INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (0.8, -7, -8, 24, 0.71, 0.99);
+INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (0.8, 2, 1, 16, 0.925, 0.945);
+INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (0.8, 2, 1, 20, 0.885, 0.945);
+INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (0.8, 2, 1, 24, 0.845, 0.945);
+INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (0.8, 7, 6, 16, 1, 0.92);
+INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (0.8, 7, 6, 20, 0.96, 0.92);
+INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (0.8, 7, 6, 24, 0.92, 0.92);
+INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (1, -15, -16, 16, 0.71, 1.11);
+INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (1, -15, -16, 20, 0.67, 1.11);
+INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (1, -15, -16, 24, 0.63, 1.11);
+INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (1, -7, -8, 16, 0.83, 1.07);
+INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (1, -7, -8, 20, 0.79, 1.07);
+INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (1, -7, -8, 24, 0.75, 1.07);
+INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (1, 2, 1, 16, 0.965, 1.025);
+INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (1, 2, 1, 20, 0.925, 1.025);
+INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (1, 2, 1, 24, 0.885, 1.025);
+INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (1, 7, 6, 16, 1.04, 1);
+INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (1, 7, 6, 20, 1, 1);
+INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (1, 7, 6, 24, 0.96, 1);
+INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (1.3, -15, -16, 16, 0.77, 1.23);
+INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (1.3, -15, -16, 20, 0.73, 1.23);
+INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (1.3, -15, -16, 24, 0.69, 1.23);
+INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (1.3, -7, -8, 16, 0.89, 1.19);
+INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (1.3, -7, -8, 20, 0.85, 1.19);
+INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (1.3, -7, -8, 24, 0.81, 1.19);
+INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (1.3, 2, 1, 16, 1.025, 1.145);
+INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (1.3, 2, 1, 20, 0.985, 1.145);
+INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (1.3, 2, 1, 24, 0.945, 1.145);
+INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (1.3, 7, 6, 16, 1.1, 1.12);
+INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (1.3, 7, 6, 20, 1.06, 1.12);
+INSERT INTO HeatingMatchCoefficient (RATION, DBT, WBT, INTEMP, TC, PI) VALUES (1.3, 7, 6, 24, 1.02, 1.12);
 -- 落差/配管长度修正(制冷): Capacity = kW x 10, FallHeight m, PipeLength m
 DROP TABLE IF EXISTS CoolingFallHeightCoefficien;
 CREATE TABLE CoolingFallHeightCoefficien (

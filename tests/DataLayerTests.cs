@@ -32,13 +32,6 @@ namespace VALVAFEN.Tests
         /// Mono 的设置提供程序按入口程序集找配置文件；xunit 建的 AppDomain 没有入口程序集，读不到 applicationSettings，
         /// 连接串只得到编译进去的默认值（Jet 的 db5.mdb）。这里把测试配置（即程序的 App.config）中的同一设置交给它，与 exe 读到的相同。
         /// </summary>
-        static DataLayerTests()
-        {
-            var section = (ClientSettingsSection)ConfigurationManager.GetSection("applicationSettings/AlteVan.Properties.Settings");
-            var settings = (ApplicationSettingsBase)typeof(AccessHelper).Assembly.GetType("AlteVan.Properties.Settings").GetProperty("Default").GetValue(null);
-            settings["db5ConnectionString"] = section.Settings.Get("db5ConnectionString").Value.ValueXml.InnerText;
-        }
-
         readonly object _savedDataDirectory = AppDomain.CurrentDomain.GetData("DataDirectory");
         readonly string _dir = Path.Combine(Path.GetTempPath(), "db5-" + Guid.NewGuid().ToString("N"));
 
@@ -100,7 +93,7 @@ namespace VALVAFEN.Tests
             Resolution recovery = ResolutionHelper.GetInstance().GetResolutions(1, 3).Single();
             Assert.Equal(new[] { "WallMounted", "UpperFourWayCassette", "UpperLowPresDuct", "UpperHighPresDuct", "NewWind", "Console" },
                 recovery.IndoorSorts.Select(s => s.Serial));
-            Assert.Equal("branch", recovery.BranchSorts.Single().Sort);
+            Assert.Equal("Branch-Y", recovery.BranchSorts.Single().Sort);
             Assert.Equal(new[] { 1, 4 }, recovery.ModeConvertSorts.Select(m => m.SplitCount));
 
             Assert.Empty(ResolutionHelper.GetInstance().GetResolutions(1, 1).Single().ModeConvertSorts);
@@ -202,6 +195,7 @@ namespace VALVAFEN.Tests
             // Program.Main 删除热回收室内机：按 ID 删除
             Assert.Equal(1, IDUSHelper.DelIdus(2));
             Assert.Equal(0, IDUSHelper.DelIdus(2));
+            Assert.Equal(25, IDUSHelper.GetAllIdus().Count);
             Assert.Null(IDUSHelper.GetIDUSRowById(2));
             Assert.Null(IDUSHelper.GetIDUSById(2));
             Assert.Null(ODUSHelper.GetODUSByName("VX-999"));
@@ -250,6 +244,7 @@ namespace VALVAFEN.Tests
             Assert.True(IdusRecommendHelper.Delete(id));
             Assert.False(IdusRecommendHelper.Delete(id));
             Assert.Equal(-1, IdusRecommendHelper.SelectIdBy(2, 6, 5));
+            Assert.Equal(18, IdusRecommendHelper.GetIdusRecommend().Count);
         }
 
         [Fact]

@@ -13,7 +13,7 @@ namespace VALVAFEN.Tests
     /// </summary>
     public class ReserveInfoTests : ProgramDir, IDisposable
     {
-        static readonly string LateFiles = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "xml", "LateFiles.xml");
+        static readonly string LateFiles = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Xml", "LateFiles.xml");
         readonly string _saved = File.ReadAllText(LateFiles);
         readonly string _dir = Path.Combine(Path.GetTempPath(), "reserveinfo-" + Guid.NewGuid().ToString("N"));
 

@@ -10,8 +10,8 @@ namespace ReserveInfo
     public class ConfigHelper
     {
         #region Const-属性
-        private const string _fileName = @"xml\LateFiles.xml";
-        private const string _fileSign = @"xml\loadSign.xml";
+        private const string _fileName = @"Xml\LateFiles.xml";
+        private const string _fileSign = @"Xml\loadSign.xml";
         #endregion Const-属性
         #region Private-变量
 

@@ -963,7 +963,7 @@ namespace VALVAFEN
             {
                 // The PDF opens with the program Windows links to PDF files. If the file or that
                 // program is missing, the error is swallowed.
-                System.Diagnostics.Process.Start(Application.StartupPath + "\\doc\\Help_Zh.pdf");
+                System.Diagnostics.Process.Start(Application.StartupPath + "/doc/Help_Zh.pdf");
             }
             catch
             {

@@ -350,7 +350,7 @@ namespace VALVAFEN
                         panelList.Left = panel1.Size.Width - 215;
                     }
 
-                    panelShowAll.BackgroundImage = Image.FromFile(Application.StartupPath + "\\skin\\OpenList.png");
+                    panelShowAll.BackgroundImage = Image.FromFile(Application.StartupPath + "/skin/OpenList.png");
                     // The list is only a child of panel1 while open. It is removed again when the
                     // list closes.
                     panel1.Controls.AddRange(new Control[]{panelList});
@@ -367,7 +367,7 @@ namespace VALVAFEN
                         panelShowAll.Left = panel1.Size.Width - 35;
                     }
 
-                    panelShowAll.BackgroundImage = Image.FromFile(Application.StartupPath + "\\skin\\CloseList.png");
+                    panelShowAll.BackgroundImage = Image.FromFile(Application.StartupPath + "/skin/CloseList.png");
                 }
             }
             catch (Exception ex)
@@ -928,23 +928,23 @@ namespace VALVAFEN
                     if (m_undoManager.CanUndo())
                     {
                         picUndo.Enabled = true;
-                        picUndo.Image = Image.FromFile(Application.StartupPath + "\\skin\\undo.png");
+                        picUndo.Image = Image.FromFile(Application.StartupPath + "/skin/undo.png");
                     }
                     else
                     {
                         picUndo.Enabled = false;
-                        picUndo.Image = Image.FromFile(Application.StartupPath + "\\skin\\undof.png");
+                        picUndo.Image = Image.FromFile(Application.StartupPath + "/skin/undof.png");
                     }
 
                     if (m_undoManager.CanRedo())
                     {
                         picRedo.Enabled = true;
-                        picRedo.Image = Image.FromFile(Application.StartupPath + "\\skin\\redo.png");
+                        picRedo.Image = Image.FromFile(Application.StartupPath + "/skin/redo.png");
                     }
                     else
                     {
                         picRedo.Enabled = false;
-                        picRedo.Image = Image.FromFile(Application.StartupPath + "\\skin\\redof.png");
+                        picRedo.Image = Image.FromFile(Application.StartupPath + "/skin/redof.png");
                     }
                 }
 

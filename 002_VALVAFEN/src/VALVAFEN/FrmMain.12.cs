@@ -439,38 +439,38 @@ namespace VALVAFEN
                     picDelete.Enabled = true;
                     // Image.FromFile keeps the file open and creates a new Image on every call.
                     // Repeated updates load fresh copies of the skin images.
-                    picDelete.Image = Image.FromFile(Application.StartupPath + "\\skin\\delete.png");
+                    picDelete.Image = Image.FromFile(Application.StartupPath + "/skin/delete.png");
                 }
                 else
                 {
                     picDelete.Enabled = false;
-                    picDelete.Image = Image.FromFile(Application.StartupPath + "\\skin\\deletef.png");
+                    picDelete.Image = Image.FromFile(Application.StartupPath + "/skin/deletef.png");
                 }
                 //下载上传样板间
                 if (DranoRen.ServiceFacade.UserBase.User.Potency.CanDownloadExportFile)
                 {
                     picDownProject.Enabled = true;
-                    picDownProject.Image = Image.FromFile(Application.StartupPath + "\\skin\\Down.png");
+                    picDownProject.Image = Image.FromFile(Application.StartupPath + "/skin/Down.png");
                 }
                 else
                 {
                     picDownProject.Enabled = false;
-                    picDownProject.Image = Image.FromFile(Application.StartupPath + "\\skin\\Downf.png");
+                    picDownProject.Image = Image.FromFile(Application.StartupPath + "/skin/Downf.png");
                 }
                 //审核方案
                 if (DranoRen.ServiceFacade.UserBase.User.Potency.CanCheckupTempletProject)
                 {
                     picCheckOk.Enabled = true;
                     picCheckNo.Enabled = true;
-                    picCheckOk.Image = Image.FromFile(Application.StartupPath + "\\skin\\checkok.png");
-                    picCheckNo.Image = Image.FromFile(Application.StartupPath + "\\skin\\checkno.png");
+                    picCheckOk.Image = Image.FromFile(Application.StartupPath + "/skin/checkok.png");
+                    picCheckNo.Image = Image.FromFile(Application.StartupPath + "/skin/checkno.png");
                 }
                 else
                 {
                     picCheckOk.Enabled = false;
                     picCheckNo.Enabled = false;
-                    picCheckOk.Image = Image.FromFile(Application.StartupPath + "\\skin\\checkokf.png");
-                    picCheckNo.Image = Image.FromFile(Application.StartupPath + "\\skin\\checknof.png");
+                    picCheckOk.Image = Image.FromFile(Application.StartupPath + "/skin/checkokf.png");
+                    picCheckNo.Image = Image.FromFile(Application.StartupPath + "/skin/checknof.png");
                 }
             }
             catch (Exception ex)

@@ -74,7 +74,7 @@ namespace VALVAFEN
 
                         // The image key falls back to Sort when ImageName is null or empty. The
                         // same path string is the cache key for ImageBufferHelper.
-                        Image ipic = GarsaLin.Common.ImageBufferHelper.GetImageByKey(Application.StartupPath + "\\Pic\\" + (string.IsNullOrEmpty(bunit.ImageName) ? bunit.Sort : bunit.ImageName) + ".png");
+                        Image ipic = GarsaLin.Common.ImageBufferHelper.GetImageByKey(Application.StartupPath + "/Pic/" + (string.IsNullOrEmpty(bunit.ImageName) ? bunit.Sort : bunit.ImageName) + ".png");
 
                         // Any Corner except 180 rotates the image through OverturnImage. For 180,
                         // a separate "_R" image file is loaded instead.
@@ -86,7 +86,7 @@ namespace VALVAFEN
                         }
                         else
                         {
-                            ipic = GarsaLin.Common.ImageBufferHelper.GetImageByKey(Application.StartupPath + "\\Pic\\" + (string.IsNullOrEmpty(bunit.ImageName) ? bunit.Sort : bunit.ImageName) + "_R.png"); //为了回避旋转部件是反着的
+                            ipic = GarsaLin.Common.ImageBufferHelper.GetImageByKey(Application.StartupPath + "/Pic/" + (string.IsNullOrEmpty(bunit.ImageName) ? bunit.Sort : bunit.ImageName) + "_R.png"); //为了回避旋转部件是反着的
                         }
                         g.DrawImage(ipic, new Rectangle(bunit.Origin, new Size(bunit.Width, bunit.Length)));
 
@@ -102,7 +102,7 @@ namespace VALVAFEN
                     {
                         ODACUnit ounit = item;
 
-                        Image ipic = GarsaLin.Common.ImageBufferHelper.GetImageByKey(Application.StartupPath + "\\Pic\\Pictures\\" + ounit.ImgFileName);
+                        Image ipic = GarsaLin.Common.ImageBufferHelper.GetImageByKey(Application.StartupPath + "/Pic/Pictures/" + ounit.ImgFileName);
 
                         g.DrawImage(ipic, new Rectangle(ounit.Origin, new Size(ounit.Width, ounit.Length)));
 
@@ -133,7 +133,7 @@ namespace VALVAFEN
                         {
                             continue;
                         }
-                        Image ipic = GarsaLin.Common.ImageBufferHelper.GetImageByKey(Application.StartupPath + "\\Pic\\" + (string.IsNullOrEmpty(bunit.ImageName) ? bunit.Sort : bunit.ImageName) + ".png");
+                        Image ipic = GarsaLin.Common.ImageBufferHelper.GetImageByKey(Application.StartupPath + "/Pic/" + (string.IsNullOrEmpty(bunit.ImageName) ? bunit.Sort : bunit.ImageName) + ".png");
                         g.DrawImage(ipic, new Rectangle(bunit.Origin, new Size(bunit.Width, bunit.Length)));
 
                         if (bunit.ErrorMsg.Count > 0)
@@ -165,7 +165,7 @@ namespace VALVAFEN
                             {
                                 continue;
                             }
-                            Image ipic = GarsaLin.Common.ImageBufferHelper.GetImageByKey(Application.StartupPath + "\\Pic\\" + item.ImageName + ".png");
+                            Image ipic = GarsaLin.Common.ImageBufferHelper.GetImageByKey(Application.StartupPath + "/Pic/" + item.ImageName + ".png");
                             // Same rule as branch units: 180 uses the "_R" image, other angles
                             // rotate.
                             if (item.Corner != 180)
@@ -175,7 +175,7 @@ namespace VALVAFEN
                             }
                             else
                             {
-                                ipic = GarsaLin.Common.ImageBufferHelper.GetImageByKey(Application.StartupPath + "\\Pic\\" + item.ImageName + "_R.png"); //为了回避旋转部件是反着的
+                                ipic = GarsaLin.Common.ImageBufferHelper.GetImageByKey(Application.StartupPath + "/Pic/" + item.ImageName + "_R.png"); //为了回避旋转部件是反着的
                             }
                             g.DrawImage(ipic, new Rectangle(item.Origin, new Size(item.Width, item.Length)));
                             if (item.ErrorMsg.Count > 0)
@@ -206,7 +206,7 @@ namespace VALVAFEN
                         }
                         // The outdoor unit is rescaled to a fixed height of 100 on every paint,
                         // keeping the picture's aspect ratio.
-                        Image ipic = GarsaLin.Common.ImageBufferHelper.GetImageByKey(Application.StartupPath + "\\Pic\\Pictures\\" + ounit.ImgFileName);
+                        Image ipic = GarsaLin.Common.ImageBufferHelper.GetImageByKey(Application.StartupPath + "/Pic/Pictures/" + ounit.ImgFileName);
                         int iWidthOld = ounit.Width;
                         int iLengthNew = 100;
                         int width = ipic.Width;
@@ -273,7 +273,7 @@ namespace VALVAFEN
                                     foreach (var item1 in viewodus.ImgItemsList.Rows)
                                     {
                                         var _ODUS_item = (db5DataSet.odusRow)item1;
-                                        Image ipic1 = GarsaLin.Common.ImageBufferHelper.GetImageByKey(Application.StartupPath + "\\Pic\\Pictures\\" + ((db5DataSet.odusRow)item1).Pic_Name);
+                                        Image ipic1 = GarsaLin.Common.ImageBufferHelper.GetImageByKey(Application.StartupPath + "/Pic/Pictures/" + ((db5DataSet.odusRow)item1).Pic_Name);
                                         int width1 = ipic1.Width;
                                         int height1 = ipic1.Height;
 
@@ -522,7 +522,7 @@ namespace VALVAFEN
             {
                 // The file is read from disk on every call, not through ImageBufferHelper. A
                 // missing file ends up in the catch.
-                Image _image = Image.FromFile(Application.StartupPath + "\\skin\\Lock.png");
+                Image _image = Image.FromFile(Application.StartupPath + "/skin/Lock.png");
                 int n, x1, y1;
                 if (room.AllDrawBase[0].DrawFormType == DrawFormTypeEnum.Rectangle)
                 {

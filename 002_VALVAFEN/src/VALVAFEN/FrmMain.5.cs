@@ -236,6 +236,8 @@ namespace VALVAFEN
                 // starts at its default scale.
                 btnScale_Click(null, null);
                 Init();
+                // 建筑结构（门、窗、各形房间）工具箱只在这里载入一次，保存/删除样板间后再重新载入
+                ToolBox_LoadRoom();
 
                 // Server calls run only when local settings enable them. If the endpoint cannot be
                 // reached, the user sees a message and the form still opens.
@@ -353,12 +355,12 @@ namespace VALVAFEN
         {
             try
             {
-                picUndo.Image = Image.FromFile(System.Windows.Forms.Application.StartupPath + "\\skin\\undof.png");
-                picRedo.Image = Image.FromFile(System.Windows.Forms.Application.StartupPath + "\\skin\\redof.png");
-                picDelete.Image = Image.FromFile(System.Windows.Forms.Application.StartupPath + "\\skin\\deletef.png");
-                picDownProject.Image = Image.FromFile(System.Windows.Forms.Application.StartupPath + "\\skin\\Downf.png");
-                picCheckOk.Image = Image.FromFile(System.Windows.Forms.Application.StartupPath + "\\skin\\checkokf.png");
-                picCheckNo.Image = Image.FromFile(System.Windows.Forms.Application.StartupPath + "\\skin\\checknof.png");
+                picUndo.Image = Image.FromFile(System.Windows.Forms.Application.StartupPath + "/skin/undof.png");
+                picRedo.Image = Image.FromFile(System.Windows.Forms.Application.StartupPath + "/skin/redof.png");
+                picDelete.Image = Image.FromFile(System.Windows.Forms.Application.StartupPath + "/skin/deletef.png");
+                picDownProject.Image = Image.FromFile(System.Windows.Forms.Application.StartupPath + "/skin/Downf.png");
+                picCheckOk.Image = Image.FromFile(System.Windows.Forms.Application.StartupPath + "/skin/checkokf.png");
+                picCheckNo.Image = Image.FromFile(System.Windows.Forms.Application.StartupPath + "/skin/checknof.png");
             }
             catch (Exception ex)
             {
@@ -490,9 +492,9 @@ namespace VALVAFEN
         //右上角方位指示器
         private void DrawCompass(Graphics g, int width)
         {
-            Image img1 = Image.FromFile(System.Windows.Forms.Application.StartupPath + "\\skin\\方向北.png");
-            Image img2 = Image.FromFile(System.Windows.Forms.Application.StartupPath + "\\skin\\方向图标.png");
-            Image img22 = Image.FromFile(System.Windows.Forms.Application.StartupPath + "\\skin\\方向图标2.png");
+            Image img1 = Image.FromFile(System.Windows.Forms.Application.StartupPath + "/skin/方向北.png");
+            Image img2 = Image.FromFile(System.Windows.Forms.Application.StartupPath + "/skin/方向图标.png");
+            Image img22 = Image.FromFile(System.Windows.Forms.Application.StartupPath + "/skin/方向图标2.png");
 
             if (currProject == null)
             {

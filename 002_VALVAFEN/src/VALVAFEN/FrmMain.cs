@@ -85,7 +85,7 @@ namespace VALVAFEN
                                 // The English name is used only when the language is lang-en and
                                 // SortEN is not empty. Otherwise the Chinese sort name is shown.
                                 toolData.name = LocalSetting.SettingPar.Language == "lang-en" && branchSort.SortEN != string.Empty ? branchSort.SortEN : branchSort.SortCN;
-                                toolData.image = Application.StartupPath + "\\images\\ToolImage\\" + branchSort.ImgName + ".bmp";
+                                toolData.image = Application.StartupPath + "/images/ToolImage/" + branchSort.ImgName + ".bmp";
                                 toolData.ID = branchSort.ID;
                                 toolData.Type = "branch";
                                 toolData.displayOrder = branchSort.DisplayOrder;
@@ -103,7 +103,7 @@ namespace VALVAFEN
                             {
                                 ToolData toolData = new ToolData();
                                 toolData.name = LocalSetting.SettingPar.Language == "lang-en" && regenerativeSort.SortEN != string.Empty ? regenerativeSort.SortEN : regenerativeSort.Sort;
-                                toolData.image = Application.StartupPath + "\\images\\ToolImage\\" + regenerativeSort.ImgName + ".bmp";
+                                toolData.image = Application.StartupPath + "/images/ToolImage/" + regenerativeSort.ImgName + ".bmp";
                                 toolData.ID = regenerativeSort.ID;
                                 toolData.Type = "mode";
                                 toolData.displayOrder = regenerativeSort.DisplayOrder;
@@ -118,7 +118,7 @@ namespace VALVAFEN
                             {
                                 ToolData toolData = new ToolData();
                                 toolData.name = LocalSetting.SettingPar.Language == "lang-en" && indoorSort.SubSerialEN != string.Empty ? indoorSort.SubSerialEN : indoorSort.SubSerial;
-                                toolData.image = Application.StartupPath + "\\images\\ToolImage\\" + indoorSort.ImgName + ".png";
+                                toolData.image = Application.StartupPath + "/images/ToolImage/" + indoorSort.ImgName + ".png";
                                 toolData.ID = indoorSort.ID;
                                 toolData.Type = "idac";
                                 toolData.displayOrder = indoorSort.DisplayOrder;
@@ -133,7 +133,7 @@ namespace VALVAFEN
                             {
                                 ToolData toolData = new ToolData();
                                 toolData.name = LocalSetting.SettingPar.Language == "lang-en" && outdoorSort.SubSerialEN != string.Empty ? outdoorSort.SubSerialEN : outdoorSort.SubSerial;
-                                toolData.image = Application.StartupPath + "\\images\\ToolImage\\" + outdoorSort.ImgName + ".png";
+                                toolData.image = Application.StartupPath + "/images/ToolImage/" + outdoorSort.ImgName + ".png";
                                 toolData.ID = outdoorSort.ID;
                                 // Outdoor entries get no Type or displayOrder. CreateListView only
                                 // lists the "branch", "idac" and "mode" types, so these entries
@@ -236,7 +236,7 @@ namespace VALVAFEN
                     {
                         // If none.bmp itself cannot be loaded, this throws out to the outer catch
                         // and the method returns null.
-                        images.Images.Add(Image.FromFile(Application.StartupPath + "\\images\\ToolImage\\none.bmp"));
+                        images.Images.Add(Image.FromFile(Application.StartupPath + "/images/ToolImage/none.bmp"));
                     }
                     // Exactly one image is added per item, either the tool's own or the none.bmp
                     // fallback. So the last image index always belongs to this item. Adding items
@@ -263,7 +263,7 @@ namespace VALVAFEN
                     }
                     catch
                     {
-                        images.Images.Add(Image.FromFile(Application.StartupPath + "\\images\\ToolImage\\none.bmp"));
+                        images.Images.Add(Image.FromFile(Application.StartupPath + "/images/ToolImage/none.bmp"));
                     }
                     lviItem.ImageIndex = images.Images.Count - 1;
                     lviItem.ToolTipText = lviItem.Text;
@@ -286,7 +286,7 @@ namespace VALVAFEN
                     }
                     catch
                     {
-                        images.Images.Add(Image.FromFile(Application.StartupPath + "\\images\\ToolImage\\none.bmp"));
+                        images.Images.Add(Image.FromFile(Application.StartupPath + "/images/ToolImage/none.bmp"));
                     }
                     lviItem.ImageIndex = images.Images.Count - 1;
                     lviItem.ToolTipText = lviItem.Text;
@@ -664,7 +664,7 @@ namespace VALVAFEN
                 foreach (BranchUnit un in room.BranchUnitList)
                 {
                     //根据图片名称得到图片
-                    ima = ImageBufferHelper.GetImageByKey(Application.StartupPath + "\\Pic\\" + (string.IsNullOrEmpty(un.ImageName) ? un.Sort : un.ImageName) + ".png");
+                    ima = ImageBufferHelper.GetImageByKey(Application.StartupPath + "/Pic/" + (string.IsNullOrEmpty(un.ImageName) ? un.Sort : un.ImageName) + ".png");
                     g.DrawImage(ima, new Rectangle(un.Origin, new Size(un.Width, un.Length)));
                     if (un.ErrorMsg.Count > 0)
                     {
@@ -674,7 +674,7 @@ namespace VALVAFEN
 
                 foreach (ModeConvertUnit un in room.ModeConvertList)
                 {
-                    ima = ImageBufferHelper.GetImageByKey(Application.StartupPath + "\\Pic\\" + un.ImageName + ".png");
+                    ima = ImageBufferHelper.GetImageByKey(Application.StartupPath + "/Pic/" + un.ImageName + ".png");
                     // At a corner of 180 a separate "_R" image is loaded instead of rotating.
                     // Every other angle turns the buffered image in place.
                     if (un.Corner != 180)
@@ -683,7 +683,7 @@ namespace VALVAFEN
                     }
                     else
                     {
-                        ima = ImageBufferHelper.GetImageByKey(Application.StartupPath + "\\Pic\\" + un.ImageName + "_R.png");
+                        ima = ImageBufferHelper.GetImageByKey(Application.StartupPath + "/Pic/" + un.ImageName + "_R.png");
                     }
                     g.DrawImage(ima, new Rectangle(un.Origin, new Size(un.Width, un.Length)));
                     if (un.ErrorMsg.Count > 0)
@@ -695,7 +695,7 @@ namespace VALVAFEN
                 List<IDACUnit> lstTemp = room.IDACUnitList;
                 foreach (IDACUnit un in lstTemp)
                 {
-                    ima = ImageBufferHelper.GetImageByKey(Application.StartupPath + "\\Pic\\" + un.ImgName + ".png");
+                    ima = ImageBufferHelper.GetImageByKey(Application.StartupPath + "/Pic/" + un.ImgName + ".png");
                     // Indoor units are always passed through OverturnImage, whatever their corner.
                     ImgUtil.OverturnImage(ref ima, un.Corner);
                     g.DrawImage(ima, new Rectangle(un.Origin, new Size(un.Width, un.Length)));

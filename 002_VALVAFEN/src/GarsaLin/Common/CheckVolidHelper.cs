@@ -16,9 +16,9 @@ namespace GarsaLin.Common
         /// <param name="floor">系统</param>
         /// <param name="isCheckIDAC">检查室内机</param>
         /// <param name="isCheckODAC">检查室外机</param>
-        /// <param name="isCheckBranch">检查分歧管</param>
+        /// <param name="isCheckModeConvert">检查模式转换器（分歧管的型号由选型计算选出，不在此检查）</param>
         /// <returns>都有型号返回true</returns>
-        public static bool CheckAllUnitModel(Floor floor, bool isCheckIDAC, bool isCheckODAC, bool isCheckBranch)
+        public static bool CheckAllUnitModel(Floor floor, bool isCheckIDAC, bool isCheckODAC, bool isCheckModeConvert)
         {
             if (floor == null)
             {
@@ -47,11 +47,11 @@ namespace GarsaLin.Common
                     }
                 }
             }
-            if (isCheckBranch)
+            if (isCheckModeConvert)
             {
-                foreach (BranchUnit branch in GetAllBranch(floor))
+                foreach (ModeConvertUnit mode in GetAllModeConvert(floor))
                 {
-                    if (string.IsNullOrEmpty(branch.Model))
+                    if (string.IsNullOrEmpty(mode.Model))
                     {
                         return false;
                     }

@@ -37,7 +37,7 @@ namespace GarsaLin.Common
                 {
                     // A missing file falls back to a shared placeholder, cached under its own
                     // path, not under strKey.
-                    string imagepath = Application.StartupPath + "\\images\\ToolImage\\none.bmp";
+                    string imagepath = Application.StartupPath + "/images/ToolImage/none.bmp";
                     if (_imgHash.ContainsKey(imagepath))
                     {
                         img = (Image)_imgHash[imagepath];

@@ -458,6 +458,14 @@ namespace GarsaLin.Common
                         // The floor picture must already exist as temp\Output\<FloorId>.jpg; a
                         // missing file throws and the workbook is not written.
                         byte[] bytes = File.ReadAllBytes(paintfile);
+                        // Mono 的 GDI+ 写 JPEG 不记分辨率（JFIF 密度单位 0、密度 1:1），Resize 会按 1 dpi
+                        // 把图放大 96 倍；这里按 96 dpi 记入
+                        if (bytes.Length > 17 && Encoding.ASCII.GetString(bytes, 6, 4) == "JFIF" && bytes[13] == 0)
+                        {
+                            bytes[13] = 1;
+                            bytes[15] = 96;
+                            bytes[17] = 96;
+                        }
                         int pictureIdx = xssfworkbook.AddPicture(bytes, PictureType.JPEG);
                         HSSFPatriarch patriarch = (HSSFPatriarch)sheetRealImage.CreateDrawingPatriarch();
                         // The anchor starts the picture at column 1, row 9; Resize then sets its
@@ -476,8 +484,16 @@ namespace GarsaLin.Common
                     }
 
                 }
-                // Opens the result with whatever program the shell associates with .xls.
-                Process.Start(destProjectPath);
+                // Opens the result with whatever program the shell associates with .xls. Without
+                // one (no xdg-open handler on Linux) the file is only written; the caller tells
+                // where it is.
+                try
+                {
+                    Process.Start(destProjectPath);
+                }
+                catch (System.ComponentModel.Win32Exception)
+                {
+                }
             }
             catch (Exception ex)
             {
@@ -1846,14 +1862,15 @@ namespace GarsaLin.Common
         /// <returns>排序后的表</returns>
         public static System.Data.DataTable LinqSortDataTable(System.Data.DataTable tmpDt, string sortName)
         {
-            System.Data.DataView newsortdv = tmpDt.DefaultView;
             //生成IEnumerable<DataRow>，从而可以应用LINQ查询
             System.Data.OrderedEnumerableRowCollection<System.Data.DataRow> sortrows = from item in tmpDt.AsEnumerable()
                                                                                         orderby VALVAFEN.Common.Utiltity.ConvertDouble(item[sortName].ToString())
                                                                                         select item;
-            newsortdv = sortrows.AsDataView();
-            //返回新表，其中的数据行即是排序后的数据行
-            return newsortdv.ToTable();
+            //返回新表，其中的数据行即是排序后的数据行（逐行复制：Mono 不支持 AsDataView）
+            System.Data.DataTable newTable = tmpDt.Clone();
+            foreach (System.Data.DataRow row in sortrows)
+                newTable.ImportRow(row);
+            return newTable;
         }
 
         #endregion Linq 排序

@@ -63,7 +63,7 @@ namespace GarsaLin.Forms
             this.dcOutDBT,
             this.dcCoefficient});
             this.dgvFrosting.FileName = null;
-            this.dgvFrosting.KeyFieldName = "ID";
+            this.dgvFrosting.KeyFieldName = "dcID";
             this.dgvFrosting.Langeuage = "lang-zh";
             this.dgvFrosting.PagerSize = 0;
             this.dgvFrosting.ShowCheckBox = true;

@@ -8,12 +8,12 @@ namespace GarsaLin.Forms
 {
     public partial class FrmOptions : BaseForm
     {
-        private const string _fileSign = "xml\\loadSign.xml";
+        private const string _fileSign = "Xml\\loadSign.xml";
         /// <summary>
         /// The settings file sits under the application base directory, so it is read from the
         /// install folder whatever the current working directory is.
         /// </summary>
-        private string _fileSignPath = String.Format(@"{0}{1}",AppDomain.CurrentDomain.BaseDirectory, @"xml\loadSign.xml");
+        private string _fileSignPath = String.Format(@"{0}{1}",AppDomain.CurrentDomain.BaseDirectory, @"Xml\loadSign.xml");
         private XDocument _xDoc;
         public FrmOptions()
         {

@@ -47,6 +47,8 @@ namespace GarsaLin.Project
             if (!_isFontRegistered)
             {
                 FontFactory.RegisterDirectories();
+                // "黑体" 取配置 PdfFont 指定的字体文件（与 ExportPdfBiz 的正文字体相同），没有该字体的系统上也能写中文
+                FontFactory.Register(System.Configuration.ConfigurationManager.AppSettings["PdfFont"] ?? "C:\\WINDOWS\\Fonts\\simhei.ttf", "黑体");
                 _isFontRegistered = true;
             }
             return FontFactory.GetFont(fontName, BaseFont.IDENTITY_H, BaseFont.EMBEDDED, size, style, baseColor);

@@ -15,7 +15,7 @@ namespace GarsaLin.UIUtil
         /// <summary>
         /// xml保存路径
         /// </summary>
-        static string str_FileName = AppDomain.CurrentDomain.BaseDirectory + @"xml\ComboBoxData.xml";
+        static string str_FileName = AppDomain.CurrentDomain.BaseDirectory + @"Xml\ComboBoxData.xml";
 
         /// <summary>
         /// Loaded lazily on the first read of DataSet_All.

@@ -51,8 +51,8 @@ namespace VALVAFEN.Common
             {
                 // These paths are relative, so they resolve against the process working directory,
                 // not the executable folder.
-                string configUpdateCS = @"Files\UpdateConfig\GRUpdateSetting.xml";
-                string schemaUpdateCS = @"Files\UpdateConfig\GRUpdateSettingSchema.xml";
+                string configUpdateCS = @"Files/UpdateConfig/GRUpdateSetting.xml";
+                string schemaUpdateCS = @"Files/UpdateConfig/GRUpdateSettingSchema.xml";
                 const string colLocalConfigKey = "key";
                 const string colLocalConfigValue = "value";
                 DataTable FormTableUpdateCS = new DataTable();

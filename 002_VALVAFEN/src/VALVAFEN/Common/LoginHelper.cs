@@ -13,7 +13,7 @@ namespace VALVAFEN.Common
     /// </summary>
     public static class LoginHelper
     {
-        private static string _filePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "xml", "LoginSetting.xml");
+        private static string _filePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Xml", "LoginSetting.xml");
 
         private static XDocument Load()
         {

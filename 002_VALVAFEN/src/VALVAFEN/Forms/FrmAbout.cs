@@ -65,7 +65,7 @@ namespace VALVAFEN.Forms{
             try {
                 // The PDF opens with whatever program the shell has registered for .pdf; any
                 // failure, such as a missing file, is swallowed silently.
-                string ver = Application.StartupPath + "\\doc\\Version.pdf";                
+                string ver = Application.StartupPath + "/doc/Version.pdf";                
                 System.Diagnostics.Process.Start(ver);
             }
             catch { }

@@ -113,6 +113,13 @@ namespace VALVAFEN.Forms
         //面积或负荷输入
         private void txtCalBurthen_TextChanged(object sender, EventArgs e)
         {
+            // Room-only mode leaves tfLoadingData set (InitData), and shows only the area.
+            if (tfRoomOnly)
+            {
+                View_CurrChooseRoom.Area = Utiltity.ConvertFloat(txtCalBurthen.Text);
+                SetAreaBurthen();
+                return;
+            }
             if (tfLoadingData)
             {
                 return;
@@ -140,6 +147,11 @@ namespace VALVAFEN.Forms
         //房间类型改变
         private void cmbRoomType_SelectedValueChanged(object sender, EventArgs e)
         {
+            if (tfRoomOnly)
+            {
+                SetAreaBurthen();
+                return;
+            }
             if (tfLoadingData || cmbRoomType.SelectedValue == null)
             {
                 return;

@@ -448,7 +448,7 @@ namespace VALVAFEN.Forms
             }
             cmbAREA.ValueMember = "Area_ID";
             cmbAREA.DataSource = dt;
-            cmbAREA.SelectedValue = "1";
+            cmbAREA.SelectedValue = 1;
             LocalSetting.SettingPar.AREA = "1";
         }
 

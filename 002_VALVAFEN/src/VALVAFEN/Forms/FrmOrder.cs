@@ -227,10 +227,11 @@ namespace VALVAFEN.Forms
                     // The arrays built in InitListForUser and InitListForUserTwo must keep that
                     // same order, or these indexes read the wrong values.
                     string currentDate =kdgvOrders.Rows[level0].Cells[6].Value.ToString();    //获取当前行的下拉菜单的值
-                    // Each row gets its own combo cell so the row's current state can be shown
-                    // with the current list of choices. A state value that is not in the list
-                    // raises the grid's DataError event, which kdgvOrders_DataError handles.
-                    DataGridViewComboBoxCell cell = new DataGridViewComboBoxCell();
+                    // The row's combo cell is filled in place with the current list of choices
+                    // (Mono inserts a cell instead of replacing it when Cells[6] is assigned). A
+                    // state value that is not in the list raises the grid's DataError event, which
+                    // kdgvOrders_DataError handles.
+                    DataGridViewComboBoxCell cell = (DataGridViewComboBoxCell)kdgvOrders.Rows[level0].Cells[6];
                     if (cellItem != null && cellItem.Count > 0)
                     {
                         cell.Items.Clear();
@@ -240,7 +241,6 @@ namespace VALVAFEN.Forms
                         }
                     }
                     cell.Value = currentDate;                    //初始化行的下拉菜单的值;
-                    kdgvOrders.Rows[level0].Cells[6] = cell;
                 }
             }
             catch (Exception ex)

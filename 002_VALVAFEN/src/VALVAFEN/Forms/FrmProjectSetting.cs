@@ -335,16 +335,19 @@ namespace VALVAFEN.Forms
             }
             if (pageIndex == 1)
             {
-                this.tp1.Parent = this.tabControl1;
+                // 先移走其他页再放入本页（Mono 的 TabControl 不显示在旧页移走前放入的页）
                 this.tp2.Parent = null;
                 this.tp3.Parent = null;
+                this.tp1.Parent = this.tabControl1;
                 btnOk.Visible = false;
             }
             else if (pageIndex == 2)
             {
-                this.tp2.Parent = this.tabControl1;
                 this.tp1.Parent = null;
                 this.tp3.Parent = null;
+                this.tp2.Parent = this.tabControl1;
+                // Load 时本页不在窗体上，其下拉框的数据源尚未连上；Mono 放回本页时不通知绑定上下文，这里交给它
+                this.tp2.BindingContext = this.BindingContext;
                 btnOk.Visible = false;
                 btnOk.Visible = false;
 
@@ -373,9 +376,9 @@ namespace VALVAFEN.Forms
             }
             else if (pageIndex == 3)
             {
-                this.tp3.Parent = this.tabControl1;
                 this.tp1.Parent = null;
                 this.tp2.Parent = null;
+                this.tp3.Parent = this.tabControl1;
                 btnOk.Visible = true;
                 // Entering page 3 commits the page 2 choices into the project before the summary
                 // is built. The summary therefore reflects the values btnOk_Click will start from.

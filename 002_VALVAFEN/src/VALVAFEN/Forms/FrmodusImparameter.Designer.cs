@@ -63,7 +63,7 @@ namespace VALVAFEN.Forms
             this.dcOdusName,
             this.dcPictureName});
             this.dgvParameter.FileName = null;
-            this.dgvParameter.KeyFieldName = "ID";
+            this.dgvParameter.KeyFieldName = "dcID";
             this.dgvParameter.Langeuage = "lang-zh";
             this.dgvParameter.PagerSize = 0;
             this.dgvParameter.ShowCheckBox = true;

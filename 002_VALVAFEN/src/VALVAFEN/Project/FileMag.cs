@@ -370,7 +370,7 @@ namespace VALVAFEN.Project
         /// <returns></returns>
         public static string GetTempletPath()
         {
-            return Application.StartupPath + "\\Files\\Templet\\";
+            return Application.StartupPath + "/Files/Templet/";
         }
 
         /// <summary>

@@ -7,9 +7,9 @@ namespace VALVAFEN.Project
 {
     public class UpdateSetting
     {
-        private const string SettingFileName = "Xml\\UpdateConfig\\GRUpdateSetting.xml";
-        public const string DeleteFileName = "Xml\\UpdateConfig\\DeleteFile.xml";
-        private const string SettingSchemaFileName = "Xml\\UpdateConfig\\GRUpdateSettingSchema.xml";
+        private const string SettingFileName = "Xml/UpdateConfig/GRUpdateSetting.xml";
+        public const string DeleteFileName = "Xml/UpdateConfig/DeleteFile.xml";
+        private const string SettingSchemaFileName = "Xml/UpdateConfig/GRUpdateSettingSchema.xml";
 
         private const string Key = "key";
         private const string Value = "value";

@@ -2492,14 +2492,14 @@ namespace VALVAFEN.Room
                         window.Origin = new Point(wall.Origin.X + window.Lenght, wall.Origin.Y - wall.Thickness / 2);
                         // The picture is loaded from disk for every window on every paint and
                         // disposed straight after.
-                        oWindow = Image.FromFile(Application.StartupPath + "\\images\\WindowH.PNG");
+                        oWindow = Image.FromFile(Application.StartupPath + "/images/WindowH.PNG");
                         g.DrawImage(oWindow, new Rectangle(window.Origin, new Size(window.Width, window.Thickness)));
                         oWindow.Dispose();
                     }
                     else
                     {
                         window.Origin = new Point(wall.Origin.X - wall.Thickness / 2, wall.Origin.Y + window.Lenght);
-                        oWindow = Image.FromFile(Application.StartupPath + "\\images\\WindowE.PNG");
+                        oWindow = Image.FromFile(Application.StartupPath + "/images/WindowE.PNG");
                         g.DrawImage(oWindow, new Rectangle(window.Origin, new Size(window.Thickness, window.Width)));
                         oWindow.Dispose();
                     }
@@ -2529,28 +2529,28 @@ namespace VALVAFEN.Room
                     if (door.MyDoorForm == DirectionEnum.Top)
                     {
                         door.Origin = new Point(wall.Origin.X + door.Lenght, wall.Origin.Y - wall.Thickness / 2 - 28);
-                        oWindow = Image.FromFile(Application.StartupPath + "\\images\\DoorTop.PNG");
+                        oWindow = Image.FromFile(Application.StartupPath + "/images/DoorTop.PNG");
                         g.DrawImage(oWindow, new Rectangle(door.Origin, new Size(door.Width, door.Thickness + 28)));
                         oWindow.Dispose();
                     }
                     else if (door.MyDoorForm == DirectionEnum.Bottom)
                     {
                         door.Origin = new Point(wall.Origin.X + door.Lenght, wall.Origin.Y - wall.Thickness / 2);
-                        oWindow = Image.FromFile(Application.StartupPath + "\\images\\DoorB.PNG");
+                        oWindow = Image.FromFile(Application.StartupPath + "/images/DoorB.PNG");
                         g.DrawImage(oWindow, new Rectangle(door.Origin, new Size(door.Width, door.Thickness + 28)));
                         oWindow.Dispose();
                     }
                     else if (door.MyDoorForm == DirectionEnum.Left)
                     {
                         door.Origin = new Point(wall.Origin.X - wall.Thickness / 2 - 28, wall.Origin.Y + door.Lenght);
-                        oWindow = Image.FromFile(Application.StartupPath + "\\images\\DoorLeft.PNG");
+                        oWindow = Image.FromFile(Application.StartupPath + "/images/DoorLeft.PNG");
                         g.DrawImage(oWindow, new Rectangle(door.Origin, new Size(door.Thickness + 28, door.Width)));
                         oWindow.Dispose();
                     }
                     else if (door.MyDoorForm == DirectionEnum.Right)
                     {
                         door.Origin = new Point(wall.Origin.X - wall.Thickness / 2, wall.Origin.Y + door.Lenght);
-                        oWindow = Image.FromFile(Application.StartupPath + "\\images\\DoorRight.PNG");
+                        oWindow = Image.FromFile(Application.StartupPath + "/images/DoorRight.PNG");
                         g.DrawImage(oWindow, new Rectangle(door.Origin, new Size(door.Thickness + 28, door.Width)));
                         oWindow.Dispose();
                     }
@@ -2903,27 +2903,27 @@ namespace VALVAFEN.Room
                 // gets the living-room texture.
                 if (strRoomType == "卧室" || strRoomType == "主卧" || strRoomType == "次卧" || strRoomType == "客房" || strRoomType == "工人房")
                 {
-                    BackGroundImage = Image.FromFile(Application.StartupPath + "\\skin\\woshi.jpg");
+                    BackGroundImage = Image.FromFile(Application.StartupPath + "/skin/woshi.jpg");
                 }
                 else if (strRoomType == "卫生间")
                 {
-                    BackGroundImage = Image.FromFile(Application.StartupPath + "\\skin\\weishengjian.jpg");
+                    BackGroundImage = Image.FromFile(Application.StartupPath + "/skin/weishengjian.jpg");
                 }
                 else if (strRoomType == "客厅" || strRoomType == "餐厅" || strRoomType == "阳台" || strRoomType == "酒窖" || strRoomType == "过道" || strRoomType == "健身室" || strRoomType == "娱乐室")
                 {
-                    BackGroundImage = Image.FromFile(Application.StartupPath + "\\skin\\keting.jpg");
+                    BackGroundImage = Image.FromFile(Application.StartupPath + "/skin/keting.jpg");
                 }
                 else if (strRoomType == "厨房")
                 {
-                    BackGroundImage = Image.FromFile(Application.StartupPath + "\\skin\\cufang.jpg");
+                    BackGroundImage = Image.FromFile(Application.StartupPath + "/skin/cufang.jpg");
                 }
                 else if (strRoomType == "书房")
                 {
-                    BackGroundImage = Image.FromFile(Application.StartupPath + "\\skin\\shufang.jpg");
+                    BackGroundImage = Image.FromFile(Application.StartupPath + "/skin/shufang.jpg");
                 }
                 else
                 {
-                    BackGroundImage = Image.FromFile(Application.StartupPath + "\\skin\\keting.jpg");
+                    BackGroundImage = Image.FromFile(Application.StartupPath + "/skin/keting.jpg");
                 }
 
                 // The image is copied into a Bitmap and the file image disposed, so the file is

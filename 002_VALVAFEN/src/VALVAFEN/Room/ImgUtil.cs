@@ -138,11 +138,11 @@ namespace VALVAFEN.Room
         {
             if (type == ShowTypeEnum.Room)
             {
-                return Image.FromFile(Application.StartupPath + @"\skin\RoomGallery.png");
+                return Image.FromFile(Application.StartupPath + @"/skin/RoomGallery.png");
             }
             else if (type==ShowTypeEnum.AC)
             {
-                return Image.FromFile(Application.StartupPath + @"\skin\ACGallery.png");
+                return Image.FromFile(Application.StartupPath + @"/skin/ACGallery.png");
             }
             else
                    return null;
@@ -150,8 +150,8 @@ namespace VALVAFEN.Room
 
         private static string GetExePath()
         {
-            // The path ends in a backslash so file names can be appended directly.
-            return Application.StartupPath + "\\images\\";
+            // The path ends in a separator so file names can be appended directly.
+            return Application.StartupPath + "/images/";
         }
         /// <summary>
         /// 旋转图片

@@ -1,0 +1,522 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Data;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using AlteVan;
+using GarsaLin.Common;
+using GarsaLin.Forms;
+using IxdaRa;
+using ReserveInfo;
+using VALVAFEN.ACSystem;
+using VALVAFEN.Comm;
+using VALVAFEN.Common;
+using VALVAFEN.Forms;
+using VALVAFEN.ModelView;
+using VALVAFEN.Project;
+using VALVAFEN.Room;
+using Xunit;
+
+namespace VALVAFEN.Tests
+{
+    /// <summary>
+    /// 窗体和改数据库的测试不与别的测试并行
+    /// </summary>
+    [CollectionDefinition("forms", DisableParallelization = true)]
+    public class FormsCollection
+    {
+    }
+
+    /// <summary>
+    /// 计算或保存数据的对话框，经窗体自己的代码：不显示窗体，按 FrmMain 的方式建好输入，
+    /// 私有处理程序经反射调用（如 ShowDialog 时的 Shown/Load）；弹出的提示框由计时器记下文字后应答。
+    /// 每个测试用 bin/db5.db 的一份副本（DataDirectory 指向临时目录）。
+    /// </summary>
+    [Collection("forms")]
+    public class FormTests : ProgramDir, IDisposable
+    {
+        const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+
+        /// <summary>
+        /// 与 DataLayerTests 相同：xunit 的 AppDomain 里 Mono 读不到 applicationSettings，把 App.config 里的连接串交给设置类
+        /// </summary>
+        static FormTests()
+        {
+            var section = (ClientSettingsSection)ConfigurationManager.GetSection("applicationSettings/AlteVan.Properties.Settings");
+            var settings = (ApplicationSettingsBase)typeof(AccessHelper).Assembly.GetType("AlteVan.Properties.Settings").GetProperty("Default").GetValue(null);
+            settings["db5ConnectionString"] = section.Settings.Get("db5ConnectionString").Value.ValueXml.InnerText;
+        }
+
+        readonly object _savedDataDirectory = AppDomain.CurrentDomain.GetData("DataDirectory");
+        readonly string _dir = Path.Combine(Path.GetTempPath(), "forms-" + Guid.NewGuid().ToString("N"));
+        readonly SettingParam _setting = LocalSetting.SettingPar;
+        readonly ProjectInfo _project = View_Common.CurProjectInfo;
+        readonly Floor _floor = View_Common.CurrentFloor;
+        readonly List<Resolution> _groups = ACSysMag.acGroupList;
+        readonly bool _lineAgain = DrawConnectLines.isGetConLineAgain;
+        readonly List<string> _messages = new List<string>();
+
+        public FormTests()
+        {
+            Directory.CreateDirectory(_dir);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "db5.db"), Path.Combine(_dir, "db5.db"));
+            AppDomain.CurrentDomain.SetData("DataDirectory", _dir);
+            Localization.Load("lang-zh");
+            // 登录后的区域（FrmLogon）
+            LocalSetting.SettingPar.AREA = "1";
+            DrawConnectLines.isGetConLineAgain = false;
+        }
+
+        public void Dispose()
+        {
+            LocalSetting.SettingPar = _setting;
+            View_Common.CurProjectInfo = _project;
+            View_Common.CurrentFloor = _floor;
+            ACSysMag.acGroupList = _groups;
+            DrawConnectLines.isGetConLineAgain = _lineAgain;
+            AppDomain.CurrentDomain.SetData("DataDirectory", _savedDataDirectory);
+            Directory.Delete(_dir, true);
+        }
+
+        static T Field<T>(object o, string name) { return (T)o.GetType().GetField(name, Any).GetValue(o); }
+        static void Click(object o, string name) { o.GetType().GetMethod(name, Any).Invoke(o, new object[] { null, EventArgs.Empty }); }
+        static string Msg(string id) { return Localization.GetShonMsg(id); }
+
+        /// <summary>
+        /// 运行 call；其间弹出的提示框记下文字后按“确定”关闭
+        /// </summary>
+        void Run(Action call)
+        {
+            using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.GetType().Name == "MessageBoxForm").ToList())
+                    {
+                        _messages.Add(Field<string>(f, "msgbox_text"));
+                        f.DialogResult = DialogResult.OK;
+                    }
+                };
+                timer.Start();
+                call();
+            }
+        }
+
+        /// <summary>
+        /// 新建绘图工程，与 FrmProjectSetting.btnOk_Click 新建时相同：一个系统 System1、一台外机、
+        /// 一个房间（第一种房间类型），房间里放一台该类型推荐系列的室内机；仅制冷，热泵，50Hz
+        /// </summary>
+        static ProjectInfo NewProject()
+        {
+            var project = new ProjectInfo
+            {
+                ProjectName = "p", IsDrawProject = true, HeatingCool = 0, IsHeatPump = 1, Generation = 5,
+                Frequency = "50", Voltage = "380", MainSeries = "1", RClass = "R", AreaId = 1, RoomNumber = 1,
+                InDBT_C = 27, InWBT_C = 19, OutDBT_C = 35, RelativeHumidity_C = 50,
+                InDBT_H = 20, OutDBT_H = 7, OutWBT_H = 6, RelativeHumidity_H = 80
+            };
+            var floor = new Floor { FloorName = "System1", Num = 1, OutWallThickness = 250, InWallThickness = 150 };
+            project.AllFloor.Add(floor);
+            // FrmMain.LoadACResolutions
+            ACSysMag.acGroupList = ResolutionHelper.GetInstance().GetResolutions(1, project.IsHeatPump);
+
+            var odus = new ODACUnit { ID = 1, Serial = "VX系列 50Hz 380V", ImgName = "ouds_Min", ImgFileName = "odus.png", Level = "odus", Origin = new Point(106, 65), Num = 1 };
+            odus.SystemNum = floor.FloorName + "_1";
+            odus.floorNum = floor.Num;
+            DrawConnectLines.GetODACConnectPoints(ref odus);
+            floor.ODACUnitList.Add(odus);
+            floor.ViewODUSList.Add(new View_ODUS(odus, project, floor));
+
+            db5DataSet.RoomRow type = RoomHelper.GetRoomList()[0];
+            var room = new RoomUnit { RoomUnitId = Guid.NewGuid(), Origin = new Point(810, 180), RoomType = RoomTypeEnum.Rectangle, FloorId = floor.FloorId };
+            room.strRoomDIYName = floor.FloorName + "_Room_1";
+            room.strRoomName = type.Type_Chinese;
+            room.RoomNameID = type.RoomId;
+            room.FloorNum = floor.Num;
+            room.Num = floor.RoomNum += 1;
+
+            int serialId = (int)IdusRecommendHelper.GetIdusRecommend().Select("AreaId = 1 and RoomId = " + type.RoomId, "DisPlay")[0]["IndoorSerialId"];
+            Resolution group = ACSysMag.acGroupList.First(r => r.IndoorSorts != null && r.IndoorSorts.Any(s => s.ID == serialId));
+            IndoorSerial serial = group.IndoorSorts.First(s => s.ID == serialId);
+            var idus = new IDACUnit { IDACUnitId = Guid.NewGuid(), ID = serial.ID, Serial = serial.Serial, SubSerial = serial.SubSerial, SubSerialEN = serial.SubSerialEN, ImgName = serial.ImgName, Generation = serial.Generation, Level = group.Level };
+            idus.Origin = new Point(room.Origin.X + 7, room.Origin.Y + 12);
+            room.lengthA = idus.Length + 12;
+            idus.IsWindIDUS = serial.Serial == "NewWind";
+            DrawACUtil.GetDistanceToWall(idus, room);
+            idus.floorNum = room.FloorNum;
+            DrawConnectLines.GetIDACConnectPoints(ref idus, room);
+            idus.Num = 1;
+            idus.SystemNum = room.strRoomDIYName + "_IDU_1";
+            room.IDACUnitList.Add(idus);
+            room.ListViewIDUS.Add(new View_IDUS(idus, project, floor, room));
+
+            DrawRoomUnit.NewDrawRoom(room, "矩形房间");
+            room.Init();
+            View_Common.InitUnitRoom(room);
+            floor.AllRoomUnit.Add(room);
+
+            View_Common.CurProjectInfo = project;
+            View_Common.CurrentFloor = floor;
+            LocationHelper.RefleshLayout(project, floor);
+            PipingHelper.RefleshDataSource(project);
+            return project;
+        }
+
+        static Floor FirstFloor(ProjectInfo project) { return project.AllFloor[0]; }
+
+        /// <summary>
+        /// 从工具箱拖一个分歧管到系统上（FrmMain 放下分歧管时的 DrawACUtil.GetBranchSort）
+        /// </summary>
+        static BranchUnit NewBranch(Floor floor)
+        {
+            Resolution group = ACSysMag.acGroupList.First(r => r.BranchSorts != null && r.BranchSorts.Count > 0);
+            Assert.True(DrawACUtil.GetBranchSort(group, group.BranchSorts[0].ID, new Point(480, 300), floor));
+            return floor.BranchUnitList.Last();
+        }
+
+        // ---- FrmBRANCH：分歧管的配管长度、弯头数、编号、方向 ----
+
+        [Fact]
+        public void Branch_OkStoresLengthBendsFlagAndChosenDirection_AndRedrawsItsLines()
+        {
+            ProjectInfo project = NewProject();
+            BranchUnit branch = NewBranch(FirstFloor(project));
+            var frm = new FrmBRANCH(branch, FirstFloor(project), project);
+            Field<TextBox>(frm, "txt_Length").Text = "12.5";
+            Field<TextBox>(frm, "txt_Count").Text = "3";
+            Field<TextBox>(frm, "txt_BranchFlag").Text = "C9";
+            Click(frm, "radioButton3_Click");
+            DrawConnectLines.isGetConLineAgain = false;
+            Run(() => Click(frm, "kbOK_Click"));
+
+            Assert.Empty(_messages);
+            Assert.Equal(DialogResult.OK, frm.DialogResult);
+            Assert.Equal(new object[] { 12.5, 3, "C9", 180 }, new object[] { branch.PipingLength, branch.ElbowPipe, branch.BranchFlag, branch.Corner });
+            Assert.True(DrawConnectLines.isGetConLineAgain);
+        }
+
+        [Fact]
+        public void Branch_OkWithoutPickingADirection_KeepsTheBranchsDirection()
+        {
+            ProjectInfo project = NewProject();
+            BranchUnit branch = NewBranch(FirstFloor(project));
+            branch.Corner = 90;
+            var frm = new FrmBRANCH(branch, FirstFloor(project), project);
+            Field<TextBox>(frm, "txt_Length").Text = "8";
+            DrawConnectLines.isGetConLineAgain = false;
+            Run(() => Click(frm, "kbOK_Click"));
+
+            Assert.Equal(8.0, branch.PipingLength);
+            Assert.Equal(90, branch.Corner);
+            Assert.False(DrawConnectLines.isGetConLineAgain);
+        }
+
+        [Theory]
+        [InlineData("", "1042")]
+        [InlineData("0", "1043")]
+        [InlineData("90.5", "1096")]
+        public void Branch_EmptyZeroOrTooLongPipe_IsRefusedWithItsMessage_AndTheBranchIsUnchanged(string length, string msg)
+        {
+            ProjectInfo project = NewProject();
+            BranchUnit branch = NewBranch(FirstFloor(project));
+            branch.PipingLength = 5;
+            var frm = new FrmBRANCH(branch, FirstFloor(project), project);
+            Field<TextBox>(frm, "txt_Length").Text = length;
+            Field<TextBox>(frm, "txt_Count").Text = "4";
+            Click(frm, "radioButton2_Click");
+            Run(() => Click(frm, "kbOK_Click"));
+
+            Assert.Equal(new[] { string.Format(Msg(msg), 90, "m") }, _messages);
+            Assert.NotEqual(DialogResult.OK, frm.DialogResult);
+            Assert.Equal(new object[] { 5.0, 0, 0 }, new object[] { branch.PipingLength, branch.ElbowPipe, branch.Corner });
+        }
+
+        // ---- FrmIDAC：按负荷推荐室内机型号，确定后写回系统中的房间 ----
+
+        /// <summary>
+        /// 双击房间里的室内机（FrmMain.panel1_MouseDoubleClick），窗体显示时 Shown 载入数据
+        /// </summary>
+        static FrmIDAC OpenIdac(ProjectInfo project, RoomUnit room)
+        {
+            IDACUnit unit = room.IDACUnitList[0];
+            Resolution group = ACSysMag.acGroupList.First(r => r.Level == unit.Level);
+            var frm = new FrmIDAC(FirstFloor(project), room, new Point(unit.Origin.X + 1, unit.Origin.Y + 1), group, project);
+            Click(frm, "FrmIDAC_Shown");
+            return frm;
+        }
+
+        [Fact]
+        public void Idac_RecommendsTheSmallestModelCoveringTheLoad_AndOkStoresItInTheSystemsRoom()
+        {
+            ProjectInfo project = NewProject();
+            Floor floor = FirstFloor(project);
+            FrmIDAC frm = OpenIdac(project, floor.AllRoomUnit[0]);
+
+            // 没有负荷不推荐
+            Run(() => Click(frm, "btnRecommand_Click"));
+            Assert.Equal(new[] { Msg("21005") }, _messages);
+
+            // 四面出风嵌入式 3.6/5.6/7.1/9.0 kW，工况修正系数 1（27°C、50%、室外 35°C）
+            Field<TextBox>(frm, "txtCalBurthen").Text = "5";
+            Run(() => Click(frm, "btnRecommand_Click"));
+            Run(() => Click(frm, "kbOK_Click"));
+
+            Assert.Single(_messages);
+            Assert.Equal(DialogResult.OK, frm.DialogResult);
+            RoomUnit room = floor.AllRoomUnit.Single();
+            Assert.Equal(5.0, room.RoomBurthen);
+            Assert.Equal("IC-56", room.ListViewIDUS[0].GetSelectModelItem().Name);
+            Assert.Equal(5.6, room.ListViewIDUS[0].IN_Unit.CoolCap);
+        }
+
+        [Fact]
+        public void Idac_InAreaMode_TheLoadIsTheRoomTypesLoadPerAreaTimesTheArea()
+        {
+            ProjectInfo project = NewProject();
+            Floor floor = FirstFloor(project);
+            FrmIDAC frm = OpenIdac(project, floor.AllRoomUnit[0]);
+
+            Field<RadioButton>(frm, "rbRoom").Checked = true;
+            Field<TextBox>(frm, "txtCalBurthen").Text = "30";
+            Field<ComboBox>(frm, "cmbRoomType").SelectedValue = 2;   // 会议室 250 W/m²：7.5 kW
+            Run(() => Click(frm, "btnRecommand_Click"));
+            Run(() => Click(frm, "kbOK_Click"));
+
+            Assert.Empty(_messages);
+            RoomUnit room = floor.AllRoomUnit.Single();
+            Assert.True(room.IsRoomArea);
+            Assert.Equal(new object[] { 30.0, 2, 7.5 }, new object[] { room.Area, room.RoomNameID, Math.Round(room.AreaBurthen_C, 6) });
+            Assert.Equal("IC-90", room.ListViewIDUS[0].GetSelectModelItem().Name);
+        }
+
+        [Fact]
+        public void Idac_TooLongBranchPipe_IsRefusedAndTheRoomIsNotReplaced()
+        {
+            ProjectInfo project = NewProject();
+            Floor floor = FirstFloor(project);
+            RoomUnit room = floor.AllRoomUnit[0];
+            double length = room.ListViewIDUS[0].BranchLength;
+            FrmIDAC frm = OpenIdac(project, room);
+
+            Field<TextBox>(frm, "txtBranchLength").Text = "95";
+            Run(() => Click(frm, "kbOK_Click"));
+
+            Assert.Equal(new[] { string.Format(Msg("1096"), 90, "m") }, _messages);
+            Assert.NotEqual(DialogResult.OK, frm.DialogResult);
+            Assert.Same(room, floor.AllRoomUnit.Single());
+            Assert.Equal(length, room.ListViewIDUS[0].BranchLength);
+        }
+
+        [Fact]
+        public void Idac_ForARoomWithoutUnits_OkStoresTypeAreaAndTheAreaLoads()
+        {
+            ProjectInfo project = NewProject();
+            Floor floor = FirstFloor(project);
+            RoomUnit room = floor.AllRoomUnit[0];
+            room.IDACUnitList.Clear();
+            room.ListViewIDUS.Clear();
+            // FrmMain.detailMenu_Click：房间里没有室内机时只改房间
+            var frm = new FrmIDAC(floor, room);
+            Click(frm, "FrmIDAC_Shown");
+            Field<ComboBox>(frm, "cmbRoomType").SelectedValue = 2;
+            Field<TextBox>(frm, "txtCalBurthen").Text = "30";
+            Run(() => Click(frm, "kbOK_Click"));
+
+            Assert.Equal(DialogResult.OK, frm.DialogResult);
+            Assert.Equal(new object[] { 30.0, 2, "会议室" }, new object[] { room.Area, room.RoomNameID, room.strRoomName });
+            Assert.Equal(new[] { 7.5, 5.4 }, new[] { Math.Round(room.AreaBurthen_C, 6), Math.Round(room.AreaBurthen_H, 6) });
+        }
+
+        // ---- FrmODAC：选定的外机型号写到外机 ----
+
+        [Fact]
+        public void Odac_ChosenCombinedModel_IsWrittenToTheOutdoorUnit_WithItsModulesAndTheBranchBetweenThem()
+        {
+            ProjectInfo project = NewProject();
+            Floor floor = FirstFloor(project);
+            View_ODUS odus = floor.ViewODUSList[0];
+            // FrmMain.ODACDetailMenu_Click
+            var frm = new FrmODAC(floor, odus);
+            ComboBox models = Field<ComboBox>(frm, "cmbModel");
+            models.SelectedIndex = models.Items.Cast<db5DataSet.odusRow>().ToList().FindIndex(r => r.Name == "VX-615");
+            Field<TextBox>(frm, "txtSystemName").Text = "主机";
+            Field<TextBox>(frm, "txtCurveNum").Text = "4";
+            Run(() => Click(frm, "kbOK_Click"));
+
+            Assert.Equal(DialogResult.OK, frm.DialogResult);
+            Assert.Equal("VX-615", odus.OUT_Unit.Model);
+            Assert.Equal(new[] { "VX-615" }, odus.SelectedModelItem.Select(r => r.Name));
+            Assert.Equal(new[] { "VX-280", "VX-335" }, odus.ImgItemsList.Select(r => r.Name));
+            Assert.Equal(new[] { "FQ-O01" }, odus.BranchsOfOdus.Select(b => b.Model));
+            Assert.True(odus.IsHandChoose);
+            Assert.Equal(new object[] { "主机", 4 }, new object[] { odus.strSystemDIYName, odus.CurveNum });
+        }
+
+        [Fact]
+        public void Odac_OkWithoutChoosingAModel_KeepsTheAutomaticModel()
+        {
+            ProjectInfo project = NewProject();
+            Floor floor = FirstFloor(project);
+            View_ODUS odus = floor.ViewODUSList[0];
+            // 自动选型（FloorCalculator）定下的型号
+            odus.SelectedModelItem.ImportRow(ODUSHelper.GetODUSByName("VX-280"));
+            odus.OUT_Unit.Model = "VX-280";
+            var frm = new FrmODAC(floor, odus);
+            Field<TextBox>(frm, "txtCurveNum").Text = "2";
+            Run(() => Click(frm, "kbOK_Click"));
+
+            Assert.Equal(new[] { "VX-280" }, odus.SelectedModelItem.Select(r => r.Name));
+            Assert.False(odus.IsHandChoose);
+            Assert.Equal(2, odus.CurveNum);
+        }
+
+        // ---- FrmPassword：价格管理密码 ----
+
+        [Fact]
+        public void PricePassword_OnlyTheStoredPasswordOpens()
+        {
+            ConfigInfo info = ConfigInfo.GetInstance();
+            string saved = info.GetPricePassord();
+            try
+            {
+                info.SetPricePassword(EncryptHelper.RMEncryption("8888"));
+                var frm = new FrmPassword();
+                TextBox text = Field<TextBox>(frm, "txtPassword");
+                text.Text = "1234";
+                Run(() => Click(frm, "kbOK_Click"));
+                Assert.Equal(new[] { "密码错误!" }, _messages);
+                Assert.Equal("", text.Text);
+                Assert.NotEqual(DialogResult.OK, frm.DialogResult);
+
+                text.Text = "8888";
+                Run(() => Click(frm, "kbOK_Click"));
+                Assert.Single(_messages);
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+            }
+            finally
+            {
+                info.SetPricePassword(saved);
+            }
+        }
+
+        // ---- FrmRenameSystem ----
+
+        [Fact]
+        public void RenameSystem_ShowsTheCurrentName_AndOkGivesBackTheEditedOne()
+        {
+            var frm = new FrmRenameSystem("System1");
+            TextBox text = Field<TextBox>(frm, "txtSystemName");
+            Assert.Equal("System1", text.Text);
+            text.Text = "一楼";
+            Click(frm, "kbOK_Click");
+            Assert.Equal(DialogResult.OK, frm.DialogResult);
+            Assert.Equal("一楼", frm.SystemName);
+        }
+
+        // ---- 系数表：表格中的增、改、删经“确定”存入数据库 ----
+
+        /// <summary>
+        /// 窗体显示时的 Load，返回表格绑定的表
+        /// </summary>
+        static DataTable Load(Form frm, string handler, string grid)
+        {
+            Click(frm, handler);
+            return (DataTable)Field<DataGridView>(frm, grid).DataSource;
+        }
+
+        [Fact]
+        public void FrostingCoefficients_AddedEditedAndDeletedInTheGrid_AreSaved()
+        {
+            var frm = new FrmFrostingCoefficient();
+            DataTable grid = Load(frm, "FrmFrostingCoefficient_Load", "dgvFrosting");
+            grid.Select("OutDBT = -7")[0]["Coefficient"] = 0.8;
+            grid.Select("OutDBT = 7")[0].Delete();
+            DataRow added = grid.NewRow();
+            added["OutDBT"] = -12;
+            added["Coefficient"] = 0.96;
+            grid.Rows.Add(added);
+            Run(() => Click(frm, "kbOK_Click"));
+
+            Assert.Equal(new[] { Msg("5003") }, _messages);
+            var stored = FrostingCoefficientHelper.GetFrostingCoefficient().ToDictionary(r => r.OutDBT, r => r.Coefficient);
+            Assert.Equal(0.8, stored[-7]);
+            Assert.Equal(0.96, stored[-12]);
+            Assert.False(stored.ContainsKey(7));
+            Assert.Equal(stored.Count, ((DataTable)Field<DataGridView>(frm, "dgvFrosting").DataSource).Rows.Count);
+        }
+
+        [Fact]
+        public void IndoorCoefficients_AreSavedFromTheVisiblePage_IntoItsOwnTable()
+        {
+            var frm = new FrmCoolingHeatingCoefficient();
+            Click(frm, "FrmCoolingHeatingCoefficient_Load");
+            DataTable cool = (DataTable)Field<DataGridView>(frm, "dgvCool").DataSource;
+            cool.Select("I_RelHumid = 0.5 and Odoor_DBT = 35")[0]["InDBT_27"] = 0.9;
+            Run(() => Click(frm, "kbOK_Click"));
+            Assert.Equal(0.9, CoolingCoefficientHelper.GetCoolingCoefficient(0.5, 35, "InDBT_27"));
+
+            // 制热页：新增一行
+            Field<TabControl>(frm, "tabControl1").SelectedTab = Field<TabPage>(frm, "PageHeat");
+            DataTable heat = (DataTable)Field<DataGridView>(frm, "dgvHeat").DataSource;
+            DataRow added = heat.NewRow();
+            added["O_RelHumid"] = 0.75;
+            added["Odoor_DBT"] = -3;
+            added["InDBT_20"] = 0.77;
+            heat.Rows.Add(added);
+            Run(() => Click(frm, "kbOK_Click"));
+
+            Assert.Equal(new[] { Msg("5003"), Msg("5003") }, _messages);
+            Assert.Equal(0.77, HeatingCoefficientHelper.GetHeatingCoefficent(0.75, -3, "InDBT_20"));
+            Assert.Equal(0.9, CoolingCoefficientHelper.GetCoolingCoefficient(0.5, 35, "InDBT_27"));
+        }
+
+        [Fact]
+        public void OutdoorImportPictures_AddedAndEditedInTheGrid_AreWhatTheImportUses()
+        {
+            var frm = new FrmodusImparameter();
+            DataTable grid = Load(frm, "FrmodusImparameter_Load", "dgvParameter");
+            foreach (string name in new[] { "VX-224", "VX-280" })
+            {
+                DataRow added = grid.NewRow();
+                added["OdusName"] = name;
+                added["PictureName"] = name + ".png";
+                grid.Rows.Add(added);
+            }
+            Run(() => Click(frm, "kbOK_Click"));
+            Assert.Equal("VX-224.png", OdusImportParameterHelper.GetPicName("VX-224"));
+
+            grid = (DataTable)Field<DataGridView>(frm, "dgvParameter").DataSource;
+            grid.Select("OdusName = 'VX-224'")[0]["PictureName"] = "odus.png";
+            Run(() => Click(frm, "kbOK_Click"));
+
+            Assert.Equal(new[] { Msg("5003"), Msg("5003") }, _messages);
+            Assert.Equal("odus.png", OdusImportParameterHelper.GetPicName("VX-224"));
+            Assert.Equal("VX-280.png", OdusImportParameterHelper.GetPicName("VX-280"));
+        }
+
+        [Theory]
+        [InlineData(typeof(FrmodusImparameter), "FrmodusImparameter_Load", "dgvParameter")]
+        [InlineData(typeof(FrmFrostingCoefficient), "FrmFrostingCoefficient_Load", "dgvFrosting")]
+        [InlineData(typeof(FrmCoolingHeatingCoefficient), "FrmCoolingHeatingCoefficient_Load", "dgvCool")]
+        public void CoefficientTables_TheTickedRowIsDeletedByTheDeleteButton_AfterConfirming(Type form, string load, string gridName)
+        {
+            // 外机导入参数表一开始是空的
+            Assert.True(OdusImportParameterHelper.AddToDB("VX-224", "a.png"));
+            var frm = (Form)Activator.CreateInstance(form);
+            DataTable table = Load(frm, load, gridName);
+            int id = Convert.ToInt32(table.Rows[0]["ID"]), count = table.Rows.Count;
+            DataGridView grid = Field<DataGridView>(frm, gridName);
+            grid.Rows[0].Cells[grid.Columns.OfType<DataGridViewCheckBoxColumn>().Single().Index].Value = true;
+            Run(() => Click(frm, "btnDelete_Click"));
+
+            Assert.Equal(new[] { Msg("1098"), Msg("1030") }, _messages);
+            DataTable after = (DataTable)grid.DataSource;
+            Assert.Equal(count - 1, after.Rows.Count);
+            Assert.Empty(after.Select("ID = " + id));
+        }
+    }
+}

@@ -1,0 +1,250 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Runtime.Serialization;
+using System.Windows.Forms;
+using DranoRen.ServiceEntity;
+using DranoRen.ServiceFacade;
+using DranoRen.WCFContract;
+using VALVAFEN.ACSystem;
+using VALVAFEN.Comm;
+using VALVAFEN.Common;
+using VALVAFEN.Forms;
+using VALVAFEN.Project;
+using Xunit;
+
+namespace VALVAFEN.Tests
+{
+    [CollectionDefinition("online", DisableParallelization = true)]
+    public class OnlineCollection
+    {
+    }
+
+    /// <summary>
+    /// 在线功能：程序自己的客户端代码（ServiceBase.Face 及调用它的窗体）对着 test.sh 启动的 stubs/ServerFace。
+    /// 窗体不显示，私有方法经反射调用；弹出的模态框（提示框、选择文件框、局部效果图）由 Run 里的计时器应答。
+    /// 换掉 ServiceBase.Face、载入语言包：不与其他测试同时跑。
+    /// </summary>
+    [Collection("online")]
+    public class OnlineTests : ProgramDir, IDisposable
+    {
+        const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+        // 服务器的数据目录，test.sh 启动服务器时给出
+        static readonly string ServerData = Environment.GetEnvironmentVariable("SERVERFACE_DATA");
+        // FileMag 存工程时记进最近文件
+        static readonly string LateFiles = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Xml", "LateFiles.xml");
+        readonly string _lateFiles = File.ReadAllText(LateFiles);
+
+        readonly MyUser _user = UserBase.User;
+        readonly string _dir = Path.Combine(Path.GetTempPath(), "online-" + Guid.NewGuid().ToString("N"));
+        readonly string _name = "p" + Guid.NewGuid().ToString("N").Substring(0, 10);
+        readonly List<string> _messages = new List<string>();
+
+        public OnlineTests()
+        {
+            Directory.CreateDirectory(_dir);
+            Localization.Load("lang-zh");
+            // 与 FrmLogon 在线登录相同：公司和权限取自服务
+            UserBase.User = new MyUser
+            {
+                UserName = "test", Password = "123", States = 1,
+                CompanyName = ServiceBase.Face.GetUserCompany("test"),
+                Potency = ServiceBase.Face.GetUserPotency("test")
+            };
+        }
+
+        public void Dispose()
+        {
+            UserBase.User = _user;
+            File.WriteAllText(LateFiles, _lateFiles);
+            Directory.Delete(_dir, true);
+        }
+
+        static FieldInfo Info(Type t, string name) { return t.GetField(name, Any) ?? Info(t.BaseType, name); }
+        static object Field(object o, string name) { return Info(o.GetType(), name).GetValue(o); }
+        static void Field(object o, string name, object value) { Info(o.GetType(), name).SetValue(o, value); }
+        static void Call(object o, string name, params object[] args) { o.GetType().GetMethod(name, Any).Invoke(o, args); }
+        static void Click(object o, string name) { Call(o, name, null, EventArgs.Empty); }
+        static List<DataGridViewRow> Rows(Form f, string grid) { return ((DataGridView)Field(f, grid)).Rows.Cast<DataGridViewRow>().ToList(); }
+
+        /// <summary>
+        /// 运行 call；其间弹出的提示框记下文字、其他模态窗体记下名字，交给 shown 后关闭；选择文件框填入 pick 后按“打开”
+        /// </summary>
+        void Run(Action call, string pick = null, Action<Form> shown = null)
+        {
+            using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    {
+                        try
+                        {
+                            if (f.GetType().Name == "DialogForm")
+                            {
+                                var dialog = (FileDialog)Field(f, "owner");
+                                ((ComboBox)Field(dialog, "fileNameComboBox")).Text = pick;
+                                ((Button)Field(dialog, "openSaveButton")).PerformClick();
+                                continue;
+                            }
+                            _messages.Add(f.GetType().Name == "MessageBoxForm" ? (string)Field(f, "msgbox_text") : f.Name);
+                            shown?.Invoke(f);
+                        }
+                        catch (Exception ex)
+                        {
+                            _messages.Add(ex.ToString());
+                        }
+                        f.Close();
+                    }
+                };
+                timer.Start();
+                call();
+            }
+        }
+
+        /// <summary>
+        /// 存一个工程文件（.ghs），经“上传方案”选中它上传
+        /// </summary>
+        string Upload()
+        {
+            string ghs = Path.Combine(_dir, _name + ".ghs");
+            FileMag.SaveProjectWithPath(new ProjectInfo { ProjectName = _name, OwnerName = "业主", PriceAll = 1234 }, ghs);
+            Run(FileMag.UpdateProject, ghs);
+            return ghs;
+        }
+
+        [Fact]
+        public void UploadedProject_IsListedInBooklist_AndDownloadsAsTheSameFile()
+        {
+            string ghs = Upload();
+            Assert.Equal(new[] { "上传成功！" }, _messages);
+
+            var frm = new FrmBooklist();
+            Call(frm, "InitFormPages");
+            DataGridViewRow row = Rows(frm, "kdgvBooklist").Single(r => (string)r.Cells[2].Value == _name);
+            Assert.Equal("test", row.Cells[3].Value);
+
+            row.Cells[0].Value = true;
+            string outDir = Directory.CreateDirectory(Path.Combine(_dir, "out")).FullName;
+            Field(frm, "filePath", outDir + @"\");   // 与 kcmdownload_Click 相同
+            Run(() => Call(frm, "DownloadBooklist"));
+            Assert.Equal("已成功下载1个文件!", _messages.Last());
+            Assert.Equal(File.ReadAllBytes(ghs), File.ReadAllBytes(Path.Combine(outDir, _name + ".ghs")));
+        }
+
+        [Fact]
+        public void Question_WithoutTitleIsRefused_SentOneIsListedFirstAndShownBack()
+        {
+            var frm = new FrmQuesBack();
+            ((TextBox)Field(frm, "AskQkRtbx")).Text = "内容" + _name;
+            Run(() => Click(frm, "SubmitQkbtn_Click"));
+            Assert.Equal(new[] { "标题和内容不能为空！" }, _messages);
+
+            ((TextBox)Field(frm, "TitleQktb")).Text = "标题" + _name;
+            Run(() => Click(frm, "SubmitQkbtn_Click"));
+            Assert.Equal("提交成功！", _messages.Last());
+
+            var titles = (ComboBox)Field(frm, "LookQkcbx");
+            Assert.Equal("标题" + _name, titles.Items[0]);
+            Assert.Equal(0, titles.SelectedIndex);
+            string shown = ((TextBox)Field(frm, "LookQkRtbx")).Text;
+            Assert.Contains("用户名: test", shown);
+            Assert.Contains("内容: 内容" + _name, shown);
+        }
+
+        [Fact]
+        public void OrderUpdate_IsSaved_AndShownAfterReload()
+        {
+            Upload();   // 上传的方案即该用户的一个订单
+            var frm = new FrmOrder();
+            Call(frm, "InitFormPages");
+            DataGridViewRow row = Rows(frm, "kdgvOrders").Single(r => (string)r.Cells[2].Value == _name);
+            object id = row.Cells[1].Value;
+
+            row.Cells[0].Value = true;
+            row.Cells[6].Value = "处理中";
+            row.Cells[10].Value = "备注" + _name;
+            Run(() => Click(frm, "kBtnSave_Click"));
+            Assert.Equal("已成功更新订单信息", _messages.Last());
+
+            row = Rows(frm, "kdgvOrders").Single(r => Equals(r.Cells[1].Value, id));
+            Assert.False((bool)row.Cells[0].Value);   // 已从服务器重新载入
+            Assert.Equal("处理中", row.Cells[6].Value);
+            Assert.Equal("备注" + _name, row.Cells[10].Value);
+        }
+
+        [Fact]
+        public void PartImage_IsDownloadedShownAndCached_OnlyWithPermission()
+        {
+            byte[] encrypted;
+            using (var bmp = new Bitmap(7, 5))
+            using (var ms = new MemoryStream())
+            {
+                bmp.Save(ms, ImageFormat.Png);
+                encrypted = ImageManager.EncryptBytes(ms.ToArray(), false);
+            }
+            string onServer = Path.Combine(Directory.CreateDirectory(Path.Combine(ServerData, "Images")).FullName, "室内机_" + _name + "_产品图.abc");
+            File.WriteAllBytes(onServer, encrypted);
+            string cache = ImageManager.CreatImagePath("室内机", _name, "产品图");
+            var main = (FrmMain)FormatterServices.GetUninitializedObject(typeof(FrmMain));
+            GC.SuppressFinalize(main);
+            Field(main, "currChooseIDACUnit", new IDACUnit { Model = "M1", SubSerial = _name });
+            try
+            {
+                UserBase.User.Potency.CanSeePartImage = false;
+                Run(() => Click(main, "ACPicMenu_Click"));
+                Assert.Equal(new[] { "您没有查看局部效果图的权限." }, _messages);
+                Assert.False(File.Exists(cache));
+
+                UserBase.User.Potency.CanSeePartImage = true;
+                Size? size = null;
+                Run(() => Click(main, "ACPicMenu_Click"), shown: f => size = ((PictureBox)Field(f, "picProduct")).Image?.Size);
+                Assert.Equal(new[] { "您没有查看局部效果图的权限.", "FrmPartImage" }, _messages);
+                Assert.Equal(new Size(7, 5), size);
+                Assert.Equal(encrypted, File.ReadAllBytes(cache));
+            }
+            finally
+            {
+                File.Delete(onServer);
+                File.Delete(cache);
+            }
+        }
+
+        [Fact]
+        public void ServerDown_CallersShowTheirMessage_AndCarryOn()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int closedPort = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+
+            // 服务没有运行时 ServiceFactory 造出的通道：同样的 WCFManager 调用，端口上没有服务
+            IServerFace running = ServiceBase.Face;
+            FieldInfo face = typeof(ServiceBase).GetField("_face", Any);
+            face.SetValue(null, WCFManager.Client.CreatRemoteObject<IServerFace>(WCFManager.WCFBindingType.basicHttpBinding,
+                "127.0.0.1", closedPort, "ServerFace", new TimeSpan(0, 0, 30), null));
+            try
+            {
+                var ques = new FrmQuesBack();
+                ((TextBox)Field(ques, "TitleQktb")).Text = "标题";
+                ((TextBox)Field(ques, "AskQkRtbx")).Text = "内容";
+                Run(() => Click(ques, "SubmitQkbtn_Click"));
+                Run(() => Call(new FrmBooklist(), "InitFormPages"));
+                Run(() => Call(new FrmOrder(), "InitFormPages"));
+                Upload();
+            }
+            finally
+            {
+                face.SetValue(null, running);
+            }
+            Assert.Equal(new[] { "无法连接服务，提交问题失败！", "连接服务器失败,请检查网络是否连接!",
+                "连接服务器失败,请检查网络是否连接!", "上传工程文件出错." }, _messages);
+        }
+    }
+}
