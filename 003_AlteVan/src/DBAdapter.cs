@@ -1,7 +1,5 @@
 using System;
 using System.IO;
-using AlteVan.db5DataSetTableAdapters;
-using System.Diagnostics;
 using System.Configuration;
 
 

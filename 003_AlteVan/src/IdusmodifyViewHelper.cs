@@ -1,7 +1,6 @@
 namespace AlteVan
 {
     using AlteVan.db5DataSetTableAdapters;
-    using System;
     using System.Collections.Generic;
     using System.Linq;
 

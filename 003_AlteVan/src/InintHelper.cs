@@ -1,6 +1,5 @@
 namespace AlteVan
 {
-    using System;
     using System.Data;
     using AlteVan.db5DataSetTableAdapters;
 

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using AlteVan.db5DataSetTableAdapters;
 
 namespace AlteVan
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using IxdaRa;
-using System.Windows.Forms;
 using AlteVan.db5DataSetTableAdapters;
 using System.Data;
 

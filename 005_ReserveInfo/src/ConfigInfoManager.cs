@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using IxdaRa;
-using System.Windows.Forms;
 
 namespace ReserveInfo
 {

@@ -4,7 +4,6 @@
 // IWshShortcut with TargetPath, Arguments, Description, WorkingDirectory, IconLocation, Hotkey,
 // WindowStyle and Save(). Save() writes a plain text file in the style of a .desktop entry at the
 // shortcut path (no binary .lnk), and CreateShortcut on such a file reads its values back.
-using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Text;

@@ -1,23 +1,10 @@
 using System;
-using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
-using System.ServiceModel;
-using System.Resources;
 
-using NPOI.HPSF;
-using NPOI.HSSF;
-using NPOI.HSSF.Model;
-using NPOI.HSSF.UserModel;
-using NPOI.HSSF.Util;
-using NPOI.POIFS;
-using NPOI.SS;
-using NPOI.Util;
 
-using VALVAFEN;
-using VALVAFEN.ACSystem;
 using VALVAFEN.Common;
 using VALVAFEN.Comm;
 using VALVAFEN.Draw;
@@ -26,7 +13,6 @@ using VALVAFEN.Room;
 using VALVAFEN.UndoSupport;
 using VALVAFEN.UIUtil;
 using GarsaLin.Common;
-using System.Management;     
 namespace VALVAFEN
 {
     /// <summary>

@@ -6,19 +6,14 @@ using System.Drawing.Imaging;
 using System.Linq;
 using System.Windows.Forms;
 using VALVAFEN.Common;
-using VALVAFEN.Comm;
 using VALVAFEN.ACSystem;
 using VALVAFEN.Room;
 using VALVAFEN.Project;
 using VALVAFEN.UndoSupport;
-using System.Runtime.InteropServices;
-using DranoRen;
 using VALVAFEN.Forms;
 using VALVAFEN.ModelView;
 using DranoRen.ServiceEntity;
-using DranoRen.ServiceFacade;
 using System.ServiceModel;
-using NPOI.HSSF.Util;
 
 namespace VALVAFEN
 {

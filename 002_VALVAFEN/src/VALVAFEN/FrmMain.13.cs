@@ -2,22 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
-using IxdaRa;
-using AlteVan;
 using VALVAFEN.Project;
-using System.Drawing.Printing;
 using VALVAFEN.Forms;
-using System.Net.NetworkInformation;
-using VALVAFEN.Draw;
 using VALVAFEN.Room;
-using DranoRen;
-using System.ServiceModel;
-using System.Linq;
 using GarsaLin.Common;
 using GarsaLin.Forms;
 using static VALVAFEN.Room.DrawConnectLines;
-using System.Runtime.InteropServices;
-using System.Collections.Concurrent;
 
 namespace VALVAFEN
 {

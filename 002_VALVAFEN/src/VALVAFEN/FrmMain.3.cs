@@ -1,7 +1,6 @@
 using VALVAFEN.ACSystem;
 using VALVAFEN.Common;
 using VALVAFEN.Draw;
-using VALVAFEN.ModelView;
 using VALVAFEN.Room;
 using VALVAFEN.UndoSupport;
 using GarsaLin.Common;

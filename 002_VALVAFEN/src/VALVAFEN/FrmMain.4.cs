@@ -2,10 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using System.Drawing.Printing;
 
 using VALVAFEN.Common;
-using VALVAFEN.Room;
 using VALVAFEN.Draw;
 using VALVAFEN.UndoSupport;
 

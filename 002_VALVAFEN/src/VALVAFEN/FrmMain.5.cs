@@ -2,20 +2,15 @@ using VALVAFEN.Project;
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Data;
 using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
 using VALVAFEN.Room;
 using VALVAFEN.ACSystem;
-using System.Linq;
 using VALVAFEN.UndoSupport;
-using System.Xml.Linq;
-using System.Web;
 using VALVAFEN.Comm;
 using VALVAFEN.Draw;
 using VALVAFEN.UIUtil;
-using DranoRen;
 using System.ComponentModel;
 
 namespace VALVAFEN

@@ -1,14 +1,9 @@
 using System;
-using System.Xml.Linq;
-using System.Xml.Serialization;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using System.Management;
 
-using System.Security.Cryptography; 
 
-using VALVAFEN.Comm;
 using VALVAFEN.Common;
 using VALVAFEN.Room;
 using VALVAFEN.Draw;
@@ -17,7 +12,6 @@ using VALVAFEN.ModelView;
 using VALVAFEN.Forms;
 using IxdaRa;
 
-using GarsaLin.Forms;
 
 namespace VALVAFEN
 {

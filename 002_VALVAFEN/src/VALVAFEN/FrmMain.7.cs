@@ -10,22 +10,9 @@ using VALVAFEN.ACSystem;
 using VALVAFEN.Room;
 using VALVAFEN.Project;
 using VALVAFEN.UndoSupport;
-using VALVAFEN.ModelView;
 
-using NPOI.SS.Formula.Eval;
-using NPOI.HSSF.UserModel;
-using NPOI.POIFS.FileSystem;
-using NPOI.Util;
-using NPOI.HSSF.Util;
-using NPOI.XWPF.UserModel;
-using NPOI.XWPF.Extractor;
-using NPOI.SS.UserModel;
-using NPOI.XSSF.UserModel;
-using NPOI.XSSF.Util;
 
 using IxdaRa;
-using AlteVan;
-using NPOI.SS.Formula;
 
 namespace VALVAFEN
 {

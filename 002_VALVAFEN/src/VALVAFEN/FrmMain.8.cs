@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Linq;
 using System.ServiceModel;
 using System.Windows.Forms;
 using VALVAFEN.ACSystem;
@@ -13,9 +12,7 @@ using VALVAFEN.Project;
 using VALVAFEN.Room;
 using VALVAFEN.UndoSupport;
 using IxdaRa;
-using DranoRen.ServiceFacade;
 using GarsaLin.Common;
-using GarsaLin;
 namespace VALVAFEN
 {
     /// <summary>

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using VALVAFEN.ACSystem;
 using VALVAFEN.Common;
 using VALVAFEN.Comm;
-using VALVAFEN.Draw;
 using VALVAFEN.ModelView;
 using VALVAFEN.Project;
 using VALVAFEN.Room;

@@ -1,26 +1,16 @@
 using VALVAFEN.Comm;
 using VALVAFEN.Common;
 using VALVAFEN.Forms;
-using VALVAFEN.UIUtil;
-using IxdaRa;
-using GarsaLin.Common;
-using GarsaLin.Forms;
 using AlteVan;
 using DranoRen;
-using DranoRen.ServiceFacade;
-using iTextSharp.text.pdf;
 using Microsoft.Win32;
-using NPOI.HSSF.UserModel;
 using ReserveInfo;
 using System;
 using System.Data;
 using System.Diagnostics;
 using System.IO;
-using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
-using System.Xml.Serialization;
-using VALVAFEN;
 using VALVAFEN.Project;
 
 namespace VALVAFEN

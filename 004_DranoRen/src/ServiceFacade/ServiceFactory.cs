@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using DranoRen.WCFContract;
 using System.IO;
-using DranoRen.ServiceEntity;
 
 namespace DranoRen.ServiceFacade
 {

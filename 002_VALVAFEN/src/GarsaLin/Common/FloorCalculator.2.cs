@@ -1,14 +1,10 @@
 using System;
-using System.Data;
 using System.Linq;
-using VALVAFEN;
-using VALVAFEN.ACSystem;
 using VALVAFEN.Common;
 using VALVAFEN.Comm;
 using VALVAFEN.ModelView;
 using VALVAFEN.Project;
 using VALVAFEN.Room;
-using AlteVan.db5DataSetTableAdapters;
 
 namespace GarsaLin.Common
 {

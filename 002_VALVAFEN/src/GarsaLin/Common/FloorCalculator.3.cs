@@ -1,4 +1,3 @@
-using VALVAFEN;
 using VALVAFEN.ACSystem;
 using VALVAFEN.Common;
 using VALVAFEN.ModelView;

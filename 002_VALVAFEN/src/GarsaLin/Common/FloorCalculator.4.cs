@@ -1,14 +1,12 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Data;
-using System.Windows.Forms;
 using System.Drawing;
 using VALVAFEN.Room;
 using VALVAFEN.Common;
 using VALVAFEN.Project;
 using VALVAFEN.ModelView;
 using VALVAFEN.ACSystem;
-using AlteVan.db5DataSetTableAdapters;
 using VALVAFEN.Comm;
 
 namespace GarsaLin.Common

@@ -2,12 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using VALVAFEN;
 using VALVAFEN.Room;
 using VALVAFEN.ModelView;
 using VALVAFEN.ACSystem;
 using System.Windows.Forms;
-using AlteVan.db5DataSetTableAdapters;
 
 namespace GarsaLin.Common
 {

@@ -1,9 +1,7 @@
-using VALVAFEN;
 using VALVAFEN.Room;
 using VALVAFEN.Draw;
 using VALVAFEN.ACSystem;
 using VALVAFEN.Project;
-using AlteVan;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -4,7 +4,6 @@ using System.Linq;
 using VALVAFEN.Room;
 using VALVAFEN.ACSystem;
 using VALVAFEN.Draw;
-using AlteVan.db5DataSetTableAdapters;
 using AlteVan;
 using VALVAFEN.Common;
 using VALVAFEN.ModelView;

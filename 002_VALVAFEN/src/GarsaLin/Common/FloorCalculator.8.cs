@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using System.Xml.Linq;
 using System.Data;
 using AlteVan;
-using VALVAFEN.ACSystem;
 using VALVAFEN.ModelView;
 using VALVAFEN.Common;
 using VALVAFEN.Room;

@@ -1,6 +1,3 @@
-using VALVAFEN.UIUtil;
-using AlteVan;
-using VALVAFEN.Common;
 
 namespace GarsaLin.Common
 {

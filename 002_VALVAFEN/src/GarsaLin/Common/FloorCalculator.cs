@@ -11,9 +11,7 @@ using VALVAFEN.ACSystem;
 using VALVAFEN.ModelView;
 using VALVAFEN.Room;
 using System.Windows.Forms;
-using AlteVan.db5DataSetTableAdapters;
 using VALVAFEN.Project;
-using GarsaLin.Common;
 using static AlteVan.db5DataSet;
 
 namespace GarsaLin.Common

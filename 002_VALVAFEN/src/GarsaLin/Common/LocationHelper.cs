@@ -7,7 +7,6 @@ using VALVAFEN.ACSystem;
 using System.Drawing;
 using VALVAFEN.ModelView;
 using System.Data;
-using System.Windows.Forms;
 
 namespace GarsaLin.Common
 {

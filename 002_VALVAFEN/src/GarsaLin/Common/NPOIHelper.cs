@@ -4,13 +4,8 @@ using System.Linq;
 using System.Text;
 using System.IO;
 using NPOI.HSSF.UserModel;
-using NPOI.HSSF.Util;
 using NPOI.SS.UserModel;
-using NPOI.HSSF.Util;
 using System.Data;
-using NPOI.SS.Util;
-using NPOI.XSSF.UserModel;
-using System.Windows.Forms;
 using System.Diagnostics;
 using VALVAFEN.Room;
 using VALVAFEN.Project;
@@ -18,16 +13,9 @@ using VALVAFEN.ModelView;
 using AlteVan;
 using VALVAFEN.Common;
 using VALVAFEN.ACSystem;
-using iTextSharp.text;
-using iTextSharp.text.pdf;
-using iTextSharp.text.xml;
 using VALVAFEN.Forms;
-using System.Linq.Expressions;
-using DSPublic = AlteVan.db5DataSet.PublicRow;
 using DSIdus = AlteVan.db5DataSet.idusRow;
 using DSOdus = AlteVan.db5DataSet.odusRow;
-using DSCntr = AlteVan.db5DataSet.controllerRow;
-using DSUSRT = AlteVan.db5DataSet.USRTRow;
 namespace GarsaLin.Common
 {
     /// <summary>

@@ -1,13 +1,9 @@
 using System;
-using System.ComponentModel;
-using System.Drawing;
 using System.Windows.Forms;
 
 using VALVAFEN.Comm;
-using VALVAFEN.Project;
 
 using GarsaLin.Common;
-using VALVAFEN.UIUtil;
 
 namespace GarsaLin.Forms
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Windows.Forms;
 using VALVAFEN.Comm;
 using VALVAFEN.Room;
 using VALVAFEN.ACSystem;

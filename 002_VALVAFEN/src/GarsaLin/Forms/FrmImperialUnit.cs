@@ -5,11 +5,6 @@ using System.Windows.Forms;
 using AlteVan;
 using VALVAFEN.Comm;
 using VALVAFEN.Common;
-using NPOI;
-using NPOI.HSSF.UserModel;
-using NPOI.POIFS.FileSystem;
-using System.Data.OleDb;
-using GarsaLin.Common;
 using VALVAFEN.UIUtil;
 namespace GarsaLin.Forms
 {

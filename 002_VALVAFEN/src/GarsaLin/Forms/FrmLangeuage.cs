@@ -7,7 +7,6 @@ using System.Xml;
 using System.Xml.Linq;
 using System.IO;
 using VALVAFEN.Common;
-using VALVAFEN.Comm;
 
 
 namespace GarsaLin.Forms

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using System.Drawing;
 using VALVAFEN.UIUtil;
 using GarsaLin.Common;
 using VALVAFEN.ACSystem;

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using VALVAFEN.Common;
 using VALVAFEN.Comm;
 using GarsaLin.Common;
-using AlteVan;
 
 namespace GarsaLin.Forms
 {

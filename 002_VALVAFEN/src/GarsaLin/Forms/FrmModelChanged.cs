@@ -1,5 +1,4 @@
 using System;
-using System.Windows.Forms;
 using System.Data;
 using VALVAFEN.UIUtil;
 using VALVAFEN.Common;

@@ -1,12 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Linq;
 using System.Windows.Forms;
 using VALVAFEN.UIUtil;
 using VALVAFEN.Comm;
 using AlteVan;
-using DranoRen;
 using VALVAFEN.Common;
 
 namespace GarsaLin.Forms

@@ -1,4 +1,3 @@
-using AlteVan;
 namespace GarsaLin.Forms
 {
     partial class FrmRoomIdus

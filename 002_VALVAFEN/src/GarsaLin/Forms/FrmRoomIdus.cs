@@ -1,12 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Linq;
 using System.Windows.Forms;
 using AlteVan;
-using AlteVan.db5DataSetTableAdapters;
 using VALVAFEN.UIUtil;
-using VALVAFEN.Comm;
 
 namespace GarsaLin.Forms
 {

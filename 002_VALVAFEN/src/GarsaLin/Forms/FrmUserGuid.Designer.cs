@@ -1,8 +1,4 @@
-using VALVAFEN.Comm;
 using System;
-using System.ComponentModel;
-using System.Drawing;
-using System.Resources;
 using System.Windows.Forms;
 using VALVAFEN.UIUtil;
 

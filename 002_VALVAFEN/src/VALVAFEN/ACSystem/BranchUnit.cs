@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Drawing;
-using System.Windows.Forms;
 namespace VALVAFEN.ACSystem
 {
     public class BranchUnit

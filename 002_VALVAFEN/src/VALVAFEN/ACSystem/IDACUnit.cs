@@ -1,4 +1,3 @@
-using VALVAFEN.Comm;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -3,7 +3,6 @@ using GarsaLin.Common;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Windows.Forms;
 
 namespace VALVAFEN.ACSystem
 {

@@ -1,11 +1,4 @@
-using System;
-using System.Windows.Forms;
 
-using System.Drawing.Imaging;
-using VALVAFEN.Common;
-using VALVAFEN.ModelView;
-using System.Drawing;
-using VALVAFEN.ACSystem;
 
 namespace VALVAFEN.Comm
 {

@@ -1,6 +1,4 @@
 using System;
-using System.Windows.Forms;
-using System.Drawing.Drawing2D;
 namespace VALVAFEN.Comm
 {
     /// <summary>

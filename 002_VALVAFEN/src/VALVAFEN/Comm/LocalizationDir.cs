@@ -1,8 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Windows.Forms;
-using System.Xml.Serialization;
-using VALVAFEN.Common;
 
 namespace VALVAFEN.Comm
 {

@@ -4,9 +4,7 @@ using System.Net.Sockets;
 using System.Data;
 using System.IO;
 using System.Text;
-using VALVAFEN.Common;
 using System.Configuration;
-using DranoRen.ServiceFacade;
 
 namespace VALVAFEN.Common
 {

@@ -3,8 +3,6 @@ using Microsoft.Win32;
 using System;
 using System.Windows.Forms;
 
-using VALVAFEN.Common;
-using VALVAFEN.Comm;
 using System.Drawing;
 
 //静态类--整个程序运行过程中静态数据（软件在注册、第一次运行、程序升级情况下方可修改）

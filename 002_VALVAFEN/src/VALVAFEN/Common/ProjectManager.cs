@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using System.Windows.Forms;
 using System.Drawing;
-using System.Drawing.Imaging;
-using System.Runtime.InteropServices;
 using VALVAFEN.Project;
 using VALVAFEN.ACSystem;
 using VALVAFEN.Draw;

@@ -1,5 +1,3 @@
-using System.Drawing;
-using System.Xml.Serialization;
 
 namespace VALVAFEN.Draw
 {

@@ -1,5 +1,4 @@
 using System.Drawing;
-using System.Drawing.Drawing2D;
 
 namespace VALVAFEN.Draw
 {

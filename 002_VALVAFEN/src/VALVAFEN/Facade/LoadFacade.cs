@@ -1,10 +1,6 @@
 using VALVAFEN.Comm;
 using VALVAFEN.Common;
-using DranoRen.ServiceEntity;
-using System;
 using System.Data;
-using System.ServiceModel;
-using System.Windows.Forms;
 
 namespace VALVAFEN.Facade
 {

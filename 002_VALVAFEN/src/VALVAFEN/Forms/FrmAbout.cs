@@ -1,9 +1,6 @@
 using System;
-using System.ComponentModel;
-using System.Drawing;
 using System.Windows.Forms;
 using VALVAFEN.Common;
-using System.Diagnostics;
 using System.IO;
 using VALVAFEN.UIUtil;
 

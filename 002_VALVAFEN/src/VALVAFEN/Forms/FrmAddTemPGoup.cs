@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using System.Windows.Forms;
-using AlteVan.db5DataSetTableAdapters;
-using AlteVan;
 namespace VALVAFEN.Forms
 {
     public partial class FrmAddTemPGoup : VALVAFEN.UIUtil.MyForm

@@ -1,6 +1,3 @@
-using System.ComponentModel;
-using System.Drawing;
-using System.Windows.Forms;
 using VALVAFEN.UIUtil;
 namespace VALVAFEN.Forms
 {

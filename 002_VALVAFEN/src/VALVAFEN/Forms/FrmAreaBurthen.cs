@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using VALVAFEN.UIUtil;
 using VALVAFEN.Comm;
 using VALVAFEN.Common;
-using System.Linq;
 
 namespace VALVAFEN.Forms
 {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Data;
 using VALVAFEN.UIUtil;
 using VALVAFEN.Common;   
-using VALVAFEN.Comm;
 
 using AlteVan;
 

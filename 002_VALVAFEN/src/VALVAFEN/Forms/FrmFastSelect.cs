@@ -2,16 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
-using System.Runtime.InteropServices;
-using VALVAFEN;
 using VALVAFEN.Room;
 using VALVAFEN.Project;
 using IxdaRa;
 using VALVAFEN.UIUtil;
-using VALVAFEN.Comm;
 using VALVAFEN.ACSystem;
-using ReserveInfo;
-using VALVAFEN.ModelView;
 using AlteVan;
 using VALVAFEN.Common;
 

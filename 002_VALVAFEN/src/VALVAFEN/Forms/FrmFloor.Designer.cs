@@ -1,4 +1,3 @@
-using VALVAFEN.UIUtil;
 namespace VALVAFEN.Forms
 {
     partial class FrmFloor

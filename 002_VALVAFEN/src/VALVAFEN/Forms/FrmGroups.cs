@@ -4,7 +4,6 @@ using System.Data;
 using System.Windows.Forms;
 using VALVAFEN.UIUtil;
 using DranoRen.ServiceEntity;
-using DranoRen.ServiceFacade;
 using ServiceFacade = DranoRen.ServiceFacade;
 using VALVAFEN.Common;
 

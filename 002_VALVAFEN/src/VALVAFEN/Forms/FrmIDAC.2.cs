@@ -1,17 +1,13 @@
 using System;
 using System.Collections.Generic;
-using System.Data;
 using System.Drawing;
-using System.Windows.Forms;
 
 using VALVAFEN.Common;
 using VALVAFEN.ModelView;
 using VALVAFEN.UIUtil;
 using IxdaRa;
-using GarsaLin;
 using GarsaLin.ACSystem;
 using GarsaLin.Common;
-using DranoRen;
 
 namespace VALVAFEN.Forms
 {

@@ -1,14 +1,9 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
-using System.Data;
-using System.Data.SqlClient;
 using System.Drawing;
-using System.Linq;
 using System.Windows.Forms;
 using VALVAFEN.ACSystem;
 using VALVAFEN.Common;
-using VALVAFEN.Comm;
 using VALVAFEN.Project;
 using VALVAFEN.Room;
 using IxdaRa;
@@ -16,10 +11,6 @@ using GarsaLin.Common;
 using VALVAFEN.ModelView;
 using VALVAFEN.UIUtil;
 using AlteVan;
-using System.ServiceModel;
-using DranoRen;
-using AlteVan.db5DataSetTableAdapters;
-using GarsaLin.Properties;
 
 namespace VALVAFEN.Forms
 {

@@ -1,10 +1,6 @@
 using System;
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Linq;
 using System.Windows.Forms;
 using System.IO;
-using VALVAFEN.Comm;
 using IWshRuntimeLibrary;
 using VALVAFEN.Common;
 

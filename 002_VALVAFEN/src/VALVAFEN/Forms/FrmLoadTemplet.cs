@@ -6,7 +6,6 @@ using System.ServiceModel;
 
 using VALVAFEN.Common;
 using VALVAFEN.UIUtil;
-using DranoRen;
 using ServiceFacade = DranoRen.ServiceFacade;
 
 namespace VALVAFEN.Forms

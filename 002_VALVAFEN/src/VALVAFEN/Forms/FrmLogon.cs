@@ -1,6 +1,5 @@
 using VALVAFEN.Common;
 using VALVAFEN.Comm;
-using GarsaLin.Common;
 using GarsaLin.Forms;
 using DranoRen.ServiceEntity;
 using DranoRen.ServiceFacade;

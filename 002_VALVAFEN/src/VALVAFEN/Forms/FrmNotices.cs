@@ -1,4 +1,3 @@
-using VALVAFEN.Common;
 using DranoRen.ServiceEntity;
 using System;
 using System.Data;

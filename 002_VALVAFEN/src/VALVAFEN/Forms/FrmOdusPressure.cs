@@ -1,14 +1,9 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.Data;
-using System.Drawing;
 using System.Windows.Forms;
 using VALVAFEN.UIUtil;
-using VALVAFEN.Common;
 using AlteVan;
-using AlteVan.db5DataSetTableAdapters;
-using System.Data.OleDb;
 namespace VALVAFEN.Forms
 {
     /// <summary>

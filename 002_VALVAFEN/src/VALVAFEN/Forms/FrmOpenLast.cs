@@ -1,9 +1,6 @@
-using VALVAFEN.Comm;
-using VALVAFEN.Common;
 using ReserveInfo;
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Windows.Forms;
 
 namespace VALVAFEN.Forms

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using System.Windows.Forms;
 using VALVAFEN.Room;
 using VALVAFEN.ACSystem;
 using VALVAFEN.UIUtil;

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.IO;
 using System.ServiceModel;
 using VALVAFEN.Common;
-using VALVAFEN.Comm;
 using VALVAFEN.UIUtil;
 
 using DranoRen.ServiceFacade;

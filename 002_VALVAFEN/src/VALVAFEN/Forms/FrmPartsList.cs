@@ -8,9 +8,7 @@ using VALVAFEN.Comm;
 using VALVAFEN.ModelView;
 using VALVAFEN.Room;
 using VALVAFEN.Project;
-using AlteVan.db5DataSetTableAdapters;
 using VALVAFEN.UIUtil;
-using AlteVan;
 
 namespace VALVAFEN.Forms
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using System.Drawing;
 using VALVAFEN.UIUtil;
 using DranoRen.ServiceFacade;
 using DranoRen.ServiceEntity;

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using VALVAFEN.UIUtil;
 using VALVAFEN.Common;
 namespace VALVAFEN.Forms
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Linq;
 using System.Windows.Forms;
 using VALVAFEN.UIUtil;
 using VALVAFEN.Common;

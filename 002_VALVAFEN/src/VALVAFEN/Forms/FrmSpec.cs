@@ -2,13 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using VALVAFEN.Common;
-using VALVAFEN.Comm;
 using VALVAFEN.Room;
 using VALVAFEN.Project;
 using VALVAFEN.ModelView;
 using VALVAFEN.UIUtil;
 using AlteVan;
-using AlteVan.db5DataSetTableAdapters;
 using GarsaLin.Common;
 using System.Reflection;
 

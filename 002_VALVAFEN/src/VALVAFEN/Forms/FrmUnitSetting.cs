@@ -1,15 +1,9 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
-using System.Drawing;
 using System.Windows.Forms;
 
-using System.Xml.Serialization;
 
-using VALVAFEN.Comm;
-using VALVAFEN.Project;
 
-using AlteVan;
 using GarsaLin.Common;
 
 namespace VALVAFEN.Forms

@@ -1,9 +1,6 @@
 using System;
-using VALVAFEN.Room;
-using VALVAFEN.ACSystem;
 using System.Windows.Forms;
 using VALVAFEN.UIUtil;
-using VALVAFEN.Project;
 using VALVAFEN.Common;
 using DranoRen.ServiceEntity;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using AlteVan.db5DataSetTableAdapters;
 using AlteVan;
 using VALVAFEN.UIUtil;
 using VALVAFEN.Common;

@@ -7,7 +7,6 @@ using VALVAFEN.ACSystem;
 using VALVAFEN.Comm;
 using VALVAFEN.Project;
 using VALVAFEN.Common;
-using System.Data;
 using VALVAFEN.Room;
 using IxdaRa;
 using System.Drawing;

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using VALVAFEN.Common;
 using VALVAFEN.ACSystem;
 using AlteVan;
 

@@ -1,15 +1,12 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using System.Text;
 using System.IO;
 using System.Windows.Forms;
 using VALVAFEN.Common;
 using System.Security.Cryptography;
-using DranoRen;
 using DranoRen.ServiceEntity;
 using System.Xml.Serialization;
-using System.Xml;
 using System.Drawing;
 using VALVAFEN.Draw;
 

@@ -1,9 +1,5 @@
 using System.Collections.Generic;
-using System.Windows.Forms;
 using IxdaRa;
-using VALVAFEN.ACSystem;
-using VALVAFEN.Common;
-using ReserveInfo;
 
 namespace VALVAFEN.Project
 {

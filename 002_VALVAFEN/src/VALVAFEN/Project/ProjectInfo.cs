@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
-using System.Windows.Forms;
 using System.Data;
 using IxdaRa;
 using VALVAFEN.Forms;
-using VALVAFEN.Room;
 namespace VALVAFEN.Project
 {
     /// <summary>

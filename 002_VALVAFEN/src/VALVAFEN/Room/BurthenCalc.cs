@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using VALVAFEN.ACSystem;
 using VALVAFEN.Common;
 using VALVAFEN.Project;
-using VALVAFEN.Room;
 using IxdaRa;
 using GarsaLin.Forms;
 

@@ -1,5 +1,4 @@
 using GarsaLin.Common;
-using AlteVan;
 using System;
 
 namespace VALVAFEN.Room

@@ -3,7 +3,6 @@ using IxdaRa;
 using VALVAFEN.Project;
 using System;
 using System.Collections.Generic;
-using System.Drawing;
 using System.Windows.Forms;
 using Point = System.Drawing.Point;
 

@@ -4,7 +4,6 @@ using VALVAFEN.Project;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Windows.Forms;
 
 namespace VALVAFEN.Room
 {

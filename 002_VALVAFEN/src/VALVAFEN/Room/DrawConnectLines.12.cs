@@ -5,7 +5,6 @@ using System.Drawing;
 using VALVAFEN.ModelView;
 using System.Windows.Forms;
 using VALVAFEN.ACSystem;
-using System.Xml.Linq;
 using GarsaLin.Common;
 using VALVAFEN.Project;
 using VALVAFEN.Common;

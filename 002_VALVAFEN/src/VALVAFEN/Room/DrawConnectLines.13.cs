@@ -1,12 +1,7 @@
 using System;
 using System.Collections.Generic;
-using System.Windows.Forms;
 using VALVAFEN.ACSystem;
-using VALVAFEN.Project;
 using System.Drawing;
-using System.Drawing.Imaging;
-using System.Linq;
-using VALVAFEN.ModelView;
 using GarsaLin.Common;
 namespace VALVAFEN.Room
 {

@@ -1,11 +1,9 @@
 using System;
-using System.Linq;
 using VALVAFEN.ACSystem;
 using System.Drawing;
 using VALVAFEN.Common;
 using System.Data;
 using VALVAFEN.Project;
-using System.Windows.Forms;
 using AlteVan;
 using GarsaLin.Common;
 

@@ -2,7 +2,6 @@ using VALVAFEN.ACSystem;
 using VALVAFEN.Common;
 using System;
 using System.Drawing;
-using System.Windows.Forms;
 
 namespace VALVAFEN.Room
 {

@@ -5,7 +5,6 @@ using VALVAFEN.Project;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Linq;
 
 namespace VALVAFEN.Room
 {

@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
-using System.Windows.Forms;
 using System.Drawing;
 using VALVAFEN.ACSystem;
 using VALVAFEN.Common;
 using VALVAFEN.ModelView;
-using VALVAFEN.Project;
 
 using GarsaLin.Common;
 

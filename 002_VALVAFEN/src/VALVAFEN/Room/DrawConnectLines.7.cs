@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using VALVAFEN.ACSystem;
 using VALVAFEN.Project;
 using VALVAFEN.Common;
-using VALVAFEN.ModelView;
 using GarsaLin.Common;
 
 namespace VALVAFEN.Room

@@ -1,13 +1,9 @@
 using System;
 using System.Drawing;
 using VALVAFEN.ACSystem;
-using System.Drawing.Drawing2D;
-using System.Windows.Forms;
 using VALVAFEN.Project;
 using VALVAFEN.Common;
-using VALVAFEN.Room;
 using System.Data;
-using VALVAFEN;
 
 
 namespace VALVAFEN.Room

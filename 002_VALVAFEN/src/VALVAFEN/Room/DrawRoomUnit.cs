@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using System.Drawing;
 using VALVAFEN.Common;
 using VALVAFEN.ACSystem;
 using VALVAFEN.ModelView;
-using VALVAFEN;
 using System.Windows.Forms;
 using VALVAFEN.Draw;
 using VALVAFEN.Project;

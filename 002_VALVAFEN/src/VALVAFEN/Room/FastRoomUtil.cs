@@ -7,7 +7,6 @@ using VALVAFEN.Project;
 using IxdaRa;
 using VALVAFEN.ACSystem;
 using VALVAFEN.Common;
-using ReserveInfo;
 
 namespace VALVAFEN.Room
 {

@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Windows.Forms;
-using System.Drawing.Drawing2D;
 
-using VALVAFEN.Draw;
 using VALVAFEN.ModelView;
 
 

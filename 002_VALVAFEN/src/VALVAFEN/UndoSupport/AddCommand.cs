@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using VALVAFEN.Project;
 using VALVAFEN.ModelView;
 using VALVAFEN.Room;

@@ -1,13 +1,9 @@
-using System.Collections.Generic;
 using System;
-using System.Windows.Forms;
-using System.Drawing.Drawing2D;
 using VALVAFEN.Room;
 using VALVAFEN.ACSystem;
 using VALVAFEN.ModelView;
 using VALVAFEN.Project;
 using VALVAFEN.Common;
-using VALVAFEN;
 
 namespace VALVAFEN.UndoSupport
 {
