@@ -1349,6 +1349,8 @@ CREATE TABLE OdusPressure (
     Description TEXT,
     IsRecommend BOOLEAN
 );
+INSERT INTO OdusPressure (ID, Outdoor_ID, Series, OdusModel, Pressure_Optional, Description, IsRecommend) VALUES (1, 1, 'VX', 'VX-224', '0-30', '-', 1);
+INSERT INTO OdusPressure (ID, Outdoor_ID, Series, OdusModel, Pressure_Optional, Description, IsRecommend) VALUES (2, 2, 'VX', 'VX-280', '0-50', '-', 0);
 DROP TABLE IF EXISTS OdusSeriesRecommend;
 CREATE TABLE OdusSeriesRecommend (
     ID INTEGER PRIMARY KEY AUTOINCREMENT,
@@ -1358,6 +1360,8 @@ CREATE TABLE OdusSeriesRecommend (
     Model TEXT,
     IsRecommend BOOLEAN
 );
+INSERT INTO OdusSeriesRecommend (ID, BuildingTypeID, FuncType, AreaId, Model, IsRecommend) VALUES (1, '1,2', 1, 1, 'VX', 1);
+INSERT INTO OdusSeriesRecommend (ID, BuildingTypeID, FuncType, AreaId, Model, IsRecommend) VALUES (2, '3;4', 3, 1, 'VX', 0);
 DROP TABLE IF EXISTS OdusRecommend;
 CREATE TABLE OdusRecommend (
     ID INTEGER PRIMARY KEY AUTOINCREMENT,
@@ -1366,6 +1370,8 @@ CREATE TABLE OdusRecommend (
     OdusName TEXT,
     IsRecommend BOOLEAN
 );
+INSERT INTO OdusRecommend (ID, AreaId, IdusName, OdusName, IsRecommend) VALUES (1, 1, 'IF-140', 'VX-224', 1);
+INSERT INTO OdusRecommend (ID, AreaId, IdusName, OdusName, IsRecommend) VALUES (2, 1, 'IF-224', 'VX-280', 1);
 DROP TABLE IF EXISTS ImperialUnit;
 CREATE TABLE ImperialUnit (
     ID INTEGER PRIMARY KEY AUTOINCREMENT,
@@ -1374,6 +1380,8 @@ CREATE TABLE ImperialUnit (
     Type INTEGER,
     AreaId INTEGER
 );
+INSERT INTO ImperialUnit (ID, metric, imperial, Type, AreaId) VALUES (1, 6.35, '1/4"', 1, 0);
+INSERT INTO ImperialUnit (ID, metric, imperial, Type, AreaId) VALUES (2, 9.52, '3/8"', 1, 0);
 DROP TABLE IF EXISTS OdusImportParameter;
 CREATE TABLE OdusImportParameter (
     ID INTEGER PRIMARY KEY AUTOINCREMENT,

@@ -197,6 +197,8 @@ namespace VALVAFEN.Tests
             Field(main, "currChooseIDACUnit", new IDACUnit { Model = "M1", SubSerial = _name });
             try
             {
+                // 8181 上若是别的 ServerFace（test.sh 的服务因端口被占而没能启动），它不读 SERVERFACE_DATA，下面的下载必然落空
+                Assert.True(ServiceBase.Face.GetImageBySerial("室内机", _name, "产品图") != null, "8181 上的服务不读 SERVERFACE_DATA=" + ServerData + "：端口被另一个 ServerFace 占用？");
                 UserBase.User.Potency.CanSeePartImage = false;
                 Run(() => Click(main, "ACPicMenu_Click"));
                 Assert.Equal(new[] { "您没有查看局部效果图的权限." }, _messages);

@@ -128,7 +128,7 @@ namespace ReserveInfo
                 //判断文件是否已经存在
                 if (File.Exists(newPath))
                 {
-                    int fPos = newPath.LastIndexOf(@"\");
+                    int fPos = newPath.LastIndexOf(Path.DirectorySeparatorChar);
                     newName = newPath.Substring(fPos + 1, newPath.Length - 1 - fPos);
                     UsedFile newFile = new UsedFile(newName, newPath);
                     newList = ReadLastFiles();

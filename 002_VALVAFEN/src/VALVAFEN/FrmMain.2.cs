@@ -407,6 +407,7 @@ namespace VALVAFEN
                 name_IndexRoom.Clear();
                 this.pnl_Room.Controls.Clear();
 
+                nameArrRoom.Add("我的户型");
                 nameArrRoom.Add("建筑结构");
                 // The loop runs from 1 so that each button's index is 1-based; that index is also
                 // used to place the panel below its button.
@@ -480,6 +481,10 @@ namespace VALVAFEN
                   lvSelect.Dock = DockStyle.Fill;
 
                   hashPanel.Add("建筑结构", pnlContainer);
+
+                  Panel pnlTemplet = new Panel();
+                  pnlTemplet.Controls.Add(TempletBindLVSelect());
+                  hashPanel.Add("我的户型", pnlTemplet);
 
                 return hashPanel;
             }

@@ -681,6 +681,7 @@ namespace VALVAFEN
                 }
 
                 RoomUnit newRoom = new VALVAFEN.Room.RoomUnit();
+                newRoom.RoomUnitId = Guid.NewGuid();
 
                 newRoom.Origin = new System.Drawing.Point(e.X - this.Location.X - panel1.Location.X, e.Y - this.Location.Y - panel1.Location.Y);
                 ListViewItem newRoomUnit = (ListViewItem)e.Data.GetData("System.Windows.Forms.ListViewItem", true);
@@ -840,6 +841,7 @@ namespace VALVAFEN
 
                     if (currChooseFloor != null)
                     {
+                        newRoom.FloorId = currChooseFloor.FloorId;
                         newRoom.FloorNum = currChooseFloor.Num;
 
                         // RoomNum is incremented before it is used, so room numbers on a floor

@@ -297,8 +297,8 @@ namespace GarsaLin.Common
                     //当前制冷能力
                     double cActiveBurthen = idusCopy.IN_Unit.CoolCap;
                     // The search threshold is the unit's rated capacity from the clone, not its
-                    // effective capacity. So the smallest catalogue model at or above the current
-                    // rating is chosen, which may be the current model itself.
+                    // effective capacity. So the smallest catalogue model above the current rating
+                    // is chosen (at or above picked the current model again and recursed forever).
                     double hActiveBurthen = idusCopy.IN_Unit.HeatCap;
                     if (heatingCool == (int)Model.HeatingCool.Cool)
                     {
@@ -308,11 +308,11 @@ namespace GarsaLin.Common
                         {
                             // Candidates must not exceed the room's maximum load. They are sorted
                             // ascending so that First() gives the smallest model that qualifies.
-                            idusLstTmp = idusLst.FindAll(o => o.CoolCap >= cActiveBurthen && o.CoolCap <= iRoomValue).OrderBy(o => o.CoolCap).ToList();
+                            idusLstTmp = idusLst.FindAll(o => o.CoolCap > cActiveBurthen && o.CoolCap <= iRoomValue).OrderBy(o => o.CoolCap).ToList();
                         }
                         else
                         {
-                            idusLstTmp = idusLst.FindAll(o => o.CoolCap >= cActiveBurthen).OrderBy(o => o.CoolCap).ToList();
+                            idusLstTmp = idusLst.FindAll(o => o.CoolCap > cActiveBurthen).OrderBy(o => o.CoolCap).ToList();
                         }
 
                         if (idusLstTmp.Count > 0)
@@ -530,11 +530,11 @@ namespace GarsaLin.Common
                             // Heating candidates are filtered by HeatCap but sorted by CoolCap.
                             // First() is therefore the qualifying model with the lowest cooling
                             // capacity, which may not be the one with the lowest heating capacity.
-                            idusLstTmp = idusLst.FindAll(o => o.HeatCap >= hActiveBurthen && o.HeatCap <= iRoomValue).OrderBy(o => o.CoolCap).ToList();
+                            idusLstTmp = idusLst.FindAll(o => o.HeatCap > hActiveBurthen && o.HeatCap <= iRoomValue).OrderBy(o => o.CoolCap).ToList();
                         }
                         else
                         {
-                            idusLstTmp = idusLst.FindAll(o => o.HeatCap >= hActiveBurthen).OrderBy(o => o.CoolCap).ToList();
+                            idusLstTmp = idusLst.FindAll(o => o.HeatCap > hActiveBurthen).OrderBy(o => o.CoolCap).ToList();
                         }
 
                         if (idusLstTmp.Count > 0)
@@ -723,11 +723,11 @@ namespace GarsaLin.Common
                             // In cooling-and-heating mode, larger models are chosen only by
                             // heating capacity. Cooling capacity is not checked when the model is
                             // picked.
-                            idusLstTmp = idusLst.FindAll(o => o.HeatCap >= hActiveBurthen && o.HeatCap <= iRoomValue).OrderBy(o => o.HeatCap).ToList();
+                            idusLstTmp = idusLst.FindAll(o => o.HeatCap > hActiveBurthen && o.HeatCap <= iRoomValue).OrderBy(o => o.HeatCap).ToList();
                         }
                         else
                         {
-                            idusLstTmp = idusLst.FindAll(o => o.HeatCap >= hActiveBurthen).OrderBy(o => o.HeatCap).ToList();
+                            idusLstTmp = idusLst.FindAll(o => o.HeatCap > hActiveBurthen).OrderBy(o => o.HeatCap).ToList();
                         }
 
                         if (idusLstTmp.Count > 0)

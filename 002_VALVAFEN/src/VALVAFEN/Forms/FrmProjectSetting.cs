@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using System.Data;
@@ -15,8 +14,6 @@ using AlteVan;
 using AlteVan.db5DataSetTableAdapters;
 using GarsaLin.UIUtil;
 using System.Drawing;
-using ReserveInfo;
-using GarsaLin.Forms;
 
 namespace VALVAFEN.Forms
 {
@@ -303,8 +300,9 @@ namespace VALVAFEN.Forms
                 rbtIsprofessional.Checked = currProject.IsDrawProject;
                 // SelectedValue lookups only work once the combo boxes have data sources, so
                 // InitData must run after the Bind methods in the Load handler.
-                kcb_BuildingType.SelectedValue = currProject.BuildingFunctionType;
-                cbMainSeries.SelectedValue = currProject.MainSeries;
+                // 项目里存的是文字、值列是整数：转成整数再找（Mono 按 Equals 比较，不像 .NET 那样转换类型）
+                kcb_BuildingType.SelectedValue = Utiltity.ConvertInt(currProject.BuildingFunctionType);
+                cbMainSeries.SelectedValue = Utiltity.ConvertInt(currProject.MainSeries);
                 cmbFunType.SelectedValue = currProject.IsHeatPump;
                 WaterType = currProject.WaterHeaterType;
                 tfLoadingData = false;

@@ -44,7 +44,7 @@ namespace VALVAFEN.Room
                 {
                     // A new house is built for each floor, and its rooms are appended to the
                     // shared list.
-                    house = new BurthenHouse();
+                    house = new BurthenHouse { Rooms = new List<BurthenRoom>() };
 
                     try
                     {

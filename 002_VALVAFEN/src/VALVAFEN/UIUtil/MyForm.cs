@@ -6,8 +6,9 @@ namespace VALVAFEN.UIUtil
     /// <summary>
     /// 带确定/取消按钮的窗体基类。
     /// kbOK and jq are created and added to Controls here, so the subclass' InitializeComponent only
-    /// places them, sets their text and wires Click. Each subclass uses the cancel button either as
-    /// jq or as kbCancel, never both, so the two names are the same button.
+    /// places them, sets their text and wires Click; jq closes a modal form with Cancel even when
+    /// left unwired. Each subclass uses the cancel button either as jq or as kbCancel, never both,
+    /// so the two names are the same button.
     /// </summary>
     public class MyForm : BaseForm
     {
@@ -33,6 +34,7 @@ namespace VALVAFEN.UIUtil
         {
             this.kbOK = CreateButton("kbOK", "确定");
             this.jq = CreateButton("jq", "取消");
+            this.jq.DialogResult = DialogResult.Cancel;
             this.Controls.Add(this.kbOK);
             this.Controls.Add(this.jq);
         }

@@ -1,0 +1,430 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using DranoRen.ServiceEntity;
+using DranoRen.ServiceFacade;
+using GarsaLin.Common;
+using IxdaRa;
+using Microsoft.Win32;
+using Mono.Data.Sqlite;
+using ReserveInfo;
+using VALVAFEN.Comm;
+using VALVAFEN.Common;
+using VALVAFEN.Forms;
+using VALVAFEN.ModelView;
+using VALVAFEN.Project;
+using VALVAFEN.Room;
+using Xunit;
+
+namespace VALVAFEN.Tests
+{
+    /// <summary>
+    /// README 的开始路径，经程序自己的入口 Program.Main（反射调用，与 exe 启动时相同）：启动时的清理、登录、主窗体、
+    /// 新建项目向导、工具箱、保存与按 .ghs 路径打开。登录框、向导、提示框和保存对话框都是模态的，
+    /// 由计时器像用户一样应答（按钮用 PerformClick，经窗体自己的处理程序）。
+    /// 每个测试用 bin/db5.db 的一份副本（DataDirectory 指向临时目录）。
+    /// </summary>
+    [Collection("forms")]
+    public class StartupTests : ProgramDir, IDisposable
+    {
+        const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+
+        static readonly string LateFiles = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Xml", "LateFiles.xml");
+        static readonly FieldInfo ConfigInstance = typeof(ConfigHelper).GetField("_instance", Any);
+
+        readonly object _savedDataDirectory = AppDomain.CurrentDomain.GetData("DataDirectory");
+        readonly string _dir = Path.Combine(Path.GetTempPath(), "startup-" + Guid.NewGuid().ToString("N"));
+        readonly string _savedLateFiles = File.ReadAllText(LateFiles);
+        readonly string _language = LocalSetting.SettingPar.Language;
+        readonly string _area = LocalSetting.SettingPar.AREA;
+        readonly string _pack = Localization.Lang;
+        readonly CultureInfo _uiCulture = Thread.CurrentThread.CurrentUICulture;
+        readonly MyUser _user = UserBase.User;
+        readonly string _userName = UserBase.User.UserName;
+        readonly string _password = UserBase.User.Password;
+        readonly int _states = UserBase.User.States;
+        readonly bool[] _units = Units();
+        readonly ProjectInfo _project = View_Common.CurProjectInfo;
+        readonly Floor _floor = View_Common.CurrentFloor;
+        readonly List<Resolution> _groups = ACSysMag.acGroupList;
+        readonly List<string> _messages = new List<string>();
+        /// <summary>
+        /// Main 运行期间出现过的窗体类型
+        /// </summary>
+        readonly List<string> _seen = new List<string>();
+
+        public StartupTests()
+        {
+            Directory.CreateDirectory(_dir);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "db5.db"), Path.Combine(_dir, "db5.db"));
+            AppDomain.CurrentDomain.SetData("DataDirectory", _dir);
+            // 程序每次启动都从 Xml\LateFiles.xml 读记住的用户和单位；同一进程里 ConfigHelper 的单例可能还留着别的测试写进去的内容
+            ConfigInstance.SetValue(null, null);
+        }
+
+        public void Dispose()
+        {
+            // 登录、向导和保存改的是这些对象本身（语言、区域、当前用户、界面文化、单位开关、记住的用户和最近文件）
+            LocalSetting.SettingPar.Language = _language;
+            LocalSetting.SettingPar.AREA = _area;
+            if (_pack != null) Localization.Load(_pack);
+            Thread.CurrentThread.CurrentUICulture = _uiCulture;
+            UserBase.User = _user;
+            _user.UserName = _userName;
+            _user.Password = _password;
+            _user.States = _states;
+            UnitConversion.m_bCapacityKw = _units[0];
+            UnitConversion.m_bDimensionsMm = _units[1];
+            UnitConversion.m_bLengthM = _units[2];
+            UnitConversion.m_bPressurePa = _units[3];
+            UnitConversion.m_bTemperatureC = _units[4];
+            UnitConversion.m_bWeightKg = _units[5];
+            View_Common.CurProjectInfo = _project;
+            View_Common.CurrentFloor = _floor;
+            ACSysMag.acGroupList = _groups;
+            File.WriteAllText(LateFiles, _savedLateFiles);
+            ConfigInstance.SetValue(null, null);
+            AppDomain.CurrentDomain.SetData("DataDirectory", _savedDataDirectory);
+            Directory.Delete(_dir, true);
+        }
+
+        static bool[] Units()
+        {
+            return new[] { UnitConversion.m_bCapacityKw, UnitConversion.m_bDimensionsMm, UnitConversion.m_bLengthM,
+                UnitConversion.m_bPressurePa, UnitConversion.m_bTemperatureC, UnitConversion.m_bWeightKg };
+        }
+
+        /// <summary>
+        /// 私有字段，也找基类里的（Mono 的 SaveFileDialog 的控件在 FileDialog 里）
+        /// </summary>
+        static T Field<T>(object o, string name)
+        {
+            for (Type t = o.GetType(); ; t = t.BaseType)
+            {
+                FieldInfo field = t.GetField(name, Any);
+                if (field != null)
+                    return (T)field.GetValue(o);
+            }
+        }
+
+        /// <summary>
+        /// 直接在副本上执行 SQL（准备数据、核对结果），不经过被测代码
+        /// </summary>
+        object Sql(string sql)
+        {
+            using (var conn = new SqliteConnection("Data Source=" + Path.Combine(_dir, "db5.db")))
+            using (var cmd = conn.CreateCommand())
+            {
+                conn.Open();
+                cmd.CommandText = sql;
+                return cmd.ExecuteScalar();
+            }
+        }
+
+        List<string> Column(string sql)
+        {
+            var values = new List<string>();
+            using (var conn = new SqliteConnection("Data Source=" + Path.Combine(_dir, "db5.db")))
+            using (var cmd = conn.CreateCommand())
+            {
+                conn.Open();
+                cmd.CommandText = sql;
+                using (var reader = cmd.ExecuteReader())
+                {
+                    while (reader.Read())
+                        values.Add(Convert.ToString(reader[0], CultureInfo.InvariantCulture));
+                }
+            }
+            return values;
+        }
+
+        /// <summary>
+        /// 运行 Program.Main(args)。计时器每 100 ms 看一次打开的窗体：提示框记下文字后按“确定”，其余交给 act。
+        /// act 经消息队列运行而不在 Tick 里（Mono 的计时器在 Tick 返回前不再触发），它打开的模态对话框也就照常有人应答；
+        /// 一个窗体的 act 没返回前不再交给它。90 s 后仍未结束则关掉所有窗体（没有窗体时结束消息循环），让 Main 返回（测试随之失败）。
+        /// </summary>
+        void RunMain(Action<Form> act, params string[] args)
+        {
+            MethodInfo main = typeof(FrmMain).Assembly.GetType("VALVAFEN.Program").GetMethod("Main", Any);
+            DateTime deadline = DateTime.Now.AddSeconds(90);
+            var busy = new HashSet<Form>();
+            using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    if (DateTime.Now > deadline && Application.OpenForms.Count == 0)
+                    {
+                        _messages.Add("timeout");
+                        Application.ExitThread();
+                    }
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        if (f.IsDisposed || !f.Visible)
+                            continue;
+                        if (DateTime.Now > deadline)
+                        {
+                            _messages.Add("timeout: " + f.GetType().Name);
+                            if (f.Modal) f.DialogResult = DialogResult.Cancel; else f.Close();
+                        }
+                        else if (f.GetType().Name == "MessageBoxForm")
+                        {
+                            _messages.Add(Field<string>(f, "msgbox_text"));
+                            f.DialogResult = DialogResult.OK;
+                        }
+                        else if (!busy.Contains(f))
+                        {
+                            if (!_seen.Contains(f.GetType().Name))
+                                _seen.Add(f.GetType().Name);
+                            busy.Add(f);
+                            f.BeginInvoke(new MethodInvoker(() =>
+                            {
+                                try { act(f); }
+                                catch (Exception ex) { _messages.Add(ex.ToString()); }
+                                finally { busy.Remove(f); }
+                            }));
+                        }
+                    }
+                };
+                timer.Start();
+                main.Invoke(null, new object[] { args });
+            }
+        }
+
+        /// <summary>
+        /// 主窗体、工具箱和向导按 Application.StartupPath 读图片（images、skin、Pic）。它是入口程序的目录：
+        /// 这些测试要求 xunit.console.exe 从程序目录运行（从 NuGet 缓存运行时它指向运行器的目录，图片都读不到）。
+        /// </summary>
+        static void AssertRunFromTheProgramFolder()
+        {
+            Assert.Equal(Path.GetFullPath(AppDomain.CurrentDomain.BaseDirectory).TrimEnd(Path.DirectorySeparatorChar), Application.StartupPath);
+        }
+
+        /// <summary>
+        /// 新用户的开始路径：登录框选“中文”后按确定；新建项目向导按“下一步”直到“完成”；
+        /// 主窗体有了项目（且没有别的对话框）时交给 atMain，然后关闭主窗体，Main 随之返回
+        /// </summary>
+        static void StartPath(Form f, Action<FrmMain> atMain)
+        {
+            if (f is FrmLogon)
+            {
+                Field<ComboBox>(f, "cmbLanguage").SelectedValue = "lang-zh";
+                Field<Button>(f, "kbOK").PerformClick();
+            }
+            else if (f is FrmProjectSetting)
+            {
+                Button finish = Field<Button>(f, "btnOk");
+                (finish.Visible ? finish : Field<Button>(f, "btnDown")).PerformClick();
+            }
+            else if (f is FrmMain && !Application.OpenForms.Cast<Form>().Any(o => o.Modal) && Project(f) != null && Project(f).AllFloor.Count > 0)
+            {
+                atMain((FrmMain)f);
+                f.Close();
+            }
+        }
+
+        static ProjectInfo Project(Form main) { return Field<ProjectInfo>(main, "currProject"); }
+
+        /// <summary>
+        /// 工程树：项目节点及其系统节点的文字
+        /// </summary>
+        static string[] Tree(FrmMain main)
+        {
+            var nodes = new List<string>();
+            foreach (TreeNode project in Field<TreeView>(main, "ktvProjectInfo").Nodes)
+            {
+                nodes.Add(project.Text.Trim());
+                nodes.AddRange(project.Nodes.Cast<TreeNode>().Select(n => "  " + n.Text.Trim()));
+            }
+            return nodes.ToArray();
+        }
+
+        /// <summary>
+        /// 左侧工具面板（panel2）此刻显示的全部工具名
+        /// </summary>
+        static List<string> ShownTools(FrmMain main)
+        {
+            var names = new List<string>();
+            var stack = new Stack<Control>(Field<Panel>(main, "panel2").Controls.Cast<Control>());
+            while (stack.Count > 0)
+            {
+                Control c = stack.Pop();
+                if (c is ListView)
+                    names.AddRange(((ListView)c).Items.Cast<ListViewItem>().Select(i => i.Text));
+                foreach (Control child in c.Controls)
+                    stack.Push(child);
+            }
+            return names;
+        }
+
+        // ---- 启动：删去功能类型 3 的室内机 ----
+
+        [Fact]
+        public void Main_DeletesTheIndoorRowsOfFuncType3_BeforeTheLogonShows_AndKeepsEveryOtherRow()
+        {
+            // 与一台功能类型 1 的室内机同名同电源的功能类型 3 机型；名字带单引号的两台（DataTable.Select 的过滤串要把引号加倍）
+            Sql("CREATE TEMP TABLE t AS SELECT * FROM idus WHERE ID = 1; UPDATE t SET ID = 1001, FuncType = 3; INSERT INTO idus SELECT * FROM t;"
+                + "UPDATE t SET ID = 1002, NameCustomer = 'O''Neil'; INSERT INTO idus SELECT * FROM t;"
+                + "UPDATE t SET ID = 1003, FuncType = 1; INSERT INTO idus SELECT * FROM t;");
+            List<string> before = Column("SELECT ID FROM idus WHERE FuncType <> 3 ORDER BY ID");
+            List<string> atLogon = null;
+
+            RunMain(f =>
+            {
+                if (f is FrmLogon)
+                {
+                    atLogon = Column("SELECT ID FROM idus ORDER BY ID");
+                    Field<Button>(f, "kbCancel").PerformClick();
+                }
+            });
+
+            Assert.Equal(before, atLogon);
+            Assert.Contains("1003", atLogon);
+            // 取消登录：不打开主窗体
+            Assert.Equal(new[] { "FrmLogon" }, _seen);
+        }
+
+        // ---- 启动：.ghs 文件关联到本程序 ----
+
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void Main_AssociatesGhsFilesWithThisExecutable_AlsoWhenAnOldAssociationPointsElsewhere(bool registeredBefore)
+        {
+            Registry.ClassesRoot.DeleteSubKeyTree(".ghs", false);
+            Registry.ClassesRoot.DeleteSubKeyTree("GHS_FileType", false);
+            if (registeredBefore)
+            {
+                // 程序搬过家：旧的关联指向原来的目录
+                FileTypeRegister.RegisterFileType(new FileTypeRegInfo(".ghs") { Description = "old", ExePath = "/old/VALVAFEN.exe", IcoPath = "/old/LOGO.ico" });
+            }
+
+            RunMain(f => { if (f is FrmLogon) Field<Button>(f, "kbCancel").PerformClick(); });
+
+            FileTypeRegInfo info = FileTypeRegister.GetFileTypeRegInfo(".ghs");
+            Assert.Equal(Application.ExecutablePath, info.ExePath);
+            Assert.Equal(Path.Combine(Application.StartupPath, "LOGO.ico"), info.IcoPath);
+        }
+
+        // ---- 登录 → 主窗体 → 新建项目向导 ----
+
+        [Fact]
+        public void LogonOk_OpensTheMainWindow_WhoseNewProjectWizard_CreatesTheProjectWithOneSystem()
+        {
+            AssertRunFromTheProgramFolder();
+            ProjectInfo project = null;
+            string[] tree = null;
+            RunMain(f => StartPath(f, main =>
+            {
+                project = Project(main);
+                tree = Tree(main);
+            }));
+
+            Assert.Empty(_messages);
+            Assert.Equal(new[] { "FrmLogon", "FrmMain", "FrmProjectSetting" }, _seen);
+            Assert.Equal(new[] { "Default", "  System1" }, tree);
+            Floor system = project.AllFloor.Single();
+            Assert.Single(system.ODACUnitList);
+            Assert.Equal(project.RoomNumber, system.AllRoomUnit.Count);
+            // 向导第二页的选择（外机功能、区域 1 的默认系列、建筑类型，各取第一项）进了项目
+            Assert.Equal((int)FunType.HeatPump, project.IsHeatPump);
+            Assert.Equal("1", project.MainSeries);
+            Assert.Equal("1", project.BuildingFunctionType);
+        }
+
+        // ---- 项目信息命令：向导以编辑方式打开 ----
+
+        [Fact]
+        public void ProjectInfoCommand_WizardShowsTheProjectsBuildingType_AndFinishKeepsIt()
+        {
+            AssertRunFromTheProgramFolder();
+            object shown = null;
+            string kept = null;
+            RunMain(f =>
+            {
+                // 编辑方式的向导在第二页显示的建筑类型
+                if (f is FrmProjectSetting && !Field<bool>(f, "IsNew") && Field<TabPage>(f, "tp2").Parent != null)
+                    shown = Field<ComboBox>(f, "kcb_BuildingType").SelectedValue;
+                StartPath(f, main =>
+                {
+                    // 第三种建筑类型的项目
+                    Project(main).BuildingFunctionType = "3";
+                    Field<ToolStripMenuItem>(main, "kcmProjectEdit").PerformClick();
+                    kept = Project(main).BuildingFunctionType;
+                });
+            });
+
+            Assert.Empty(_messages);
+            Assert.Equal(3, shown);
+            Assert.Equal("3", kept);
+        }
+
+        // ---- 主窗体的工具箱 ----
+
+        [Fact]
+        public void RoomAndEquipmentButtons_ShowTheRoomTools_AndTheUnitsOfTheSampleDatabase()
+        {
+            AssertRunFromTheProgramFolder();
+            List<string> roomTools = null, acTools = null;
+            RunMain(f => StartPath(f, main =>
+            {
+                Field<Button>(main, "btnRoom").PerformClick();
+                roomTools = ShownTools(main);
+                Field<Button>(main, "btnAC").PerformClick();
+                acTools = ShownTools(main);
+            }));
+
+            Assert.Empty(_messages);
+            Assert.Equal(new[] { "门", "窗", "矩形房间", "L形房间1", "L形房间2", "L形房间3", "L形房间4", "三角形房间1", "三角形房间2", "三角形房间3", "三角形房间4" }, roomTools);
+            // 热泵项目：分歧管和外机功能 1 的全部室内机系列（中文名）
+            List<string> expected = Column("SELECT SortCN FROM BranchSort").Concat(Column("SELECT SubSerial FROM IndoorSerial WHERE OutdoorId LIKE '%1%'")).ToList();
+            Assert.Equal(expected.OrderBy(n => n), acTools.OrderBy(n => n));
+        }
+
+        // ---- 保存项目，再以 .ghs 路径为参数启动 ----
+
+        [Fact]
+        public void ProjectSavedByTheSaveCommand_GivenToMainAsPath_OpensWithoutTheLogon()
+        {
+            AssertRunFromTheProgramFolder();
+            string path = Path.Combine(_dir, "Saved.ghs");
+            RunMain(f =>
+            {
+                // 保存对话框（Mono 的 FileDialog）：填文件名后按“保存”
+                if (f.GetType().Name == "DialogForm")
+                {
+                    object dialog = Field<object>(f, "owner");
+                    Field<ComboBox>(dialog, "fileNameComboBox").Text = path;
+                    Field<Button>(dialog, "openSaveButton").PerformClick();
+                }
+                else
+                {
+                    StartPath(f, main => Field<ToolStripMenuItem>(main, "kcmProjectSave").PerformClick());
+                }
+            });
+            Assert.Empty(_messages);
+            Assert.True(File.Exists(path));
+
+            _seen.Clear();
+            LocalSetting.SettingPar.AREA = "2";
+            ProjectInfo opened = null;
+            string[] tree = null;
+            RunMain(f => StartPath(f, main =>
+            {
+                opened = Project(main);
+                tree = Tree(main);
+            }), path);
+
+            Assert.Empty(_messages);
+            Assert.Equal(new[] { "FrmMain" }, _seen);
+            Assert.Equal(new[] { "Default", "  System1" }, tree);
+            Assert.Single(opened.AllFloor.Single().ODACUnitList);
+            // 打开时改用项目保存时的区域（区域不符的项目不打开）
+            Assert.Equal("1", LocalSetting.SettingPar.AREA);
+        }
+    }
+}
