@@ -412,19 +412,14 @@ namespace VALVAFEN.Tests
             }
             finally
             {
-                // 两者都把文件记入最近文件 xml\LateFiles.xml，只去掉这一条（别的测试同时也在写该文件）；
-                // bin 里 xml 与 Xml 两个目录并存时 Mono 读写的未必是同一个，两处都清
-                foreach (string lateFiles in Directory.GetDirectories(AppDomain.CurrentDomain.BaseDirectory)
-                    .Where(d => Path.GetFileName(d).Equals("xml", StringComparison.OrdinalIgnoreCase))
-                    .Select(d => Path.Combine(d, "LateFiles.xml")).Where(File.Exists))
+                // 两者都把文件记入最近文件 Xml\LateFiles.xml，只去掉这一条
+                string lateFiles = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Xml", "LateFiles.xml");
+                XDocument doc = XDocument.Parse(File.ReadAllText(lateFiles));
+                List<XElement> mine = doc.Descendants("unit").Where(u => ((string)u.Attribute("path")).StartsWith(_dir)).ToList();
+                if (mine.Count > 0)
                 {
-                    XDocument doc = XDocument.Parse(File.ReadAllText(lateFiles));
-                    List<XElement> mine = doc.Descendants("unit").Where(u => ((string)u.Attribute("path")).StartsWith(_dir)).ToList();
-                    if (mine.Count > 0)
-                    {
-                        mine.Remove();
-                        File.WriteAllText(lateFiles, doc.Declaration + Environment.NewLine + doc);
-                    }
+                    mine.Remove();
+                    File.WriteAllText(lateFiles, doc.Declaration + Environment.NewLine + doc);
                 }
             }
 
