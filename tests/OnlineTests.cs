@@ -50,6 +50,8 @@ namespace VALVAFEN.Tests
         {
             Directory.CreateDirectory(_dir);
             Localization.Load("lang-zh");
+            // 每个测试一个新的服务通道，如同重新启动的程序（出过错的通道不再可用）
+            typeof(ServiceBase).GetField("_face", Any).SetValue(null, null);
             // 与 FrmLogon 在线登录相同：公司和权限取自服务
             UserBase.User = new MyUser
             {
@@ -62,7 +64,7 @@ namespace VALVAFEN.Tests
         public void Dispose()
         {
             UserBase.User = _user;
-            File.WriteAllText(LateFiles, _lateFiles);
+            RestoreLateFiles(LateFiles, _lateFiles);
             Directory.Delete(_dir, true);
         }
 

@@ -27,5 +27,14 @@ namespace VALVAFEN.Tests
             var settings = (ApplicationSettingsBase)typeof(AlteVan.AccessHelper).Assembly.GetType("AlteVan.Properties.Settings").GetProperty("Default").GetValue(null);
             settings["db5ConnectionString"] = section.Settings.Get("db5ConnectionString").Value.ValueXml.InnerText;
         }
+
+        /// <summary>
+        /// 写回 Xml\LateFiles.xml 之后丢掉 ConfigHelper 的单例，下一个测试从文件重新读取（否则内存中的改动会被再次写回）
+        /// </summary>
+        protected static void RestoreLateFiles(string path, string text)
+        {
+            File.WriteAllText(path, text);
+            typeof(ReserveInfo.ConfigHelper).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+        }
     }
 }

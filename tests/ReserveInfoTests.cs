@@ -21,7 +21,7 @@ namespace VALVAFEN.Tests
 
         public void Dispose()
         {
-            File.WriteAllText(LateFiles, _saved);
+            RestoreLateFiles(LateFiles, _saved);
             Directory.Delete(_dir, true);
         }
 

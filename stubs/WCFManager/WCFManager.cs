@@ -4,6 +4,7 @@
 // ChannelFactory<T> channel over BasicHttpBinding to http://host:port/name.
 using System;
 using System.ServiceModel;
+using System.ServiceModel.Channels;
 
 namespace WCFManager
 {
@@ -45,8 +46,13 @@ namespace WCFManager
             binding.ReaderQuotas.MaxDepth = 64;
             binding.ReaderQuotas.MaxNameTableCharCount = int.MaxValue;
 
+            // Each call opens its own connection: Mono's client may reuse a kept-alive connection
+            // that the server has already dropped, and the call then hangs until the timeout.
+            CustomBinding custom = new CustomBinding(binding);
+            custom.Elements.Find<HttpTransportBindingElement>().KeepAliveEnabled = false;
+
             EndpointAddress address = new EndpointAddress(string.Format("http://{0}:{1}/{2}", host, port, name));
-            ChannelFactory<T> factory = new ChannelFactory<T>(binding, address);
+            ChannelFactory<T> factory = new ChannelFactory<T>(custom, address);
             return factory.CreateChannel();
         }
     }
