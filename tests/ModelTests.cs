@@ -571,6 +571,28 @@ namespace VALVAFEN.Tests
         }
 
         [Fact]
+        public void ManualCheck_ARoomLoadNotMet_IsShownInTheErrorDialog_AndInTheSystemsErrorList()
+        {
+            // 21.7 × 0.96 满足不了 30kW
+            ProjectInfo project = OneRoomSystem("UpperFourWayCassette", 30, "IC-56", "IC-71", "IC-90");
+            Floor floor = project.AllFloor[0];
+            project.CheckingMethod = 0;
+
+            Select(project);
+
+            string message = floor.AllRoomUnit[0].strRoomDIYName + Localization.GetShonMsg("24004");
+            Assert.Equal(new[] { message }, FloorCalculator.AllSelectorError);
+            Assert.Equal(new[] { "FrmError" }, _dialogs.Shown);
+            // 工具栏的“错误列表”（FrmMain.btnopenError_Click）
+            using (FrmError list = new FrmError(floor))
+            {
+                list.Show();
+                DataGridView grid = list.Controls.Find("dgv", true).OfType<DataGridView>().Single();
+                Assert.Equal(Localization.GetShonMsg("30004") + message, grid.Rows[0].Cells[1].Value);
+            }
+        }
+
+        [Fact]
         public void Selection_IsRefusedWhileAnIndoorUnitHasNoModelOrIsNotPiped_AndRunsOnceAllAre()
         {
             ProjectInfo project = Office();

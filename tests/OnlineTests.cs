@@ -250,5 +250,38 @@ namespace VALVAFEN.Tests
             Assert.Equal(new[] { "无法连接服务，提交问题失败！", "连接服务器失败,请检查网络是否连接!",
                 "连接服务器失败,请检查网络是否连接!", "上传工程文件出错." }, _messages);
         }
+
+        [Fact]
+        public void UpdateCheck_DownloadsANewerPublishedVersion_AndReportsThePublishedLocalVersionAsLatest()
+        {
+            // 升级服务器（ServerFace 的下一个端口）发布的文件
+            string published = Directory.CreateDirectory(Path.Combine(ServerData, "Update")).FullName;
+            string downloaded = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Update");
+            string cwd = Directory.GetCurrentDirectory();
+            // 升级配置和本机的 ver.txt 按相对路径读取：程序在自己的目录里运行
+            Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
+            try
+            {
+                File.WriteAllText(Path.Combine(published, "ver.txt"), "9.9.9");
+                File.WriteAllText(Path.Combine(published, "Update.txt"), "新版说明");
+                File.WriteAllBytes(Path.Combine(published, "Update.rar"), new byte[] { 1, 2, 3 });
+                // 帮助→检查更新（FrmMain.kcmHelpUpdate_Click）在线程里做的检查
+                MethodInfo check = typeof(AutoUpdate).GetMethod("CheckUpdate", Any);
+                Run(() => check.Invoke(null, null));
+                Assert.StartsWith("已下载新版本 9.9.9", _messages.Single());
+                Assert.Equal(new byte[] { 1, 2, 3 }, File.ReadAllBytes(Path.Combine(downloaded, "Update.rar")));
+
+                File.Copy("ver.txt", Path.Combine(published, "ver.txt"), true);
+                Run(() => check.Invoke(null, null));
+                Assert.Equal("当前已是最新版本。", _messages.Last());
+            }
+            finally
+            {
+                Directory.SetCurrentDirectory(cwd);
+                Directory.Delete(published, true);
+                if (Directory.Exists(downloaded))
+                    Directory.Delete(downloaded, true);
+            }
+        }
     }
 }

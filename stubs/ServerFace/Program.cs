@@ -4,12 +4,15 @@
 // DranoRen.WCFContract.IServerFace over basicHttpBinding and keeps users, groups and their notices,
 // orders, questions, uploaded files and projects in a data folder of its own (store.xml plus the
 // uploaded files; part images are read from <data>/Images). It starts with one user, test/123, the
-// account the program's own offline logon uses.
+// account the program's own offline logon uses. It also stands in for the update server
+// (GRUpdateSetting.xml's ServerUri, the next port: http://127.0.0.1:8182/): a GET of
+// http://127.0.0.1:8182/<name> gives the file <data>/Update/<name> (ver.txt, Update.txt,
+// Update.rar), or 404 when there is none.
 // Usage: mono ServerFace.exe [port=8181] [data folder=<exe folder>/data]; stop it by ending the process.
 using System;
 using System.IO;
+using System.Net;
 using System.ServiceModel;
-using System.Threading;
 using DranoRen.WCFContract;
 
 namespace ServerFace
@@ -38,7 +41,27 @@ namespace ServerFace
             host.Open();
 
             Console.WriteLine("ServerFace listening on http://127.0.0.1:{0}/ServerFace, data in {1}", port, Path.GetFullPath(folder));
-            Thread.Sleep(Timeout.Infinite);
+
+            // 升级服务器（下一个端口）：发布的升级文件放在数据目录的 Update 文件夹
+            HttpListener updates = new HttpListener();
+            updates.Prefixes.Add(string.Format("http://127.0.0.1:{0}/", port + 1));
+            updates.Start();
+            while (true)
+            {
+                HttpListenerContext context = updates.GetContext();
+                string file = Path.Combine(folder, "Update", Path.GetFileName(context.Request.Url.AbsolutePath));
+                if (File.Exists(file))
+                {
+                    byte[] data = File.ReadAllBytes(file);
+                    context.Response.ContentLength64 = data.Length;
+                    context.Response.OutputStream.Write(data, 0, data.Length);
+                }
+                else
+                {
+                    context.Response.StatusCode = 404;
+                }
+                context.Response.Close();
+            }
         }
     }
 }

@@ -5,8 +5,8 @@ namespace VALVAFEN.UIUtil
 {
     /// <summary>
     /// 窗体基类：无边框窗体，顶部画一条标题栏，lblFormText 显示标题，按住标题栏可拖动窗体。
-    /// The title label is created here, before the subclass' InitializeComponent sets its text and
-    /// location; the subclasses bring their own OK/Cancel buttons.
+    /// The title label and the close mark are created here, before the subclass' InitializeComponent
+    /// sets the title's text and location; the subclasses bring their own OK/Cancel buttons.
     /// </summary>
     public class BaseForm : Form
     {
@@ -28,6 +28,11 @@ namespace VALVAFEN.UIUtil
         private Point dragStart;
         private bool isDragging = false;
 
+        /// <summary>
+        /// 关闭（标题栏右端）
+        /// </summary>
+        private Label lblClose;
+
         public BaseForm()
         {
             this.FormBorderStyle = FormBorderStyle.None;
@@ -47,6 +52,26 @@ namespace VALVAFEN.UIUtil
             this.lblFormText.MouseMove += Title_MouseMove;
             this.lblFormText.MouseUp += Title_MouseUp;
             this.Controls.Add(this.lblFormText);
+
+            // 关闭（the forms without a Cancel button are closed here）
+            lblClose = new Label();
+            lblClose.Name = "lblClose";
+            lblClose.Text = "×";
+            lblClose.AutoSize = true;
+            lblClose.BackColor = TitleColor;
+            lblClose.ForeColor = Color.White;
+            lblClose.Font = new Font("微软雅黑", 10.5F);
+            lblClose.Cursor = Cursors.Hand;
+            lblClose.Click += (sender, e) => this.Close();
+            this.Controls.Add(lblClose);
+        }
+
+        protected override void OnLayout(LayoutEventArgs levent)
+        {
+            base.OnLayout(levent);
+            // The base constructor lays out before the mark exists.
+            if (lblClose != null)
+                lblClose.Location = new Point(this.ClientSize.Width - lblClose.Width - 4, 4);
         }
 
         protected override void OnPaint(PaintEventArgs e)
