@@ -102,10 +102,5 @@ namespace GarsaLin.Forms
             // Reloaded from the database, so the grid shows what was stored.
             BindData();
         }
-
-        private void kbCancel_Click(object sender, EventArgs e)
-        {
-            DialogResult = DialogResult.Cancel;
-        }
     }
 }

@@ -44,7 +44,6 @@ namespace GarsaLin.Forms
             this.jq.FlatAppearance.BorderSize = 0;
             this.jq.Location = new System.Drawing.Point(700, 446);
             this.jq.TabIndex = 2;
-            this.jq.Click += new System.EventHandler(this.kbCancel_Click);
             // 
             // kbOK
             // 

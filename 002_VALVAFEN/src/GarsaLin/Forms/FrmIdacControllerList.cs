@@ -37,10 +37,5 @@ namespace GarsaLin.Forms
         {
             this.DialogResult = DialogResult.OK;
         }
-
-        private void kbCancel_Click(object sender, EventArgs e)
-        {
-            this.DialogResult = DialogResult.Cancel;
-        }
     }
 }

@@ -42,7 +42,6 @@ namespace GarsaLin.Forms
             this.jq.FlatAppearance.BorderSize = 0;
             this.jq.Location = new System.Drawing.Point(250, 170);
             this.jq.TabIndex = 8;
-            this.jq.Click += new System.EventHandler(this.kbCancel_Click);
             // 
             // kbOK
             // 

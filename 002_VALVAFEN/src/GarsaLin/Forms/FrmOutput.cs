@@ -123,10 +123,5 @@ namespace GarsaLin.Forms
                 Logger.Write("FrmOutput类中导出报表时出现问题,kbOK_Click()." + ex.ToString());
             }
         }
-
-        private void kbCancel_Click(object sender, EventArgs e)
-        {
-            this.DialogResult = DialogResult.Cancel;
-        }
     }
 }

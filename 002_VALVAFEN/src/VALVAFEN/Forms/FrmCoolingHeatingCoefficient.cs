@@ -153,10 +153,5 @@ namespace VALVAFEN.Forms
                 BindHeat();
             }
         }
-
-        private void kbCancel_Click(object sender, EventArgs e)
-        {
-            DialogResult = DialogResult.Cancel;
-        }
     }
 }

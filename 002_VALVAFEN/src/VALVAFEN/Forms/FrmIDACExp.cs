@@ -49,11 +49,6 @@ namespace VALVAFEN.Forms
             this.DialogResult = DialogResult.OK;
         }
 
-        private void kbCancel_Click(object sender, EventArgs e)
-        {
-            this.DialogResult = DialogResult.Cancel;
-        }
-
         //双击选中
         private void dgvIdus_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {

@@ -49,7 +49,6 @@ namespace VALVAFEN.Forms
             this.jq.FlatAppearance.BorderSize = 0;
             this.jq.Location = new System.Drawing.Point(574, 396);
             this.jq.TabIndex = 2;
-            this.jq.Click += new System.EventHandler(this.kbCancel_Click);
             // 
             // kbOK
             // 

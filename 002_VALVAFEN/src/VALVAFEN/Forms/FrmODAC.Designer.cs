@@ -54,7 +54,6 @@ namespace VALVAFEN.Forms
             this.jq.FlatAppearance.BorderSize = 0;
             this.jq.Location = new System.Drawing.Point(234, 283);
             this.jq.TabIndex = 4;
-            this.jq.Click += new System.EventHandler(this.kbCancel_Click);
             // 
             // kbOK
             // 

@@ -30,10 +30,5 @@ namespace VALVAFEN.Forms
             }
             this.DialogResult = DialogResult.OK;
         }
-
-        private void kbCancel_Click(object sender, EventArgs e)
-        {
-            this.DialogResult = DialogResult.Cancel;
-        }
     }
 }

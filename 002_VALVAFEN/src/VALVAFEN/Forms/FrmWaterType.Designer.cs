@@ -38,7 +38,6 @@ namespace VALVAFEN.Forms
             this.jq.FlatAppearance.BorderSize = 0;
             this.jq.Location = new System.Drawing.Point(170, 139);
             this.jq.TabIndex = 3;
-            this.jq.Click += new System.EventHandler(this.kbCancel_Click);
             // 
             // kbOK
             // 

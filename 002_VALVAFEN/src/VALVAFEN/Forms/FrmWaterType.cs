@@ -26,10 +26,5 @@ namespace VALVAFEN.Forms
             WaterType = rbWaterHeater.Checked ? 1 : 0;
             this.DialogResult = DialogResult.OK;
         }
-
-        private void kbCancel_Click(object sender, EventArgs e)
-        {
-            this.DialogResult = DialogResult.Cancel;
-        }
     }
 }
