@@ -39,8 +39,6 @@ namespace VALVAFEN.Tests
     [Collection("forms")]
     public class FormTests : ProgramDir, IDisposable
     {
-        const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
-
         /// <summary>
         /// 与 DataLayerTests 相同：xunit 的 AppDomain 里 Mono 读不到 applicationSettings，把 App.config 里的连接串交给设置类
         /// </summary>
@@ -82,8 +80,6 @@ namespace VALVAFEN.Tests
             Directory.Delete(_dir, true);
         }
 
-        static T Field<T>(object o, string name) { return (T)o.GetType().GetField(name, Any).GetValue(o); }
-        static void Click(object o, string name) { o.GetType().GetMethod(name, Any).Invoke(o, new object[] { null, EventArgs.Empty }); }
         static string Msg(string id) { return Localization.GetShonMsg(id); }
 
         /// <summary>

@@ -29,8 +29,6 @@ namespace VALVAFEN.Tests
     [Collection("db5")]
     public class ModelTests : ProgramDir, IDisposable
     {
-        static readonly FieldInfo CoefficientPath = typeof(FloorCalculator).GetField("path", BindingFlags.NonPublic | BindingFlags.Static);
-
         readonly object _savedDataDirectory = AppDomain.CurrentDomain.GetData("DataDirectory");
         readonly SettingParam _savedSetting = LocalSetting.SettingPar;
         readonly List<Resolution> _savedToolbox = ACSysMag.acGroupList;
@@ -66,18 +64,6 @@ namespace VALVAFEN.Tests
         }
 
         /// <summary>
-        /// 选型缓存的型号表和上一次的错误、接管时暂存的一端
-        /// </summary>
-        static void ResetCalculation()
-        {
-            FloorCalculator.idusLst = null;
-            FloorCalculator.odusLst = null;
-            FloorCalculator.rooms = null;
-            FloorCalculator.AllSelectorError.Clear();
-            DrawConnectLines.ClearCorrespondUnit();
-        }
-
-        /// <summary>
         /// 代替用户应答程序弹出的模态窗口（提示框、错误表、型号变更表）：记下内容后以“否”关闭
         /// </summary>
         sealed class Dialogs : IDisposable
@@ -104,14 +90,6 @@ namespace VALVAFEN.Tests
             {
                 _timer.Dispose();
             }
-        }
-
-        /// <summary>
-        /// 点窗体上的按钮（窗体未显示时 PerformClick 不起作用）
-        /// </summary>
-        static void Click(Form form, string handler)
-        {
-            form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
         }
 
         // ---- 按程序的做法建工程 ----
@@ -413,13 +391,12 @@ namespace VALVAFEN.Tests
             finally
             {
                 // 两者都把文件记入最近文件 Xml\LateFiles.xml，只去掉这一条
-                string lateFiles = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Xml", "LateFiles.xml");
-                XDocument doc = XDocument.Parse(File.ReadAllText(lateFiles));
+                XDocument doc = XDocument.Parse(File.ReadAllText(LateFiles));
                 List<XElement> mine = doc.Descendants("unit").Where(u => ((string)u.Attribute("path")).StartsWith(_dir)).ToList();
                 if (mine.Count > 0)
                 {
                     mine.Remove();
-                    File.WriteAllText(lateFiles, doc.Declaration + Environment.NewLine + doc);
+                    File.WriteAllText(LateFiles, doc.Declaration + Environment.NewLine + doc);
                 }
             }
 

@@ -34,11 +34,9 @@ namespace VALVAFEN.Tests
     [Collection("online")]
     public class OnlineTests : ProgramDir, IDisposable
     {
-        const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
         // 服务器的数据目录，test.sh 启动服务器时给出
         static readonly string ServerData = Environment.GetEnvironmentVariable("SERVERFACE_DATA");
         // FileMag 存工程时记进最近文件
-        static readonly string LateFiles = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Xml", "LateFiles.xml");
         readonly string _lateFiles = File.ReadAllText(LateFiles);
 
         readonly MyUser _user = UserBase.User;
@@ -64,16 +62,12 @@ namespace VALVAFEN.Tests
         public void Dispose()
         {
             UserBase.User = _user;
-            RestoreLateFiles(LateFiles, _lateFiles);
+            RestoreLateFiles(_lateFiles);
             Directory.Delete(_dir, true);
         }
 
-        static FieldInfo Info(Type t, string name) { return t.GetField(name, Any) ?? Info(t.BaseType, name); }
-        static object Field(object o, string name) { return Info(o.GetType(), name).GetValue(o); }
-        static void Field(object o, string name, object value) { Info(o.GetType(), name).SetValue(o, value); }
         static void Call(object o, string name, params object[] args) { o.GetType().GetMethod(name, Any).Invoke(o, args); }
-        static void Click(object o, string name) { Call(o, name, null, EventArgs.Empty); }
-        static List<DataGridViewRow> Rows(Form f, string grid) { return ((DataGridView)Field(f, grid)).Rows.Cast<DataGridViewRow>().ToList(); }
+        static List<DataGridViewRow> Rows(Form f, string grid) { return Field<DataGridView>(f, grid).Rows.Cast<DataGridViewRow>().ToList(); }
 
         /// <summary>
         /// 运行 call；其间弹出的提示框记下文字、其他模态窗体记下名字，交给 shown 后关闭；选择文件框填入 pick 后按“打开”
@@ -90,12 +84,12 @@ namespace VALVAFEN.Tests
                         {
                             if (f.GetType().Name == "DialogForm")
                             {
-                                var dialog = (FileDialog)Field(f, "owner");
-                                ((ComboBox)Field(dialog, "fileNameComboBox")).Text = pick;
-                                ((Button)Field(dialog, "openSaveButton")).PerformClick();
+                                var dialog = Field<FileDialog>(f, "owner");
+                                Field<ComboBox>(dialog, "fileNameComboBox").Text = pick;
+                                Field<Button>(dialog, "openSaveButton").PerformClick();
                                 continue;
                             }
-                            _messages.Add(f.GetType().Name == "MessageBoxForm" ? (string)Field(f, "msgbox_text") : f.Name);
+                            _messages.Add(f.GetType().Name == "MessageBoxForm" ? Field<string>(f, "msgbox_text") : f.Name);
                             shown?.Invoke(f);
                         }
                         catch (Exception ex)
@@ -134,7 +128,7 @@ namespace VALVAFEN.Tests
 
             row.Cells[0].Value = true;
             string outDir = Directory.CreateDirectory(Path.Combine(_dir, "out")).FullName;
-            Field(frm, "filePath", outDir + @"\");   // 与 kcmdownload_Click 相同
+            FieldOf(frm, "filePath").SetValue(frm, outDir + @"\");   // 与 kcmdownload_Click 相同
             Run(() => Call(frm, "DownloadBooklist"));
             Assert.Equal("已成功下载1个文件!", _messages.Last());
             Assert.Equal(File.ReadAllBytes(ghs), File.ReadAllBytes(Path.Combine(outDir, _name + ".ghs")));
@@ -144,18 +138,18 @@ namespace VALVAFEN.Tests
         public void Question_WithoutTitleIsRefused_SentOneIsListedFirstAndShownBack()
         {
             var frm = new FrmQuesBack();
-            ((TextBox)Field(frm, "AskQkRtbx")).Text = "内容" + _name;
+            Field<TextBox>(frm, "AskQkRtbx").Text = "内容" + _name;
             Run(() => Click(frm, "SubmitQkbtn_Click"));
             Assert.Equal(new[] { "标题和内容不能为空！" }, _messages);
 
-            ((TextBox)Field(frm, "TitleQktb")).Text = "标题" + _name;
+            Field<TextBox>(frm, "TitleQktb").Text = "标题" + _name;
             Run(() => Click(frm, "SubmitQkbtn_Click"));
             Assert.Equal("提交成功！", _messages.Last());
 
-            var titles = (ComboBox)Field(frm, "LookQkcbx");
+            var titles = Field<ComboBox>(frm, "LookQkcbx");
             Assert.Equal("标题" + _name, titles.Items[0]);
             Assert.Equal(0, titles.SelectedIndex);
-            string shown = ((TextBox)Field(frm, "LookQkRtbx")).Text;
+            string shown = Field<TextBox>(frm, "LookQkRtbx").Text;
             Assert.Contains("用户名: test", shown);
             Assert.Contains("内容: 内容" + _name, shown);
         }
@@ -196,7 +190,7 @@ namespace VALVAFEN.Tests
             string cache = ImageManager.CreatImagePath("室内机", _name, "产品图");
             var main = (FrmMain)FormatterServices.GetUninitializedObject(typeof(FrmMain));
             GC.SuppressFinalize(main);
-            Field(main, "currChooseIDACUnit", new IDACUnit { Model = "M1", SubSerial = _name });
+            FieldOf(main, "currChooseIDACUnit").SetValue(main, new IDACUnit { Model = "M1", SubSerial = _name });
             try
             {
                 // 8181 上若是别的 ServerFace（test.sh 的服务因端口被占而没能启动），它不读 SERVERFACE_DATA，下面的下载必然落空
@@ -208,7 +202,7 @@ namespace VALVAFEN.Tests
 
                 UserBase.User.Potency.CanSeePartImage = true;
                 Size? size = null;
-                Run(() => Click(main, "ACPicMenu_Click"), shown: f => size = ((PictureBox)Field(f, "picProduct")).Image?.Size);
+                Run(() => Click(main, "ACPicMenu_Click"), shown: f => size = Field<PictureBox>(f, "picProduct").Image?.Size);
                 Assert.Equal(new[] { "您没有查看局部效果图的权限.", "FrmPartImage" }, _messages);
                 Assert.Equal(new Size(7, 5), size);
                 Assert.Equal(encrypted, File.ReadAllBytes(cache));
@@ -236,8 +230,8 @@ namespace VALVAFEN.Tests
             try
             {
                 var ques = new FrmQuesBack();
-                ((TextBox)Field(ques, "TitleQktb")).Text = "标题";
-                ((TextBox)Field(ques, "AskQkRtbx")).Text = "内容";
+                Field<TextBox>(ques, "TitleQktb").Text = "标题";
+                Field<TextBox>(ques, "AskQkRtbx").Text = "内容";
                 Run(() => Click(ques, "SubmitQkbtn_Click"));
                 Run(() => Call(new FrmBooklist(), "InitFormPages"));
                 Run(() => Call(new FrmOrder(), "InitFormPages"));

@@ -35,10 +35,8 @@ namespace VALVAFEN.Tests
     [Collection("db5")]
     public class ReportTests : ProgramDir, IDisposable
     {
-        const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
         static readonly string Exe = AppDomain.CurrentDomain.BaseDirectory;
-        // xunit 里 Application.StartupPath 是运行器的目录：这两个按它取路径的静态字段改指程序目录
-        static readonly FieldInfo CoefficientPath = typeof(FloorCalculator).GetField("path", Any);
+        // xunit 里 Application.StartupPath 是运行器的目录：按它取路径的静态字段（还有 CoefficientPath）改指程序目录
         static readonly FieldInfo DwgPath = typeof(OutPutDWG).GetField("path", Any);
 
         readonly object _savedDataDirectory = AppDomain.CurrentDomain.GetData("DataDirectory");
@@ -109,15 +107,6 @@ namespace VALVAFEN.Tests
             if (!_hadTemplateCopy)
                 File.Delete(_templateCopy);
             Directory.Delete(_dir, true);
-        }
-
-        static void ResetCalculation()
-        {
-            FloorCalculator.idusLst = null;
-            FloorCalculator.odusLst = null;
-            FloorCalculator.rooms = null;
-            FloorCalculator.AllSelectorError.Clear();
-            DrawConnectLines.ClearCorrespondUnit();
         }
 
         /// <summary>

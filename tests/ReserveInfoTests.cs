@@ -13,7 +13,6 @@ namespace VALVAFEN.Tests
     /// </summary>
     public class ReserveInfoTests : ProgramDir, IDisposable
     {
-        static readonly string LateFiles = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Xml", "LateFiles.xml");
         readonly string _saved = File.ReadAllText(LateFiles);
         readonly string _dir = Path.Combine(Path.GetTempPath(), "reserveinfo-" + Guid.NewGuid().ToString("N"));
 
@@ -21,7 +20,7 @@ namespace VALVAFEN.Tests
 
         public void Dispose()
         {
-            RestoreLateFiles(LateFiles, _saved);
+            RestoreLateFiles(_saved);
             Directory.Delete(_dir, true);
         }
 

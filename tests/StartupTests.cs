@@ -32,11 +32,6 @@ namespace VALVAFEN.Tests
     [Collection("forms")]
     public class StartupTests : ProgramDir, IDisposable
     {
-        const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
-
-        static readonly string LateFiles = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Xml", "LateFiles.xml");
-        static readonly FieldInfo ConfigInstance = typeof(ConfigHelper).GetField("_instance", Any);
-
         readonly object _savedDataDirectory = AppDomain.CurrentDomain.GetData("DataDirectory");
         readonly string _dir = Path.Combine(Path.GetTempPath(), "startup-" + Guid.NewGuid().ToString("N"));
         readonly string _savedLateFiles = File.ReadAllText(LateFiles);
@@ -87,8 +82,7 @@ namespace VALVAFEN.Tests
             View_Common.CurProjectInfo = _project;
             View_Common.CurrentFloor = _floor;
             ACSysMag.acGroupList = _groups;
-            File.WriteAllText(LateFiles, _savedLateFiles);
-            ConfigInstance.SetValue(null, null);
+            RestoreLateFiles(_savedLateFiles);
             AppDomain.CurrentDomain.SetData("DataDirectory", _savedDataDirectory);
             Directory.Delete(_dir, true);
         }
@@ -97,19 +91,6 @@ namespace VALVAFEN.Tests
         {
             return new[] { UnitConversion.m_bCapacityKw, UnitConversion.m_bDimensionsMm, UnitConversion.m_bLengthM,
                 UnitConversion.m_bPressurePa, UnitConversion.m_bTemperatureC, UnitConversion.m_bWeightKg };
-        }
-
-        /// <summary>
-        /// 私有字段，也找基类里的（Mono 的 SaveFileDialog 的控件在 FileDialog 里）
-        /// </summary>
-        static T Field<T>(object o, string name)
-        {
-            for (Type t = o.GetType(); ; t = t.BaseType)
-            {
-                FieldInfo field = t.GetField(name, Any);
-                if (field != null)
-                    return (T)field.GetValue(o);
-            }
         }
 
         /// <summary>
