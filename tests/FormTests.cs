@@ -83,23 +83,12 @@ namespace VALVAFEN.Tests
         static string Msg(string id) { return Localization.GetShonMsg(id); }
 
         /// <summary>
-        /// 运行 call；其间弹出的提示框记下文字后按“确定”关闭
+        /// 运行 call；其间弹出的提示框记下文字（其他窗体记类型名）后按“确定”关闭
         /// </summary>
         void Run(Action call)
         {
-            using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.GetType().Name == "MessageBoxForm").ToList())
-                    {
-                        _messages.Add(Field<string>(f, "msgbox_text"));
-                        f.DialogResult = DialogResult.OK;
-                    }
-                };
-                timer.Start();
+            using (new Answerer(f => { string text = TextOf(f); f.DialogResult = DialogResult.OK; return text; }, _messages))
                 call();
-            }
         }
 
         /// <summary>

@@ -34,7 +34,10 @@ namespace VALVAFEN.Tests
         readonly List<Resolution> _savedToolbox = ACSysMag.acGroupList;
         readonly object _savedCoefficientPath = CoefficientPath.GetValue(null);
         readonly string _dir = Path.Combine(Path.GetTempPath(), "model-" + Guid.NewGuid().ToString("N"));
-        readonly Dialogs _dialogs;
+        /// <summary>
+        /// 代替用户应答程序弹出的模态窗口（提示框、错误表、型号变更表）：记下内容后以“否”关闭
+        /// </summary>
+        readonly Answerer _dialogs;
 
         public ModelTests()
         {
@@ -46,7 +49,7 @@ namespace VALVAFEN.Tests
             // 选型按程序目录找 Xml\coefficient.xml；xunit 的 StartupPath 是运行器的目录
             CoefficientPath.SetValue(null, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Xml", "coefficient.xml"));
             ResetCalculation();
-            _dialogs = new Dialogs();
+            _dialogs = new Answerer(f => { string text = TextOf(f); f.DialogResult = DialogResult.No; return text; });
         }
 
         public void Dispose()
@@ -61,35 +64,6 @@ namespace VALVAFEN.Tests
             LocalSetting.SettingPar = _savedSetting;
             AppDomain.CurrentDomain.SetData("DataDirectory", _savedDataDirectory);
             Directory.Delete(_dir, true);
-        }
-
-        /// <summary>
-        /// 代替用户应答程序弹出的模态窗口（提示框、错误表、型号变更表）：记下内容后以“否”关闭
-        /// </summary>
-        sealed class Dialogs : IDisposable
-        {
-            public readonly List<string> Shown = new List<string>();
-            readonly System.Windows.Forms.Timer _timer = new System.Windows.Forms.Timer { Interval = 50 };
-
-            public Dialogs()
-            {
-                _timer.Tick += delegate
-                {
-                    foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                    {
-                        // Mono 的提示框把正文放在 msgbox_text 里
-                        FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                        Shown.Add(text != null ? (string)text.GetValue(form) : form.GetType().Name);
-                        form.DialogResult = DialogResult.No;
-                    }
-                };
-                _timer.Start();
-            }
-
-            public void Dispose()
-            {
-                _timer.Dispose();
-            }
         }
 
         // ---- 按程序的做法建工程 ----

@@ -74,34 +74,19 @@ namespace VALVAFEN.Tests
         /// </summary>
         void Run(Action call, string pick = null, Action<Form> shown = null)
         {
-            using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+            using (new Answerer(f =>
             {
-                timer.Tick += (s, e) =>
+                if (f.GetType().Name == "DialogForm")
                 {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                    {
-                        try
-                        {
-                            if (f.GetType().Name == "DialogForm")
-                            {
-                                var dialog = Field<FileDialog>(f, "owner");
-                                Field<ComboBox>(dialog, "fileNameComboBox").Text = pick;
-                                Field<Button>(dialog, "openSaveButton").PerformClick();
-                                continue;
-                            }
-                            _messages.Add(f.GetType().Name == "MessageBoxForm" ? Field<string>(f, "msgbox_text") : f.Name);
-                            shown?.Invoke(f);
-                        }
-                        catch (Exception ex)
-                        {
-                            _messages.Add(ex.ToString());
-                        }
-                        f.Close();
-                    }
-                };
-                timer.Start();
+                    PickFile(f, pick);
+                    return null;
+                }
+                string text = TextOf(f);
+                try { shown?.Invoke(f); }
+                finally { f.Close(); }
+                return text;
+            }, _messages))
                 call();
-            }
         }
 
         /// <summary>

@@ -1,7 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Configuration;
 using System.IO;
+using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 
 // 程序到处用静态状态（当前项目、数据目录、单位开关），测试不并行
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
@@ -78,6 +81,75 @@ namespace VALVAFEN.Tests
         protected static void Click(object o, string handler)
         {
             o.GetType().GetMethod(handler, Any).Invoke(o, new object[] { null, EventArgs.Empty });
+        }
+
+        /// <summary>
+        /// 提示框的正文（Mono 的提示框放在 msgbox_text 里），其他窗体的类型名
+        /// </summary>
+        protected static string TextOf(Form f)
+        {
+            FieldInfo text = f.GetType().GetField("msgbox_text", Any);
+            return text != null ? (string)text.GetValue(f) : f.GetType().Name;
+        }
+
+        /// <summary>
+        /// Mono 的文件对话框（CommonDialog.DialogForm，owner 是 FileDialog）：填入文件名后按“打开/保存”
+        /// </summary>
+        protected static void PickFile(Form f, string path)
+        {
+            object dialog = Field<object>(f, "owner");
+            Field<ComboBox>(dialog, "fileNameComboBox").Text = path;
+            Field<Button>(dialog, "openSaveButton").PerformClick();
+        }
+
+        /// <summary>
+        /// 代替用户应答模态窗口：每 100 ms 把可见的模态窗口交给 answer，返回值不为 null 时记入 Shown。
+        /// answer 经消息队列运行而不在 Tick 里（Mono 的计时器在 Tick 返回前不再触发），它按的按钮再打开的窗口
+        /// （例如文件对话框自己的提示框）照样交给 answer；一个窗口的 answer 没返回前不再交给它。
+        /// 期限过后仍开着的模态窗口记下 "timeout: 类型名" 后以“取消”关闭：卡住的测试失败，而不是挂起整个运行。
+        /// </summary>
+        protected sealed class Answerer : IDisposable
+        {
+            public readonly List<string> Shown;
+            readonly System.Windows.Forms.Timer _timer = new System.Windows.Forms.Timer { Interval = 100 };
+            readonly HashSet<Form> _busy = new HashSet<Form>();
+
+            public Answerer(Func<Form, string> answer, List<string> shown = null, int seconds = 120)
+            {
+                Shown = shown ?? new List<string>();
+                DateTime deadline = DateTime.Now.AddSeconds(seconds);
+                _timer.Tick += delegate
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
+                    {
+                        if (DateTime.Now > deadline)
+                        {
+                            Shown.Add("timeout: " + f.GetType().Name);
+                            f.DialogResult = DialogResult.Cancel;
+                        }
+                        else if (_busy.Add(f))
+                        {
+                            f.BeginInvoke(new MethodInvoker(() =>
+                            {
+                                try
+                                {
+                                    string text = answer(f);
+                                    if (text != null)
+                                        Shown.Add(text);
+                                }
+                                catch (Exception ex) { Shown.Add(ex.ToString()); }
+                                finally { _busy.Remove(f); }
+                            }));
+                        }
+                    }
+                };
+                _timer.Start();
+            }
+
+            public void Dispose()
+            {
+                _timer.Dispose();
+            }
         }
 
         /// <summary>

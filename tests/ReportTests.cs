@@ -46,9 +46,9 @@ namespace VALVAFEN.Tests
         readonly List<Resolution> _savedToolbox = ACSysMag.acGroupList;
         readonly string _dir = Path.Combine(Path.GetTempPath(), "report-" + Guid.NewGuid().ToString("N"));
         readonly string _out;
-        readonly System.Windows.Forms.Timer _timer = new System.Windows.Forms.Timer { Interval = 50 };
         /// <summary>弹出的模态窗口：提示框记正文，其余记类型名</summary>
         readonly List<string> _shown = new List<string>();
+        readonly Answerer _dialogs;
         /// <summary>保存对话框里要填的文件</summary>
         string _saveAs;
         readonly ProjectInfo _project;
@@ -70,8 +70,7 @@ namespace VALVAFEN.Tests
             CoefficientPath.SetValue(null, Path.Combine(Exe, "Xml", "coefficient.xml"));
             DwgPath.SetValue(null, Path.Combine(Exe, "dwg", "CHS") + Path.DirectorySeparatorChar);
             ResetCalculation();
-            _timer.Tick += delegate { AnswerDialogs(); };
-            _timer.Start();
+            _dialogs = new Answerer(AnswerDialog, _shown);
 
             try
             {
@@ -89,7 +88,7 @@ namespace VALVAFEN.Tests
 
         public void Dispose()
         {
-            _timer.Dispose();
+            _dialogs.Dispose();
             ResetCalculation();
             View_Common.CurProjectInfo = null;
             View_Common.CurrentFloor = null;
@@ -113,23 +112,17 @@ namespace VALVAFEN.Tests
         /// 代替用户应答模态窗口：保存对话框填 _saveAs 后点保存；其余记下后以“否”关闭
         /// （选型问是否再换机型时答“否”）
         /// </summary>
-        void AnswerDialogs()
+        string AnswerDialog(Form form)
         {
-            foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+            if (form.GetType().Name == "DialogForm" && _saveAs != null)
             {
-                // Mono 的文件对话框是 CommonDialog.DialogForm，owner 是 FileDialog
-                FileDialog dialog = form.GetType().GetField("owner", Any)?.GetValue(form) as FileDialog;
-                if (dialog != null && _saveAs != null)
-                {
-                    ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(dialog)).Text = _saveAs;
-                    _saveAs = null;
-                    typeof(FileDialog).GetMethod("OnClickOpenSaveButton", Any).Invoke(dialog, new object[] { null, EventArgs.Empty });
-                    continue;
-                }
-                FieldInfo text = form.GetType().GetField("msgbox_text", Any);
-                _shown.Add(text != null ? (string)text.GetValue(form) : form.GetType().Name);
-                form.DialogResult = DialogResult.No;
+                PickFile(form, _saveAs);
+                _saveAs = null;
+                return null;
             }
+            string text = TextOf(form);
+            form.DialogResult = DialogResult.No;
+            return text;
         }
 
         // ---- 按程序的做法建工程（同 ModelTests：FrmProjectSetting、FrmMain.DragDropAC/IsChooseODAC/IsChooseIDAC、FrmIDAC、FrmODAC、FrmAdjustType、FrmSpec） ----

@@ -377,11 +377,7 @@ namespace VALVAFEN.Tests
             {
                 // 保存对话框（Mono 的 FileDialog）：填文件名后按“保存”
                 if (f.GetType().Name == "DialogForm")
-                {
-                    object dialog = Field<object>(f, "owner");
-                    Field<ComboBox>(dialog, "fileNameComboBox").Text = path;
-                    Field<Button>(dialog, "openSaveButton").PerformClick();
-                }
+                    PickFile(f, path);
                 else
                 {
                     StartPath(f, main => Field<ToolStripMenuItem>(main, "kcmProjectSave").PerformClick());

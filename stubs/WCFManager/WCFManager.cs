@@ -1,10 +1,14 @@
 // Stand-in for WCFManager, the maker's WCF client helper library, which is not part of this
 // repository. It replaces only what DranoRen.ServiceFacade.ServiceFactory calls:
 // WCFManager.Client.CreatRemoteObject<T>(...) and the WCFBindingType enum. It makes a plain
-// ChannelFactory<T> channel over BasicHttpBinding to http://host:port/name.
+// ChannelFactory<T> channel over BasicHttpBinding to http://host:port/name, through a proxy that
+// makes each call with no SynchronizationContext (see NoContextChannel).
 using System;
+using System.Reflection;
+using System.Runtime.Remoting.Messaging;
+using System.Runtime.Remoting.Proxies;
 using System.ServiceModel;
-using System.ServiceModel.Channels;
+using System.Threading;
 
 namespace WCFManager
 {
@@ -46,14 +50,43 @@ namespace WCFManager
             binding.ReaderQuotas.MaxDepth = 64;
             binding.ReaderQuotas.MaxNameTableCharCount = int.MaxValue;
 
-            // Each call opens its own connection: Mono's client may reuse a kept-alive connection
-            // that the server has already dropped, and the call then hangs until the timeout.
-            CustomBinding custom = new CustomBinding(binding);
-            custom.Elements.Find<HttpTransportBindingElement>().KeepAliveEnabled = false;
-
             EndpointAddress address = new EndpointAddress(string.Format("http://{0}:{1}/{2}", host, port, name));
-            ChannelFactory<T> factory = new ChannelFactory<T>(custom, address);
-            return factory.CreateChannel();
+            ChannelFactory<T> factory = new ChannelFactory<T>(binding, address);
+            return (T)new NoContextChannel<T>(factory.CreateChannel()).GetTransparentProxy();
+        }
+    }
+
+    /// <summary>
+    /// 通道的每次调用都在没有 SynchronizationContext 的情况下进行。Mono 的 HttpWebRequest 内部的 await
+    /// 有的捕获当前的 SynchronizationContext：在界面线程上同步调用服务时，它的后续排到正被这次调用阻塞的
+    /// 界面线程上，调用只好等到超时（服务端早已答复）。
+    /// </summary>
+    class NoContextChannel<T> : RealProxy
+    {
+        private readonly T channel;
+
+        public NoContextChannel(T channel) : base(typeof(T))
+        {
+            this.channel = channel;
+        }
+
+        public override IMessage Invoke(IMessage msg)
+        {
+            IMethodCallMessage call = (IMethodCallMessage)msg;
+            SynchronizationContext context = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(null);
+            try
+            {
+                return new ReturnMessage(call.MethodBase.Invoke(channel, call.Args), null, 0, call.LogicalCallContext, call);
+            }
+            catch (TargetInvocationException ex)
+            {
+                return new ReturnMessage(ex.InnerException, call);
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(context);
+            }
         }
     }
 }
