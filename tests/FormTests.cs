@@ -402,6 +402,41 @@ namespace VALVAFEN.Tests
             Assert.Equal("一楼", frm.SystemName);
         }
 
+        // ---- 显示过而未释放的对话框 ----
+
+        [Fact]
+        public void DialogsShownWithAnOwnerAndNeverDisposed_AreFinalizedWithoutLayingOutOffTheUiThread()
+        {
+            var offThread = new List<string>();
+            WeakReference[] dialogs = ShowDialogsAndDropThem(offThread);
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            // 两个对话框都已被终结；在终结线程上布局（量文字）时 GDI+ 会出错，那个异常结束整个进程
+            Assert.DoesNotContain(dialogs, d => d.IsAlive);
+            Assert.Empty(offThread);
+        }
+
+        /// <summary>
+        /// 像 FrmGroups 那样：对话框（FrmRenameSystem）里再打开一个以它为 Owner 的对话框（FrmPassword），都用 ShowDialog，
+        /// 关闭后都不释放；所有者在界面线程以外的布局记入 offThread
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        static WeakReference[] ShowDialogsAndDropThem(List<string> offThread)
+        {
+            System.Threading.Thread ui = System.Threading.Thread.CurrentThread;
+            var owner = new FrmRenameSystem("System1");
+            owner.Layout += (s, e) =>
+            {
+                if (System.Threading.Thread.CurrentThread != ui)
+                    offThread.Add(Environment.StackTrace);
+            };
+            var dialog = new FrmPassword();
+            dialog.Owner = owner;
+            using (new Answerer(f => { if (f == owner) dialog.ShowDialog(); f.Close(); return null; }))
+                owner.ShowDialog();
+            return new[] { new WeakReference(owner), new WeakReference(dialog) };
+        }
+
         // ---- 系数表：表格中的增、改、删经“确定”存入数据库 ----
 
         /// <summary>

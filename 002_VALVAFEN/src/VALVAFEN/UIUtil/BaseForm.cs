@@ -66,6 +66,17 @@ namespace VALVAFEN.UIUtil
             this.Controls.Add(lblClose);
         }
 
+        /// <summary>
+        /// 终结时（disposing 为 false）不做什么。Under Mono a dialog that was shown and never disposed is
+        /// finalized later, and Form.Dispose then removes it from its owner, which lays the owner out on the
+        /// finalizer thread: measuring text there fails in GDI+ and the exception ends the program.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                base.Dispose(disposing);
+        }
+
         protected override void OnLayout(LayoutEventArgs levent)
         {
             base.OnLayout(levent);
