@@ -146,7 +146,7 @@ namespace VALVAFEN.Tests
         /// <summary>
         /// 把室内机拖到图上的空白处（FrmMain.DragDropAC）：新建一个房间，在其中放这一类型的室内机
         /// </summary>
-        static RoomUnit DropIndoor(ProjectInfo project, Floor floor, string serial, int x, int y)
+        internal static RoomUnit DropIndoor(ProjectInfo project, Floor floor, string serial, int x, int y)
         {
             RoomUnit room = new RoomUnit();
             room.RoomUnitId = Guid.NewGuid();
@@ -164,6 +164,31 @@ namespace VALVAFEN.Tests
             floor.AllRoomUnit.Add(room);
             AddIndoor(project, floor, room, serial);
             return room;
+        }
+
+        /// <summary>
+        /// 从工具箱拖入分歧管（FrmMain.DragDropAC），依次点：室外机出口、分歧管入口；分歧管出口、房间的内机
+        /// （FrmMain.IsChooseODAC/IsChooseBranch/IsChooseIDAC）：室外机 → 分歧管 → 两个房间的第一台内机
+        /// </summary>
+        internal static BranchUnit PipeTwoRoomsThroughABranch(ProjectInfo project, Floor floor, RoomUnit first, RoomUnit second)
+        {
+            Assert.True(DrawACUtil.GetBranchSort(Toolbox, Toolbox.BranchSorts[0].ID, new Point(400, 200), floor, null));
+            BranchUnit branch = floor.BranchUnitList.Single();
+            bool isMatching = false;
+            ODACUnit odac = floor.ODACUnitList[0];
+            Point p = odac.connectPointList[0].headPoint;
+            DrawConnectLines.IsSelectODACConnectPoint(p.X, p.Y, project, floor, null, odac, ref isMatching);
+            p = branch.connectPointList[0].headPoint;
+            DrawConnectLines.IsSelectBranchConnectPoint(p.X, p.Y, project, floor, null, branch, ref isMatching);
+            foreach (var exit in new[] { Tuple.Create(1, first), Tuple.Create(2, second) })
+            {
+                p = branch.connectPointList[exit.Item1].headPoint;
+                DrawConnectLines.IsSelectBranchConnectPoint(p.X, p.Y, project, floor, null, branch, ref isMatching);
+                IDACUnit idac = exit.Item2.IDACUnitList[0];
+                p = idac.connectPointList[0].headPoint;
+                DrawConnectLines.IsSelectIDACConnectPoint(p.X, p.Y, project, floor, exit.Item2, idac, ref isMatching);
+            }
+            return branch;
         }
 
         static View_IDUS AddIndoor(ProjectInfo project, Floor floor, RoomUnit room, string serial)
@@ -450,26 +475,8 @@ namespace VALVAFEN.Tests
             RoomUnit office = DropIndoor(project, floor, "UpperHighPresDuct", 810, 180);
             RoomUnit meeting = DropIndoor(project, floor, "UpperHighPresDuct", 810, 300);
 
-            // 从工具箱拖入分歧管（FrmMain.DragDropAC）
-            Assert.True(DrawACUtil.GetBranchSort(Toolbox, Toolbox.BranchSorts[0].ID, new Point(400, 200), floor, null));
-            BranchUnit branch = floor.BranchUnitList.Single();
+            BranchUnit branch = PipeTwoRoomsThroughABranch(project, floor, office, meeting);
             Assert.Equal(new[] { "entrance", "exit_first", "exit_second" }, branch.connectPointList.Select(c => c.Position));
-
-            // 依次点：室外机出口、分歧管入口；分歧管出口、房间的内机（FrmMain.IsChooseODAC/IsChooseBranch/IsChooseIDAC）
-            bool isMatching = false;
-            ODACUnit odac = floor.ODACUnitList[0];
-            Point p = odac.connectPointList[0].headPoint;
-            DrawConnectLines.IsSelectODACConnectPoint(p.X, p.Y, project, floor, null, odac, ref isMatching);
-            p = branch.connectPointList[0].headPoint;
-            DrawConnectLines.IsSelectBranchConnectPoint(p.X, p.Y, project, floor, null, branch, ref isMatching);
-            foreach (var exit in new[] { Tuple.Create(1, office), Tuple.Create(2, meeting) })
-            {
-                p = branch.connectPointList[exit.Item1].headPoint;
-                DrawConnectLines.IsSelectBranchConnectPoint(p.X, p.Y, project, floor, null, branch, ref isMatching);
-                IDACUnit idac = exit.Item2.IDACUnitList[0];
-                p = idac.connectPointList[0].headPoint;
-                DrawConnectLines.IsSelectIDACConnectPoint(p.X, p.Y, project, floor, exit.Item2, idac, ref isMatching);
-            }
 
             Assert.Equal(new[] { "entrance->odac", "exit_first->idac", "exit_second->idac" },
                 branch.connectPointList.Select(c => c.Position + "->" + c.tailUnit.conUnitName + (c.isMatch ? "" : " open")));

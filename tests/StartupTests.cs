@@ -186,14 +186,14 @@ namespace VALVAFEN.Tests
         }
 
         /// <summary>
-        /// 新用户的开始路径：登录框选“中文”后按确定；新建项目向导按“下一步”直到“完成”；
+        /// 新用户的开始路径：登录框选语言（默认“中文”）后按确定；新建项目向导按“下一步”直到“完成”；
         /// 主窗体有了项目（且没有别的对话框）时交给 atMain，然后关闭主窗体，Main 随之返回
         /// </summary>
-        static void StartPath(Form f, Action<FrmMain> atMain)
+        static void StartPath(Form f, Action<FrmMain> atMain, string language = "lang-zh")
         {
             if (f is FrmLogon)
             {
-                Field<ComboBox>(f, "cmbLanguage").SelectedValue = "lang-zh";
+                Field<ComboBox>(f, "cmbLanguage").SelectedValue = language;
                 Field<Button>(f, "kbOK").PerformClick();
             }
             else if (f is FrmProjectSetting)
@@ -320,28 +320,141 @@ namespace VALVAFEN.Tests
         // ---- 项目信息命令：向导以编辑方式打开 ----
 
         [Fact]
-        public void ProjectInfoCommand_WizardShowsTheProjectsBuildingType_AndFinishKeepsIt()
+        public void ProjectInfoCommand_WizardShowsTheProjectsNameDateAndBuildingType_AndFinishKeepsThemWithTheEdits()
         {
             AssertRunFromTheProgramFolder();
-            object shown = null;
-            string kept = null;
+            var created = new DateTime(2021, 3, 4);
+            string shownName = null;
+            DateTime shownDate = default(DateTime);
+            object shownType = null;
+            string[] kept = null;
             RunMain(f =>
             {
+                var wizard = f as FrmProjectSetting;
+                if (wizard != null && Field<TabPage>(f, "tp1").Parent != null && Field<TextBox>(f, "txtOwnerAddr").Text == "")
+                {
+                    if (Field<bool>(f, "IsNew"))
+                    {
+                        // 新建时在第一页填项目名称和设计日期
+                        Field<TextBox>(f, "txtProjectName").Text = "Office";
+                        Field<DateTimePicker>(f, "txtDateCreate").Value = created;
+                    }
+                    else
+                    {
+                        shownName = Field<TextBox>(f, "txtProjectName").Text;
+                        shownDate = Field<DateTimePicker>(f, "txtDateCreate").Value;
+                        Field<TextBox>(f, "txtOwnerAddr").Text = "Harbour Road 1";
+                    }
+                }
                 // 编辑方式的向导在第二页显示的建筑类型
-                if (f is FrmProjectSetting && !Field<bool>(f, "IsNew") && Field<TabPage>(f, "tp2").Parent != null)
-                    shown = Field<ComboBox>(f, "kcb_BuildingType").SelectedValue;
+                if (wizard != null && !Field<bool>(f, "IsNew") && Field<TabPage>(f, "tp2").Parent != null)
+                    shownType = Field<ComboBox>(f, "kcb_BuildingType").SelectedValue;
                 StartPath(f, main =>
                 {
                     // 第三种建筑类型的项目
                     Project(main).BuildingFunctionType = "3";
                     Field<ToolStripMenuItem>(main, "kcmProjectEdit").PerformClick();
-                    kept = Project(main).BuildingFunctionType;
+                    ProjectInfo p = Project(main);
+                    kept = new[] { p.ProjectName, p.DateCreate.ToString("yyyy-MM-dd"), p.OwnerAddr, p.BuildingFunctionType };
                 });
             });
 
             Assert.Empty(_messages);
-            Assert.Equal(3, shown);
-            Assert.Equal("3", kept);
+            Assert.Equal("Office", shownName);
+            Assert.Equal(created, shownDate.Date);
+            Assert.Equal(3, shownType);
+            Assert.Equal(new[] { "Office", "2021-03-04", "Harbour Road 1", "3" }, kept);
+        }
+
+        // ---- 界面语言 ----
+
+        [Fact]
+        public void EnglishLogon_ShowsTheWizardsFirstPage_TheMainWindowAndItsRightClickMenu_InEnglish()
+        {
+            AssertRunFromTheProgramFolder();
+            string wizard = null;
+            string[] main = null;
+            RunMain(f =>
+            {
+                if (f is FrmProjectSetting && wizard == null)
+                    wizard = Field<Label>(f, "lblProjectName").Text;
+                StartPath(f, m =>
+                {
+                    // 在图上的空白处按右键（FrmMain.panel1_MouseDown）：撤销/重做菜单
+                    Control canvas = Field<Control>(m, "panel1");
+                    m.GetType().GetMethod("panel1_MouseDown", Any).Invoke(m, new object[] { canvas, new MouseEventArgs(MouseButtons.Right, 1, 2, 2, 0) });
+                    main = new[]
+                    {
+                        Field<MenuStrip>(m, "menuStrip1").Items[0].Text, Field<ToolStripMenuItem>(m, "kcmProjectSave").Text,
+                        Field<Button>(m, "btnRoom").Text, Field<Button>(m, "btnAC").Text, Field<CheckBox>(m, "RoomkChkBox").Text,
+                        canvas.ContextMenuStrip.Items[0].Text
+                    };
+                }, "lang-en");
+            });
+
+            Assert.Empty(_messages);
+            Assert.Equal("Project name", wizard);
+            Assert.Equal(new[] { "Project", "Save project", "Building", "AC equipment", "Rooms", "Undo" }, main);
+        }
+
+        // ---- 复制系统 ----
+
+        [Fact]
+        public void CopySystem_WithTwoPipedRooms_GivesASecondSystemWithTheSame_AndTheSavedProjectReopensWithBoth()
+        {
+            AssertRunFromTheProgramFolder();
+            string path = Path.Combine(_dir, "Copied.ghs");
+            List<string> copied = null;
+            RunMain(f =>
+            {
+                if (f.GetType().Name == "DialogForm")
+                    PickFile(f, path);
+                else
+                    StartPath(f, main =>
+                    {
+                        ProjectInfo project = Project(main);
+                        Floor system = project.AllFloor[0];
+                        RoomUnit office = ModelTests.DropIndoor(project, system, "UpperHighPresDuct", 810, 180);
+                        RoomUnit meeting = ModelTests.DropIndoor(project, system, "UpperHighPresDuct", 810, 300);
+                        ModelTests.PipeTwoRoomsThroughABranch(project, system, office, meeting);
+                        Field<ToolStripMenuItem>(main, "kcmFloorCopy").PerformClick();
+                        copied = project.AllFloor.Select(Describe).ToList();
+                        Field<ToolStripMenuItem>(main, "kcmProjectSave").PerformClick();
+                    });
+            });
+            Assert.Empty(_messages);
+            Assert.Equal(2, copied.Count);
+            Assert.Equal(copied[0].Replace("System1", "System2"), copied[1]);
+            Assert.Contains("branch entrance->odac exit_first->idac exit_second->idac", copied[1]);
+
+            _seen.Clear();
+            List<string> reopened = null;
+            string[] tree = null;
+            RunMain(f => StartPath(f, main =>
+            {
+                reopened = Project(main).AllFloor.Select(Describe).ToList();
+                tree = Tree(main);
+            }), path);
+            Assert.Empty(_messages);
+            Assert.Equal(new[] { "Default", "  System1", "  System2" }, tree);
+            Assert.Equal(copied, reopened);
+        }
+
+        /// <summary>
+        /// 系统的内容：室外机、分歧管和各房间内机的名字及各接口接着什么
+        /// </summary>
+        static string Describe(Floor floor)
+        {
+            Func<List<ACSystem.ConnectPoint>, string> tails = points => string.Join(" ", points.Select(c => c.Position + "->" + c.tailUnit.conUnitName + (c.isMatch ? "" : " open")));
+            var lines = new List<string> { floor.FloorName };
+            lines.AddRange(floor.ODACUnitList.Select(o => "outdoor " + o.SystemNum + " " + tails(o.connectPointList)));
+            lines.AddRange(floor.BranchUnitList.Select(b => "branch " + tails(b.connectPointList)));
+            foreach (RoomUnit room in floor.AllRoomUnit)
+            {
+                lines.Add("room " + room.strRoomDIYName);
+                lines.AddRange(room.ListViewIDUS.Select(v => "  indoor " + v.IN_Unit.SystemNum + " " + tails(v.IN_Unit.connectPointList)));
+            }
+            return string.Join("\n", lines);
         }
 
         // ---- 主窗体的工具箱 ----

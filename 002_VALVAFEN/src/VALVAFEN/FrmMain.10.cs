@@ -233,7 +233,7 @@ namespace VALVAFEN
                         }
                         // If a view wraps this indoor unit, it is linked to the unit again after
                         // the new id is assigned.
-                        ModelView.View_IDUS pp = room.ListViewIDUS.Find(m => m.IN_Unit == idac);
+                        ModelView.View_IDUS pp = room.ListViewIDUS.Find(m => m.IN_Unit.IDACUnitId == idac.IDACUnitId);
                         if (pp != null)
                         {
                             idac.IDACUnitId = IDUID;

@@ -86,6 +86,8 @@ namespace VALVAFEN.Forms
                 if (!IsNew)
                 {
                     txtProjectName.Enabled = false;
+                    txtProjectName.Text = project.ProjectName;
+                    txtDateCreate.Value = project.DateCreate;
                     txtOwnerRoomNum.Text = project.OwnerRoomNum;
                     txtOwnerAddr.Text = project.OwnerAddr;
 
@@ -1709,7 +1711,7 @@ namespace VALVAFEN.Forms
             {
                 InitNewData();
             }
-
+            Localization.RefreshLanguage(this);
         }
 
         private void cmbExp_Cus_KeyDown(object sender, KeyEventArgs e)
