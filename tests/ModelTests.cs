@@ -406,6 +406,49 @@ namespace VALVAFEN.Tests
             Assert.Contains(before, l => l.Contains("IH-140") && l.Contains("entrance->branch"));
         }
 
+        // ---- 删除系统中的全部空调 ----
+
+        [Fact]
+        public void DeleteAllAC_LeavesNoOutdoorUnitBranchModeConverterOrIndoorUnit()
+        {
+            // 热回收工程（外机功能 3）的工具箱里才有模式转换器
+            ProjectInfo project = OneRoomSystem("UpperHighPresDuct", 25, "IH-90", "IH-112", "IH-140");
+            project.IsHeatPump = 3;
+            ACSysMag.acGroupList = ResolutionHelper.GetInstance().GetResolutions(1, project.IsHeatPump);
+            Floor floor = project.AllFloor[0];
+            RoomUnit room = floor.AllRoomUnit[0];
+            // 两台模式转换器拖到图上（FrmMain.DragDropAC）
+            Assert.True(DrawACUtil.GetModeConvertSort(Toolbox, Toolbox.ModeConvertSorts[0].ID, new Point(500, 100), floor, null));
+            Assert.True(DrawACUtil.GetModeConvertSort(Toolbox, Toolbox.ModeConvertSorts[0].ID, new Point(600, 100), floor, null));
+
+            // 工具栏的“删除”（FrmMain.picDelete_Click）
+            bool isMatching = false;
+            DrawConnectLines.DeleteFloorAllAC(project, floor, ref isMatching);
+
+            Assert.Equal("0 0 0 0 0", string.Join(" ", floor.ODACUnitList.Count, floor.BranchUnitList.Count, floor.ModeConvertUnitList.Count,
+                room.IDACUnitList.Count, room.BranchUnitList.Count));
+        }
+
+        // ---- 每次松开鼠标后的布局刷新 ----
+
+        [Fact]
+        public void LayoutRefresh_KeepsModeConvertersAndBranchesWhereItPutThem()
+        {
+            ProjectInfo project = OneRoomSystem("UpperHighPresDuct", 25, "IH-90", "IH-112", "IH-140");
+            project.IsHeatPump = 3;
+            ACSysMag.acGroupList = ResolutionHelper.GetInstance().GetResolutions(1, project.IsHeatPump);
+            Floor floor = project.AllFloor[0];
+            Assert.True(DrawACUtil.GetModeConvertSort(Toolbox, Toolbox.ModeConvertSorts[0].ID, new Point(500, 100), floor, null));
+
+            // FrmMain.panel1_MouseUp：每次松开鼠标都刷新布局
+            LocationHelper.RefleshLayout(project, floor);
+            List<Point> placed = floor.ModeConvertUnitList.Select(m => m.Origin).Concat(floor.BranchUnitList.Select(b => b.Origin)).ToList();
+            LocationHelper.RefleshLayout(project, floor);
+            LocationHelper.RefleshLayout(project, floor);
+
+            Assert.Equal(placed, floor.ModeConvertUnitList.Select(m => m.Origin).Concat(floor.BranchUnitList.Select(b => b.Origin)));
+        }
+
         // ---- 配管 ----
 
         [Fact]

@@ -202,8 +202,8 @@ namespace GarsaLin.Common
             foreach (DataRow row in dt.Rows)
             {
                 int model_plus_x = 0;
-                // Mode converters are snapped with a 12 unit downward shift that is added back to
-                // the final origin, so the reserved cells start 12 above the drawn unit.
+                // Mode converters are snapped 12 units above their origin and the 12 is added back
+                // to the final origin, so the reserved cells start 12 above the drawn unit.
                 int model_plus_y = 12;
 
                 #region Model
@@ -216,7 +216,7 @@ namespace GarsaLin.Common
                     Point now = new Point(unit.Origin.X + revise_Width, unit.Origin.Y + revise_Height);
                     Point pre = new Point(unit.Origin.X, unit.Origin.Y);
                     int left = now.X - _pLocation.X + model_plus_x;
-                    int width = now.Y - _pLocation.Y + model_plus_y;
+                    int width = now.Y - _pLocation.Y - model_plus_y;
 
                     int posX = left / iWidth * iWidth;
                     int posY = width / iHeight * iHeight;

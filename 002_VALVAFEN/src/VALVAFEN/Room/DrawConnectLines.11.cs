@@ -91,6 +91,20 @@ namespace VALVAFEN.Room
                     }
                 }
 
+                if (floor.ModeConvertUnitList != null)
+                {
+                    for (int i = 0; i < floor.ModeConvertUnitList.Count; i++)
+                    {
+                        ModeConvertUnit mu = floor.ModeConvertUnitList[i];
+                        floor.ModeConvertUnitList.Remove(mu);
+                        DeleteModeConvertRelatedConnectPoint(project, floor, mu, ref isMatching);
+                        RemoveModeConvertConnectLine(mu, floor, project);
+                        isGetConLineAgain = true;
+
+                        i--;
+                    }
+                }
+
                 // Units inside rooms are stored apart from the floor-level lists, so they are
                 // walked separately.
                 if (floor.AllRoomUnit != null)
