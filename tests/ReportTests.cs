@@ -379,11 +379,7 @@ namespace VALVAFEN.Tests
         [Fact]
         public void Cad_InsertsTheOutdoorUnitBranchAndIndoorUnitsWithTheirModels()
         {
-            // 室内机块的属性按 IDACUnit.Model 查型号；快速选型（FastRoomUtil、BurthenCalc）记下它，
-            // 图上经 FrmIDAC 选的型号只在 View_IDUS 里（见报告）
-            foreach (View_IDUS view in _floor.AllRoomUnit[0].ListViewIDUS)
-                view.IN_Unit.Model = view.GetSelectModelItem().Name;
-
+            // 室内机的型号经 FrmIDAC 和自动选型选定，只在 View_IDUS 里
             string file = ExportOne(false, false, false, true);
 
             Assert.Equal(Path.Combine(_out, "System1.dwg.txt"), file);

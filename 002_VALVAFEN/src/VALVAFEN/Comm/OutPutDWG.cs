@@ -141,6 +141,14 @@ namespace VALVAFEN.Comm
             foreach (var value in iduspoint)
             {
                 Point point = value.Value;
+                // 选定的型号在房间里该室内机的视图中（同 Excel、Word、PDF 报表）
+                db5DataSet.idusRow list = null;
+                foreach (RoomUnit room in floor.AllRoomUnit)
+                {
+                    View_IDUS view = room.ListViewIDUS.Find(v => v.IN_Unit.IDACUnitId == value.Key.IDACUnitId);
+                    if (view != null)
+                        list = view.GetSelectModelItem();
+                }
                 help.GetBlocksFromDwg(path + "IDU.dwg", 3);
                 Autodesk.AutoCAD.Interop.Common.AcadBlockReference reference = help.InsertBlock(point.X, point.Y, "IDUS", 2, 2, 1, 0) as Autodesk.AutoCAD.Interop.Common.AcadBlockReference;
                 unitCount++;
@@ -153,11 +161,9 @@ namespace VALVAFEN.Comm
                         {
                             currInfo = att1 as Autodesk.AutoCAD.Interop.Common.AcadAttributeReference;
                             string temp1 = currInfo.TextString;//原文
-                            // IDUs without a model keep the block's default attribute text. The
-                            // lookup runs once per attribute, not once per unit.
-                            if (value.Key.Model != null)
+                            // IDUs without a model keep the block's default attribute text.
+                            if (list != null)
                             {
-                                var list = IDUSHelper.GetIDUSByName(value.Key.Model, IsHeatPump, isHotIDU);
                                 if (currInfo.TagString == "XJ")
                                 {
                                     currInfo.TextString = list.PLineDia.ToString();
