@@ -70,7 +70,7 @@ namespace VALVAFEN.Tests
         static List<DataGridViewRow> Rows(Form f, string grid) { return Field<DataGridView>(f, grid).Rows.Cast<DataGridViewRow>().ToList(); }
 
         /// <summary>
-        /// 运行 call；其间弹出的提示框记下文字、其他模态窗体记下名字，交给 shown 后关闭；选择文件框填入 pick 后按“打开”
+        /// 运行 call；其间弹出的提示框记下文字、其他模态窗体记下名字，交给 shown 后（它没答复时）关闭；选择文件框填入 pick 后按“打开”
         /// </summary>
         void Run(Action call, string pick = null, Action<Form> shown = null)
         {
@@ -83,7 +83,12 @@ namespace VALVAFEN.Tests
                 }
                 string text = TextOf(f);
                 try { shown?.Invoke(f); }
-                finally { f.Close(); }
+                finally
+                {
+                    // shown 可以给出答复（如提示框的“是”）
+                    if (f.DialogResult == DialogResult.None)
+                        f.Close();
+                }
                 return text;
             }, _messages))
                 call();
@@ -158,6 +163,49 @@ namespace VALVAFEN.Tests
             Assert.False((bool)row.Cells[0].Value);   // 已从服务器重新载入
             Assert.Equal("处理中", row.Cells[6].Value);
             Assert.Equal("备注" + _name, row.Cells[10].Value);
+        }
+
+        [Fact]
+        public void GroupMemberAddedAndDeleted_AndOrdersSearchedAndDeleted_AgainAndAgain_ShowOnlyTheirMessages()
+        {
+            // 另一个账号（准备数据，不经程序）
+            string member = "m" + _name;
+            Assert.True(ServiceBase.Face.InsertIntoUserTable(member, "1"));
+            Action<Form> yes = f => f.DialogResult = DialogResult.Yes;
+            for (int i = 0; i < 20; i++)
+            {
+                // 工作组 → 添加成员（FrmSearchUser）：查找、勾选、确定
+                var search = new FrmSearchUser();
+                Field<TextBox>(search, "ktbx").Text = member;
+                Run(() => Click(search, "kBtnSearch_Click"));
+                Rows(search, "kdgvPerson").Single(r => (string)r.Cells[2].Value == member).Cells[0].Value = true;
+                Run(() => Click(search, "kbOK_Click"));
+
+                // 工作组：勾选该组员，删除并确认
+                var groups = new FrmGroups();
+                Call(groups, "InitFormPages");
+                Rows(groups, "kdgvPeople").Single(r => (string)r.Cells[2].Value == member).Cells[0].Value = true;
+                Run(() => Click(groups, "kBtnDelete_Click"), shown: yes);
+                Call(groups, "InitFormPages");
+                Assert.DoesNotContain(Rows(groups, "kdgvPeople"), r => (string)r.Cells[2].Value == member);
+            }
+            // 订单：上传的方案按名称查到，勾选后删除并确认
+            Upload();
+            var orders = new FrmOrder();
+            Field<TextBox>(orders, "ktbSearch").Text = _name;
+            Run(() => Click(orders, "kBtnSearch_Click"));
+            Rows(orders, "kdgvOrders").Single().Cells[0].Value = true;
+            Run(() => Click(orders, "kBtnDelete_Click"), shown: yes);
+            Assert.Empty(Rows(orders, "kdgvOrders"));
+            Run(() => Click(orders, "kBtnSearch_Click"));
+            Assert.Empty(Rows(orders, "kdgvOrders"));
+
+            var expected = new List<string>();
+            for (int i = 0; i < 20; i++)
+                expected.AddRange(new[] { "已发送添加请求！", "您是否确定【删除/退出】所选中分组成员？", "已成功删除" + member + "组员!" });
+            expected.AddRange(new[] { "上传成功！", "您是否确定【删除】所选中订单？" });
+            // 等到超时的调用会让处理程序报错（或查不到行）
+            Assert.Equal(expected, _messages);
         }
 
         [Fact]

@@ -465,9 +465,8 @@ namespace VALVAFEN.Forms
             {//删除行
                 if (this.kdgvPeople.Rows.Count > 0)
                 {
-                    // Rows are removed while the same collection is being walked by foreach, so a
-                    // ticked row can throw or be skipped; the catch turns that into a message box.
-                    foreach (DataGridViewRow item in this.kdgvPeople.Rows)
+                    // 遍历行的副本：删除行时不改动正在遍历的集合
+                    foreach (DataGridViewRow item in new System.Collections.ArrayList(this.kdgvPeople.Rows))
                     {
                         bool selected = (bool)item.Cells[0].Value;
                         if (selected == true)

@@ -553,7 +553,7 @@ namespace VALVAFEN.Forms
             {
                 if (kdgvOrders.Rows.Count > 0)
                 {
-                    foreach (DataGridViewRow row in kdgvOrders.Rows)
+                    foreach (DataGridViewRow row in new System.Collections.ArrayList(kdgvOrders.Rows))
                     {
                         bool state = (bool)row.Cells[0].Value;
                         string no = row.Cells[1].Value.ToString();
