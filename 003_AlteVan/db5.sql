@@ -1361,7 +1361,7 @@ CREATE TABLE OdusSeriesRecommend (
     IsRecommend BOOLEAN
 );
 INSERT INTO OdusSeriesRecommend (ID, BuildingTypeID, FuncType, AreaId, Model, IsRecommend) VALUES (1, '1,2', 1, 1, 'VX', 1);
-INSERT INTO OdusSeriesRecommend (ID, BuildingTypeID, FuncType, AreaId, Model, IsRecommend) VALUES (2, '3;4', 3, 1, 'VX', 0);
+INSERT INTO OdusSeriesRecommend (ID, BuildingTypeID, FuncType, AreaId, Model, IsRecommend) VALUES (2, '3,4', 3, 1, 'VX', 0);
 DROP TABLE IF EXISTS OdusRecommend;
 CREATE TABLE OdusRecommend (
     ID INTEGER PRIMARY KEY AUTOINCREMENT,

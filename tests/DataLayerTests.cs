@@ -285,6 +285,15 @@ namespace VALVAFEN.Tests
         }
 
         [Fact]
+        public void IndoorStaticPressure_ANewOrderForASeriesThatHasAGroup_GetsItsOwnGroup()
+        {
+            // FrmidusPressEdit.add：这一顺序（2）的组还没有时新建组，型号挂在新建的组下（系列 3 已有顺序 1 的组）
+            int id = IdusPressureHelper.AddDataToMain(2, 3, string.Empty, false);
+            Assert.Equal(IdusPressureHelper.GetIDbyindoorid(2, 3), id);
+            Assert.NotEqual(IdusPressureHelper.GetIDbyindoorid(1, 3), id);
+        }
+
+        [Fact]
         public void DirectSql_Errors_GiveNullOrFalse_AndAFailedBatchWritesNothing()
         {
             Assert.Null(AccessHelper.GetDataTable("select ID from no_such_table"));

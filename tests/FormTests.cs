@@ -388,6 +388,35 @@ namespace VALVAFEN.Tests
             }
         }
 
+        // ---- FrmInterfaceSet：换图标 ----
+
+        [Fact]
+        public void IconImport_ReplacesTheProgramIcons_AndPointsTheDesktopShortcutAtTheBuiltProgram()
+        {
+            string icon = Path.Combine(_dir, "new.ico");
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LOGO.ico"), icon);
+            string shortcut = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Desktop), "VALVAFEN Selector.lnk");
+            try
+            {
+                var frm = new FrmInterfaceSet();
+                // 窗体打开时在后台读入现在的图标（PictureBox.ImageLocation）；用户选文件之前它已读完
+                PictureBox logo = Field<PictureBox>(frm, "ApplicationLogo");
+                for (DateTime end = DateTime.Now.AddSeconds(10); (logo.Image == null || logo.Image == logo.InitialImage) && DateTime.Now < end; )
+                    Application.DoEvents();
+                Field<TextBox>(frm, "txt_path1").Text = icon;
+                Run(() => Click(frm, "btnImpotrt1_Click"));
+
+                // Mono 下没有开始菜单的目录：不报错
+                Assert.Empty(_messages);
+                Assert.Equal(File.ReadAllBytes(icon), File.ReadAllBytes(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LogoFrom.ico")));
+                Assert.Contains(File.ReadAllLines(shortcut), l => l.StartsWith("X-TargetPath=" + AppDomain.CurrentDomain.BaseDirectory) && l.EndsWith("VALVAFEN.exe"));
+            }
+            finally
+            {
+                File.Delete(shortcut);
+            }
+        }
+
         // ---- FrmRenameSystem ----
 
         [Fact]

@@ -48,9 +48,8 @@ namespace AlteVan
             if (adapter.Insert(display, indoorid, Description, IsNewWind) > 0)
             {
                 db5DataSet.IdusPressureDataTable dt = adapter.GetData();
-                // The new ID is read back as the first row for this indoor series after a reload.
-                // If earlier rows for that series exist, the returned ID may be theirs.
-                return dt.Where(p => p.IndoorSerialId == indoorid).ToList<db5DataSet.IdusPressureRow>()[0].ID;
+                // The new ID is read back after a reload as the highest ID for this indoor series.
+                return dt.Where(p => p.IndoorSerialId == indoorid).Max(p => p.ID);
             }
             return 0;
         }

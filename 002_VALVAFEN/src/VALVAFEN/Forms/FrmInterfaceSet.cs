@@ -118,7 +118,7 @@ namespace VALVAFEN.Forms
 
                 // Every shortcut whose target contains the executable name is deleted first, so
                 // the fresh shortcut below replaces them instead of sitting beside them.
-                if (linkpath.Contains("GarsaLin.exe"))
+                if (linkpath.Contains("VALVAFEN.exe"))
                 {
                     System.IO.File.Delete(item);
                 }
@@ -129,7 +129,7 @@ namespace VALVAFEN.Forms
             // that name.
             IWshShortcut Shortcut = (IWshShortcut)WshShell.CreateShortcut(path + "\\VALVAFEN Selector.lnk");
             Shortcut.TargetPath = System.AppDomain.CurrentDomain.BaseDirectory
-                + "\\GarsaLin.exe";//获取快捷方式的目标
+                + "\\VALVAFEN.exe";//获取快捷方式的目标
 
             Shortcut.Arguments = "";//快捷方式的参数
 
@@ -152,6 +152,9 @@ namespace VALVAFEN.Forms
         private static void CreateDesktopMenuLnk()
         {
             string path = Environment.GetFolderPath(Environment.SpecialFolder.Programs);
+            // 没有开始菜单的系统（Mono 下为空串）上没有要更新的快捷方式
+            if (!Directory.Exists(path))
+                return;
 
             string StartMenupath = string.Empty;
 
@@ -164,7 +167,7 @@ namespace VALVAFEN.Forms
 
                 DirectoryInfo GetDir = new DirectoryInfo(item);
 
-                if (linkpath.Contains("GarsaLin.exe"))
+                if (linkpath.Contains("VALVAFEN.exe"))
                 {
                     // When several start-menu shortcuts match, the folder of the last one found is
                     // kept for the new shortcut.
@@ -185,7 +188,7 @@ namespace VALVAFEN.Forms
             WshShell WshShell = new WshShell();//创建一个WshShell对象
             IWshShortcut Shortcut = (IWshShortcut)WshShell.CreateShortcut(StartMenupath + "\\VALVAFEN Selector.lnk");
             Shortcut.TargetPath = AppDomain.CurrentDomain.BaseDirectory
-                + "GarsaLin.exe";//获取快捷方式的目标
+                + "VALVAFEN.exe";//获取快捷方式的目标
 
             Shortcut.Arguments = "";//快捷方式的参数
 
