@@ -13,6 +13,7 @@ using IxdaRa;
 using Microsoft.Win32;
 using Mono.Data.Sqlite;
 using ReserveInfo;
+using VALVAFEN.ACSystem;
 using VALVAFEN.Comm;
 using VALVAFEN.Common;
 using VALVAFEN.Forms;
@@ -440,8 +441,89 @@ namespace VALVAFEN.Tests
             Assert.Equal(copied, reopened);
         }
 
+        // ---- 复制、粘贴分歧管和模式转换器 ----
+
+        [Fact]
+        public void BranchCopyPaste_OfABranchFeedingTwoRooms_PastesTheBranchAndBothRooms_WithNewIndoorUnitIds()
+        {
+            AssertRunFromTheProgramFolder();
+            string before = null, after = null;
+            List<Guid> ids = null;
+            RunMain(f => StartPath(f, main =>
+            {
+                ProjectInfo project = Project(main);
+                Floor system = project.AllFloor[0];
+                RoomUnit office = ModelTests.DropIndoor(project, system, "UpperHighPresDuct", 810, 180);
+                RoomUnit meeting = ModelTests.DropIndoor(project, system, "UpperHighPresDuct", 810, 300);
+                BranchUnit branch = ModelTests.PipeTwoRoomsThroughABranch(project, system, office, meeting);
+                before = Describe(system);
+                // 分歧管的右键菜单“复制分歧管”，空白处的右键菜单“粘贴分歧管”
+                FieldOf(main, "currChooseBranchUnit").SetValue(main, branch);
+                Click(main, "branchCopyMenu_Click");
+                try { Click(main, "branchPaste_Click"); }
+                catch (TargetInvocationException ex) { _messages.Add(ex.InnerException.ToString()); }
+                after = Describe(system);
+                ids = system.AllRoomUnit.SelectMany(r => r.IDACUnitList).Select(u => u.IDACUnitId).ToList();
+            }));
+
+            Assert.Empty(_messages);
+            // 粘贴出的分歧管入口空着，两个出口接着两个新房间的内机，每台内机有自己的 id
+            Assert.Equal(before.Replace("branch entrance->odac exit_first->idac exit_second->idac",
+                    "branch entrance->odac exit_first->idac exit_second->idac\nbranch entrance-> open exit_first->idac exit_second->idac")
+                + "\nroom System1_Room_4\n  indoor System1_Room_4_IDU_1 entrance->branch\nroom System1_Room_5\n  indoor System1_Room_5_IDU_1 entrance->branch", after);
+            Assert.Equal(ids.Count, ids.Distinct().Count());
+        }
+
+        [Fact]
+        public void ModeConverterCopyPaste_AfterTheConverterAndThenItsRoomWereMoved_PastesTheConverterWithTheRoom()
+        {
+            AssertRunFromTheProgramFolder();
+            string before = null, after = null;
+            RunMain(f => StartPath(f, main =>
+            {
+                ProjectInfo project = Project(main);
+                Floor system = project.AllFloor[0];
+                // 热回收工具箱的单路模式转换器拖到图上（FrmMain.DragDropAC），再拖入一台室内机
+                Resolution toolbox = AlteVan.ResolutionHelper.GetInstance().GetResolutions(1, 3)[0];
+                Assert.True(DrawACUtil.GetModeConvertSort(toolbox, toolbox.ModeConvertSorts[0].ID, new System.Drawing.Point(400, 200), system, null));
+                ModeConvertUnit mode = system.ModeConvertUnitList.Single();
+                RoomUnit office = ModelTests.DropIndoor(project, system, "UpperHighPresDuct", 810, 180);
+                IDACUnit idac = office.IDACUnitList[0];
+                // 接管：室外机出口 → 转换器入口，转换器出口 → 室内机（FrmMain.IsChooseODAC/IsChooseModeConvert/IsChooseIDAC）
+                bool isMatching = false;
+                ODACUnit odac = system.ODACUnitList[0];
+                System.Drawing.Point p = odac.connectPointList[0].headPoint;
+                DrawConnectLines.IsSelectODACConnectPoint(p.X, p.Y, project, system, null, odac, ref isMatching);
+                p = mode.connectPointList[0].headPoint;
+                DrawConnectLines.IsSelectModeConvertConnectPoint(p.X, p.Y, project, system, null, mode, ref isMatching);
+                p = mode.connectPointList[1].headPoint;
+                DrawConnectLines.IsSelectModeConvertConnectPoint(p.X, p.Y, project, system, null, mode, ref isMatching);
+                p = idac.connectPointList[0].headPoint;
+                DrawConnectLines.IsSelectIDACConnectPoint(p.X, p.Y, project, system, office, idac, ref isMatching);
+                // 拖动转换器（FrmMain.panel1_MouseMove，移动类型 8），再把房间拖到它下方（移动类型 1）
+                mode.Origin = new System.Drawing.Point(mode.Origin.X, mode.Origin.Y + 100);
+                DrawConnectLines.RemoveModeConvertConnectLine(mode, system, project);
+                DrawConnectLines.RelocationModeConvertConnectPoints(mode, system, project);
+                DrawRoomUnit.UpdateDrawBase(project, system, office, mode.Origin.X - office.Origin.X, mode.Origin.Y + 120 - office.Origin.Y);
+                DrawRoomUnit.InspectAllRoomOutsideWall(system, office, true);
+                before = Describe(system);
+                // 转换器的右键菜单“复制模式转换器”，空白处的右键菜单“粘贴模式转换器”
+                FieldOf(main, "currChooseModeConvertUnit").SetValue(main, mode);
+                Click(main, "tsmiCopyModeConverter_Click");
+                try { Click(main, "modeConvertPaste_Click"); }
+                catch (TargetInvocationException ex) { _messages.Add(ex.InnerException.ToString()); }
+                after = Describe(system);
+            }));
+
+            Assert.Empty(_messages);
+            Assert.Contains("mode entrance->odac exit_->idac", before);
+            // 粘贴出的转换器入口空着，出口接着复制出的房间的内机
+            Assert.Equal(before.Replace("mode entrance->odac exit_->idac", "mode entrance->odac exit_->idac\nmode entrance-> open exit_->idac")
+                + "\nroom System1_Room_3\n  indoor System1_Room_3_IDU_1 entrance->modeconvert", after);
+        }
+
         /// <summary>
-        /// 系统的内容：室外机、分歧管和各房间内机的名字及各接口接着什么
+        /// 系统的内容：室外机、分歧管、模式转换器和各房间内机的名字及各接口接着什么
         /// </summary>
         static string Describe(Floor floor)
         {
@@ -449,6 +531,7 @@ namespace VALVAFEN.Tests
             var lines = new List<string> { floor.FloorName };
             lines.AddRange(floor.ODACUnitList.Select(o => "outdoor " + o.SystemNum + " " + tails(o.connectPointList)));
             lines.AddRange(floor.BranchUnitList.Select(b => "branch " + tails(b.connectPointList)));
+            lines.AddRange(floor.ModeConvertUnitList.Select(m => "mode " + tails(m.connectPointList)));
             foreach (RoomUnit room in floor.AllRoomUnit)
             {
                 lines.Add("room " + room.strRoomDIYName);

@@ -107,11 +107,11 @@ namespace VALVAFEN.ModelView
         }
 
         /// <summary>
-        /// 室内机名称（机种名）
+        /// 行名称：室内机的行都是“通风管”，复制粘贴时按它和 iPipeID 找到室内机的行（不是机种名）
         /// </summary>
         public string strIDUName
         {
-            get { return this._inUnit == null ? null : this._inUnit.SubSerial; }
+            get { return this._inUnit == null ? null : "通风管"; }
         }
 
         /// <summary>

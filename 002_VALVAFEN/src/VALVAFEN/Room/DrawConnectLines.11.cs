@@ -1037,8 +1037,9 @@ namespace VALVAFEN.Room
                 {
                     // Contains matches by substring, so a merged name such as "exit_x|y" is found
                     // under either half. This only works while no numEn entry is a substring of
-                    // another.
-                    return tcp_Value.Position.Contains(numEn[i]);
+                    // another; entry 0 is "", which every name contains, so the entrance is left
+                    // out and entry 0 finds the first exit, "exit_".
+                    return tcp_Value.Position != "entrance" && tcp_Value.Position.Contains(numEn[i]);
                 });
                 if (tconPoint != null)
                 {
