@@ -547,6 +547,76 @@ namespace VALVAFEN.Tests
             Assert.Equal("VX-280.png", OdusImportParameterHelper.GetPicName("VX-280"));
         }
 
+        // ---- 数据维护表格（DataGridViewEx）：经表格末尾的空行添加行 ----
+
+        /// <summary>
+        /// 像用户那样：当前单元格移到某格（点击、Tab），在其中输入；下一次移动结束这次编辑
+        /// </summary>
+        static void TypeIn(DataGridView grid, string column, int row, string text)
+        {
+            grid.CurrentCell = grid[column, row];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = text;
+        }
+
+        [Fact]
+        public void Buildings_RowsAddedThroughTheGridsEmptyLine_AreSaved_AndTheEmptyLineLeftUntypedAddsNothing()
+        {
+            var frm = new FrmBuilding();
+            frm.Show();
+            DataGridView grid = Field<DataGridView>(frm, "dgvBuiding");
+            int count = grid.NewRowIndex;
+            try
+            {
+                // 空行里输入中文名，Tab 到英文名再输入；第二行输入后点另一行，改那一行的备注
+                TypeIn(grid, "BuildingType_Ch", grid.NewRowIndex, "仓库");
+                TypeIn(grid, "BuildingType_En", count, "Warehouse");
+                TypeIn(grid, "BuildingType_Ch", grid.NewRowIndex, "学校");
+                TypeIn(grid, "Remark", 1, "改过");
+                // 进入空行，不输入就离开（离开后的整理经消息队列运行）
+                grid.CurrentCell = grid["BuildingType_Ch", grid.NewRowIndex];
+                grid.CurrentCell = grid["BuildingType_Ch", 0];
+                Application.DoEvents();
+                Assert.Equal(count + 3, grid.Rows.Count);
+                Run(() => Click(frm, "kbOK_Click"));
+            }
+            finally
+            {
+                frm.Close();
+            }
+
+            Assert.Equal(new[] { Msg("5003") }, _messages);
+            var stored = BuildingTypeHelper.GetBuilding().ToList();
+            Assert.Equal(count + 2, stored.Count);
+            Assert.Equal(new[] { "仓库|Warehouse", "学校|" }, stored.Skip(count).Select(r => r["BuildingType_Ch"] + "|" + r["BuildingType_En"]));
+            Assert.Equal("改过", stored[1]["Remark"]);
+        }
+
+        [Fact]
+        public void DesignConditions_ComboCellsShowNames_AndAPickedNameStoresItsValue()
+        {
+            var frm = new FrmDesignCondition();
+            frm.Show();
+            try
+            {
+                DataGridView grid = Field<DataGridView>(frm, "dgvDesignCon");
+                DataTable table = (DataTable)grid.DataSource;
+                Assert.Equal(1, table.Rows[0]["FuncType"]);
+                Assert.Equal("HeatPump", grid["FuncType", 0].FormattedValue);
+                // 点下拉格，选“HeatRecovery”，再点别的格
+                grid.CurrentCell = grid["FuncType", 0];
+                grid.BeginEdit(true);
+                ((ComboBox)grid.EditingControl).SelectedIndex = 1;
+                grid.CurrentCell = grid["OutDBT", 0];
+                Assert.Equal(3, table.Rows[0]["FuncType"]);
+                Assert.False(grid.IsCurrentCellInEditMode);
+            }
+            finally
+            {
+                frm.Close();
+            }
+        }
+
         [Theory]
         [InlineData(typeof(FrmodusImparameter), "FrmodusImparameter_Load", "dgvParameter")]
         [InlineData(typeof(FrmFrostingCoefficient), "FrmFrostingCoefficient_Load", "dgvFrosting")]

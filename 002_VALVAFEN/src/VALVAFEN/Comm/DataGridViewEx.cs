@@ -1,7 +1,10 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Data;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace VALVAFEN.Comm
@@ -18,6 +21,11 @@ namespace VALVAFEN.Comm
         /// 勾选列
         /// </summary>
         private DataGridViewCheckBoxColumn checkColumn;
+
+        /// <summary>
+        /// 在 Mono 下运行（Mono 自己的 DataGridView 需要下面几处变通）
+        /// </summary>
+        private static readonly bool IsMono = Type.GetType("Mono.Runtime") != null;
 
         /// <summary>
         /// 文件名（设计器设置）
@@ -132,6 +140,137 @@ namespace VALVAFEN.Comm
                     row.Cells[checkColumn.Index].Value = e.Checked;
                 }
             }
+        }
+
+        /// <summary>
+        /// Mono：进入空行时在表中添加一行。
+        /// Mono's own handling adds a pending row to the data source as soon as the empty line is
+        /// entered and then loses track of it: ending the edit in that row threw, moving through the
+        /// line added further rows. For a DataTable the row is added to the table at once instead and
+        /// the current cell put on it (a sorted view may place it elsewhere); it is dropped again by
+        /// DropEmptyRows if left empty.
+        /// </summary>
+        protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
+        {
+            DataTable table = this.DataSource as DataTable;
+            if (!IsMono || table == null)
+            {
+                base.OnUserAddedRow(e);
+                return;
+            }
+            DataRow row = table.Rows.Add();
+            this.CurrentCell = this[this.CurrentCellAddress.X, table.DefaultView.Cast<DataRowView>().ToList().FindIndex(v => v.Row == row)];
+        }
+
+        /// <summary>
+        /// Mono：离开一行后删去仍为空的新行。
+        /// Deferred: the rows can't change while the grid is still moving its current cell.
+        /// </summary>
+        protected override void OnRowLeave(DataGridViewCellEventArgs e)
+        {
+            base.OnRowLeave(e);
+            if (IsMono && this.IsHandleCreated)
+            {
+                this.BeginInvoke(new MethodInvoker(() => DropEmptyRows(false)));
+            }
+        }
+
+        /// <summary>
+        /// Mono：离开表格时（如按“确定”）连当前行一起删去仍为空的新行
+        /// </summary>
+        protected override void OnLeave(EventArgs e)
+        {
+            base.OnLeave(e);
+            if (IsMono)
+            {
+                DropEmptyRows(true);
+            }
+        }
+
+        /// <summary>
+        /// 删去仍为空（各列仍是默认值）的新增行；current 为 false 时不删当前行。
+        /// When the current row goes, the current cell is cleared first: moved on to the empty line,
+        /// it would add a row again.
+        /// </summary>
+        private void DropEmptyRows(bool current)
+        {
+            DataTable table = this.DataSource as DataTable;
+            if (table == null)
+            {
+                return;
+            }
+            DataRow currentRow = (this.CurrentRow?.DataBoundItem as DataRowView)?.Row;
+            foreach (DataRow row in table.Select("", "", DataViewRowState.Added))
+            {
+                if ((current || row != currentRow) && table.Columns.Cast<DataColumn>().All(c => c.AutoIncrement || row[c].Equals(c.DefaultValue)))
+                {
+                    if (row == currentRow)
+                    {
+                        this.CurrentCell = null;
+                    }
+                    row.Delete();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Mono：绑定数据源的下拉列显示 DisplayMember 而不是存的值。
+        /// Mono's DataGridViewComboBoxCell paints the stored value; the item whose ValueMember equals
+        /// it gives the text, as on Windows.
+        /// </summary>
+        protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
+        {
+            base.OnCellFormatting(e);
+            DataGridViewComboBoxColumn combo = this.Columns[e.ColumnIndex] as DataGridViewComboBoxColumn;
+            if (IsMono && combo != null && combo.DataSource != null && !string.IsNullOrEmpty(combo.ValueMember) && !string.IsNullOrEmpty(combo.DisplayMember))
+            {
+                PropertyDescriptorCollection properties = ListBindingHelper.GetListItemProperties(combo.DataSource);
+                foreach (object option in (IEnumerable)ListBindingHelper.GetList(combo.DataSource))
+                {
+                    if (Equals(properties[combo.ValueMember].GetValue(option), e.Value))
+                    {
+                        e.Value = properties[combo.DisplayMember].GetValue(option);
+                        e.FormattingApplied = true;
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Mono：下拉列的编辑框按列的数据源列出名称。
+        /// Mono gives the editing combo box only the cell's own DataSource, which the cells of a
+        /// column bound after they were made don't have.
+        /// </summary>
+        protected override void OnEditingControlShowing(DataGridViewEditingControlShowingEventArgs e)
+        {
+            base.OnEditingControlShowing(e);
+            DataGridViewComboBoxColumn combo = this.CurrentCell.OwningColumn as DataGridViewComboBoxColumn;
+            ComboBox box = e.Control as ComboBox;
+            if (IsMono && box != null && box.DataSource == null && combo != null && combo.DataSource != null)
+            {
+                box.DataSource = combo.DataSource;
+                box.ValueMember = combo.ValueMember;
+                box.DisplayMember = combo.DisplayMember;
+                box.Text = Convert.ToString(this.CurrentCell.FormattedValue);
+            }
+        }
+
+        /// <summary>
+        /// Mono：提交下拉列的编辑时存入选定项的值。
+        /// Mono parses the chosen name as the cell's value, which fails; the value of the chosen item
+        /// is stored instead and the edit ended.
+        /// </summary>
+        protected override void OnDataError(bool displayErrorDialogIfNoHandler, DataGridViewDataErrorEventArgs e)
+        {
+            ComboBox box = this.EditingControl as ComboBox;
+            object value = box == null ? null : box.SelectedValue;
+            if (IsMono && value != null && (e.Context & DataGridViewDataErrorContexts.Commit) != 0 && this.Columns[e.ColumnIndex] is DataGridViewComboBoxColumn)
+            {
+                this.CancelEdit();
+                this.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = value;
+                return;
+            }
+            base.OnDataError(displayErrorDialogIfNoHandler, e);
         }
 
         protected override void OnRowPostPaint(DataGridViewRowPostPaintEventArgs e)
