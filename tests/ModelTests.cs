@@ -305,6 +305,18 @@ namespace VALVAFEN.Tests
         }
 
         /// <summary>
+        /// 改为热回收工程（外机功能 3，其工具箱里才有模式转换器），在 (x, 100) 各拖入一台模式转换器（FrmMain.DragDropAC）
+        /// </summary>
+        static ProjectInfo WithModeConverters(ProjectInfo project, params int[] xs)
+        {
+            project.IsHeatPump = 3;
+            ACSysMag.acGroupList = ResolutionHelper.GetInstance().GetResolutions(1, project.IsHeatPump);
+            foreach (int x in xs)
+                Assert.True(DrawACUtil.GetModeConvertSort(Toolbox, Toolbox.ModeConvertSorts[0].ID, new Point(x, 100), project.AllFloor[0], null));
+            return project;
+        }
+
+        /// <summary>
         /// FrmMain.ktbSelectCalc_Click 先把工作区交给 View_Common，选型遍历其中的工程
         /// </summary>
         static void Publish(ProjectInfo project)
@@ -411,15 +423,9 @@ namespace VALVAFEN.Tests
         [Fact]
         public void DeleteAllAC_LeavesNoOutdoorUnitBranchModeConverterOrIndoorUnit()
         {
-            // 热回收工程（外机功能 3）的工具箱里才有模式转换器
-            ProjectInfo project = OneRoomSystem("UpperHighPresDuct", 25, "IH-90", "IH-112", "IH-140");
-            project.IsHeatPump = 3;
-            ACSysMag.acGroupList = ResolutionHelper.GetInstance().GetResolutions(1, project.IsHeatPump);
+            ProjectInfo project = WithModeConverters(Office(), 500, 600);
             Floor floor = project.AllFloor[0];
             RoomUnit room = floor.AllRoomUnit[0];
-            // 两台模式转换器拖到图上（FrmMain.DragDropAC）
-            Assert.True(DrawACUtil.GetModeConvertSort(Toolbox, Toolbox.ModeConvertSorts[0].ID, new Point(500, 100), floor, null));
-            Assert.True(DrawACUtil.GetModeConvertSort(Toolbox, Toolbox.ModeConvertSorts[0].ID, new Point(600, 100), floor, null));
 
             // 工具栏的“删除”（FrmMain.picDelete_Click）
             bool isMatching = false;
@@ -434,11 +440,8 @@ namespace VALVAFEN.Tests
         [Fact]
         public void LayoutRefresh_KeepsModeConvertersAndBranchesWhereItPutThem()
         {
-            ProjectInfo project = OneRoomSystem("UpperHighPresDuct", 25, "IH-90", "IH-112", "IH-140");
-            project.IsHeatPump = 3;
-            ACSysMag.acGroupList = ResolutionHelper.GetInstance().GetResolutions(1, project.IsHeatPump);
+            ProjectInfo project = WithModeConverters(Office(), 500);
             Floor floor = project.AllFloor[0];
-            Assert.True(DrawACUtil.GetModeConvertSort(Toolbox, Toolbox.ModeConvertSorts[0].ID, new Point(500, 100), floor, null));
 
             // FrmMain.panel1_MouseUp：每次松开鼠标都刷新布局
             LocationHelper.RefleshLayout(project, floor);
