@@ -107,6 +107,7 @@ namespace VALVAFEN.Tests
         /// answer 经消息队列运行而不在 Tick 里（Mono 的计时器在 Tick 返回前不再触发），它按的按钮再打开的窗口
         /// （例如文件对话框自己的提示框）照样交给 answer；一个窗口的 answer 没返回前不再交给它。
         /// 期限过后仍开着的模态窗口记下 "timeout: 类型名" 后以“取消”关闭：卡住的测试失败，而不是挂起整个运行。
+        /// everyForm：也交给非模态窗体（主窗体），期限过后关掉它们，没有窗体时结束消息循环（整个程序在运行时）。
         /// </summary>
         protected sealed class Answerer : IDisposable
         {
@@ -114,18 +115,23 @@ namespace VALVAFEN.Tests
             readonly System.Windows.Forms.Timer _timer = new System.Windows.Forms.Timer { Interval = 100 };
             readonly HashSet<Form> _busy = new HashSet<Form>();
 
-            public Answerer(Func<Form, string> answer, List<string> shown = null, int seconds = 120)
+            public Answerer(Func<Form, string> answer, List<string> shown = null, int seconds = 120, bool everyForm = false)
             {
                 Shown = shown ?? new List<string>();
                 DateTime deadline = DateTime.Now.AddSeconds(seconds);
                 _timer.Tick += delegate
                 {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
+                    if (everyForm && DateTime.Now > deadline && Application.OpenForms.Count == 0)
+                    {
+                        Shown.Add("timeout");
+                        Application.ExitThread();
+                    }
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => (everyForm || f.Modal) && f.Visible && !f.IsDisposed).ToList())
                     {
                         if (DateTime.Now > deadline)
                         {
                             Shown.Add("timeout: " + f.GetType().Name);
-                            f.DialogResult = DialogResult.Cancel;
+                            if (f.Modal) f.DialogResult = DialogResult.Cancel; else f.Close();
                         }
                         else if (_busy.Add(f))
                         {

@@ -126,55 +126,25 @@ namespace VALVAFEN.Tests
         }
 
         /// <summary>
-        /// 运行 Program.Main(args)。计时器每 100 ms 看一次打开的窗体：提示框记下文字后按“确定”，其余交给 act。
-        /// act 经消息队列运行而不在 Tick 里（Mono 的计时器在 Tick 返回前不再触发），它打开的模态对话框也就照常有人应答；
-        /// 一个窗体的 act 没返回前不再交给它。90 s 后仍未结束则关掉所有窗体（没有窗体时结束消息循环），让 Main 返回（测试随之失败）。
+        /// 运行 Program.Main(args)，窗体由 Answerer 应答（90 s 期限）：提示框记下文字后按“确定”，其余记下类型后交给 act
+        /// （一个窗体的 act 没返回前不再交给它，act 返回后窗体还开着就再交给它）。
         /// </summary>
         void RunMain(Action<Form> act, params string[] args)
         {
             MethodInfo main = typeof(FrmMain).Assembly.GetType("VALVAFEN.Program").GetMethod("Main", Any);
-            DateTime deadline = DateTime.Now.AddSeconds(90);
-            var busy = new HashSet<Form>();
-            using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+            using (new Answerer(f =>
             {
-                timer.Tick += (s, e) =>
+                if (f.GetType().Name == "MessageBoxForm")
                 {
-                    if (DateTime.Now > deadline && Application.OpenForms.Count == 0)
-                    {
-                        _messages.Add("timeout");
-                        Application.ExitThread();
-                    }
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                    {
-                        if (f.IsDisposed || !f.Visible)
-                            continue;
-                        if (DateTime.Now > deadline)
-                        {
-                            _messages.Add("timeout: " + f.GetType().Name);
-                            if (f.Modal) f.DialogResult = DialogResult.Cancel; else f.Close();
-                        }
-                        else if (f.GetType().Name == "MessageBoxForm")
-                        {
-                            _messages.Add(Field<string>(f, "msgbox_text"));
-                            f.DialogResult = DialogResult.OK;
-                        }
-                        else if (!busy.Contains(f))
-                        {
-                            if (!_seen.Contains(f.GetType().Name))
-                                _seen.Add(f.GetType().Name);
-                            busy.Add(f);
-                            f.BeginInvoke(new MethodInvoker(() =>
-                            {
-                                try { act(f); }
-                                catch (Exception ex) { _messages.Add(ex.ToString()); }
-                                finally { busy.Remove(f); }
-                            }));
-                        }
-                    }
-                };
-                timer.Start();
+                    f.DialogResult = DialogResult.OK;
+                    return TextOf(f);
+                }
+                if (!_seen.Contains(f.GetType().Name))
+                    _seen.Add(f.GetType().Name);
+                act(f);
+                return null;
+            }, _messages, 90, true))
                 main.Invoke(null, new object[] { args });
-            }
         }
 
         /// <summary>
