@@ -421,7 +421,7 @@ namespace VALVAFEN.Tests
         // ---- 删除系统中的全部空调 ----
 
         [Fact]
-        public void DeleteAllAC_LeavesNoOutdoorUnitBranchModeConverterOrIndoorUnit()
+        public void DeleteAllAC_LeavesNoOutdoorUnitBranchModeConverterOrIndoorUnit_NorAnIndoorUnitInThePartsList()
         {
             ProjectInfo project = WithModeConverters(Office(), 500, 600);
             Floor floor = project.AllFloor[0];
@@ -431,8 +431,9 @@ namespace VALVAFEN.Tests
             bool isMatching = false;
             DrawConnectLines.DeleteFloorAllAC(project, floor, ref isMatching);
 
-            Assert.Equal("0 0 0 0 0", string.Join(" ", floor.ODACUnitList.Count, floor.BranchUnitList.Count, floor.ModeConvertUnitList.Count,
-                room.IDACUnitList.Count, room.BranchUnitList.Count));
+            // 配件清单经各房间的内机视图列出内机
+            Assert.Equal("0 0 0 0 0 0", string.Join(" ", floor.ODACUnitList.Count, floor.BranchUnitList.Count, floor.ModeConvertUnitList.Count,
+                room.IDACUnitList.Count, room.BranchUnitList.Count, FrmPartsList.GetAllSystemIdus(project.AllFloor).Count));
         }
 
         // ---- 每次松开鼠标后的布局刷新 ----

@@ -445,6 +445,74 @@ namespace VALVAFEN.Tests
         }
 
         [Fact]
+        public void BranchPipedFromAnOutletFirst_ByClicksOnTheCanvas_FeedsBothRoomsFromTheOutdoorUnit_AndCopiesSavesAndReopens()
+        {
+            AssertRunFromTheProgramFolder();
+            string path = Path.Combine(_dir, "OutletFirst.ghs");
+            string piped = null, pasted = null;
+            bool matching = true, drawn = false;
+            RunMain(f =>
+            {
+                if (f.GetType().Name == "DialogForm")
+                    PickFile(f, path);
+                else
+                    StartPath(f, main =>
+                    {
+                        ProjectInfo project = Project(main);
+                        Floor system = project.AllFloor[0];
+                        RoomUnit office = ModelTests.DropIndoor(project, system, "UpperHighPresDuct", 810, 180);
+                        RoomUnit meeting = ModelTests.DropIndoor(project, system, "UpperHighPresDuct", 810, 300);
+                        Resolution toolbox = ACSysMag.acGroupList[0];
+                        Assert.True(DrawACUtil.GetBranchSort(toolbox, toolbox.BranchSorts[0].ID, new System.Drawing.Point(400, 200), system, null));
+                        BranchUnit branch = system.BranchUnitList.Single();
+                        ACSystem.ConnectPoint entrance = branch.connectPointList[0], outdoor = system.ODACUnitList[0].connectPointList[0];
+                        // 入口还空着时先点分歧管的出口、再点内机，两路都接好后点室外机的出口、再点分歧管的入口
+                        foreach (ACSystem.ConnectPoint cp in new[] { branch.connectPointList[1], office.IDACUnitList[0].connectPointList[0],
+                            branch.connectPointList[2], meeting.IDACUnitList[0].connectPointList[0], outdoor, entrance })
+                            ClickCanvas(main, cp.headPoint);
+                        piped = Describe(system);
+                        matching = Field<bool>(main, "isMatching");
+                        drawn = system.conLineList.Any(l => l.primeHeadPoint == outdoor.headPoint && l.primeTailPoint == entrance.headPoint);
+                        // 入口接着自己出口的分歧管让粘贴（PipingHelper.RefleshDataSource）栈溢出而结束整个进程
+                        if (piped.Contains("branch entrance->branch"))
+                            return;
+                        FieldOf(main, "currChooseBranchUnit").SetValue(main, branch);
+                        Click(main, "branchCopyMenu_Click");
+                        Click(main, "branchPaste_Click");
+                        pasted = Describe(system);
+                        Field<ToolStripMenuItem>(main, "kcmProjectSave").PerformClick();
+                    });
+            });
+            Assert.Empty(_messages);
+            Assert.Equal("System1\noutdoor System1_1 exit_first->branch\nbranch entrance->odac exit_first->idac exit_second->idac"
+                + "\nroom System1_Room_1\n  indoor System1_Room_1_IDU_1 entrance-> open"
+                + "\nroom System1_Room_2\n  indoor System1_Room_2_IDU_1 entrance->branch\nroom System1_Room_3\n  indoor System1_Room_3_IDU_1 entrance->branch", piped);
+            // 最后一段接好后没有待接的一端，这段管子画了出来
+            Assert.False(matching);
+            Assert.True(drawn);
+            Assert.Equal(piped.Replace("exit_second->idac\n", "exit_second->idac\nbranch entrance-> open exit_first->idac exit_second->idac\n")
+                + "\nroom System1_Room_4\n  indoor System1_Room_4_IDU_1 entrance->branch\nroom System1_Room_5\n  indoor System1_Room_5_IDU_1 entrance->branch", pasted);
+
+            _seen.Clear();
+            string reopened = null;
+            RunMain(f => StartPath(f, main => reopened = Describe(Project(main).AllFloor[0])), path);
+            Assert.Empty(_messages);
+            Assert.Equal(pasted, reopened);
+        }
+
+        /// <summary>
+        /// 在图上一点按下再松开左键（FrmMain.panel1_MouseDown/MouseUp），图随即重画（管线在重画时生成）
+        /// </summary>
+        static void ClickCanvas(FrmMain main, System.Drawing.Point p)
+        {
+            Control canvas = Field<Control>(main, "panel1");
+            var e = new MouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0);
+            foreach (string handler in new[] { "panel1_MouseDown", "panel1_MouseUp" })
+                main.GetType().GetMethod(handler, Any).Invoke(main, new object[] { canvas, e });
+            canvas.Refresh();
+        }
+
+        [Fact]
         public void ModeConverterCopyPaste_AfterTheConverterAndThenItsRoomWereMoved_PastesTheConverterWithTheRoom()
         {
             AssertRunFromTheProgramFolder();

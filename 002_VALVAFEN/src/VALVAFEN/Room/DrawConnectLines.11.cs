@@ -117,6 +117,9 @@ namespace VALVAFEN.Room
                             {
                                 IDACUnit ACunit = item.IDACUnitList[i];
                                 item.IDACUnitList.Remove(ACunit);
+                                // The view list and the unit list are kept in step, as in the
+                                // single delete, so the unit's view goes too.
+                                item.ListViewIDUS.RemoveAll(p => p.IN_Unit.IDACUnitId == ACunit.IDACUnitId);
                                 DeleteIDACRelatedConnectPoints(project, floor, ACunit, ref isMatching);
                                 RemoveIDACConnectLine(ACunit, floor, project);
                                 isGetConLineAgain = true;

@@ -365,10 +365,13 @@ namespace VALVAFEN.Room
                                                 }
                                             }
 
-                                            // Clears the pending state. flag1 then makes the
-                                            // auto-select pass below pick the next free outlet.
+                                            // Clears the pending state and leaves the hit test,
+                                            // so this port is not selected again below. flag1
+                                            // then makes the auto-select pass pick the next free
+                                            // outlet.
                                             isMatching = false;
                                             flag1 = true;
+                                            break;
                                         }
 
                                         else
@@ -547,8 +550,9 @@ namespace VALVAFEN.Room
 
                 // Auto-link. It runs when this call started a new pending end, or whenever any
                 // port on the branch is free. It joins the pending end to the first free port with
-                // the same rules as above. That free port can be the pending port itself, which
-                // the !flag test only blocks when the pending end is a branch.
+                // the same rules as above. flag is worked out again from the pending end as this
+                // click left it, so a pending end on this same branch is never joined to it.
+                flag = correspUnit.conUnitName == "branch" && unit.connectPointList.Exists(p => p.headPoint == correspUnit.tailPoint);
                 if (isMatchingTemp == false && isMatching != false || flagEntrance != false || flag2 != false)
                 {
                     foreach (ConnectPoint conPoint in unit.connectPointList)
