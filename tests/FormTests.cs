@@ -617,6 +617,37 @@ namespace VALVAFEN.Tests
             }
         }
 
+        [Fact]
+        public void BranchModels_ATypePickedByName_IsSavedAsItsKey_InANewRowAndAnEditedOne()
+        {
+            var frm = new FrmBranchModel();
+            frm.Show();
+            DataGridView grid = Field<DataGridView>(frm, "dgvBranchModel");
+            try
+            {
+                // 新行输入型号后选“室外侧三管分歧管”；第 10 行（FQ-M01）改选“室外侧两管分歧管”（Type 是文本字段）
+                int added = grid.NewRowIndex;
+                TypeIn(grid, "BranchModel", added, "FQ-T01");
+                foreach (var pick in new[] { Tuple.Create(added, 3), Tuple.Create(9, 2) })
+                {
+                    grid.CurrentCell = grid["Type", pick.Item1];
+                    grid.BeginEdit(true);
+                    ((ComboBox)grid.EditingControl).SelectedIndex = pick.Item2;
+                }
+                grid.CurrentCell = grid["BranchModel", 0];
+                Assert.Equal(new object[] { "室外侧三管分歧管", "室外侧两管分歧管" }, new[] { grid["Type", added].FormattedValue, grid["Type", 9].FormattedValue });
+                Run(() => Click(frm, "kbOK_Click"));
+            }
+            finally
+            {
+                frm.Close();
+            }
+
+            Assert.Equal(new[] { Msg("5003") }, _messages);
+            DataTable stored = BranchModelHelper.GetBranchModel();
+            Assert.Equal(new[] { "2", "3" }, new[] { "FQ-M01", "FQ-T01" }.Select(m => stored.Select("AreaId = 1 AND BranchModel = '" + m + "'").Single()["Type"].ToString()));
+        }
+
         [Theory]
         [InlineData(typeof(FrmodusImparameter), "FrmodusImparameter_Load", "dgvParameter")]
         [InlineData(typeof(FrmFrostingCoefficient), "FrmFrostingCoefficient_Load", "dgvFrosting")]

@@ -257,8 +257,8 @@ namespace VALVAFEN.Comm
 
         /// <summary>
         /// Mono：提交下拉列的编辑时存入选定项的值。
-        /// Mono parses the chosen name as the cell's value, which fails; the value of the chosen item
-        /// is stored instead and the edit ended.
+        /// Mono parses the chosen name as the cell's value, which fails for a field that takes no
+        /// text; the value of the chosen item is stored instead and the edit ended.
         /// </summary>
         protected override void OnDataError(bool displayErrorDialogIfNoHandler, DataGridViewDataErrorEventArgs e)
         {
@@ -271,6 +271,24 @@ namespace VALVAFEN.Comm
                 return;
             }
             base.OnDataError(displayErrorDialogIfNoHandler, e);
+        }
+
+        /// <summary>
+        /// Mono：下拉列绑定文本字段时，同样存入选定项的值。
+        /// A text field takes the chosen name as it is, with no data error; the committed name is
+        /// replaced by the value of the chosen item.
+        /// </summary>
+        protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
+        {
+            ComboBox box = this.EditingControl as ComboBox;
+            DataGridViewComboBoxColumn combo = this.CurrentCell == null ? null : this.CurrentCell.OwningColumn as DataGridViewComboBoxColumn;
+            if (IsMono && box != null && box.SelectedValue != null && combo != null && !string.IsNullOrEmpty(combo.ValueMember) && this.CurrentCellAddress == new Point(e.ColumnIndex, e.RowIndex)
+                && Equals(this.CurrentCell.Value, box.Text) && Convert.ToString(box.SelectedValue) != box.Text)
+            {
+                this.CurrentCell.Value = box.SelectedValue;
+                return;
+            }
+            base.OnCellValueChanged(e);
         }
 
         protected override void OnRowPostPaint(DataGridViewRowPostPaintEventArgs e)
