@@ -167,13 +167,21 @@ namespace VALVAFEN.Tests
         }
 
         /// <summary>
-        /// 从工具箱拖入分歧管（FrmMain.DragDropAC），依次点：室外机出口、分歧管入口；分歧管出口、房间的内机
+        /// 从工具箱拖入分歧管（FrmMain.DragDropAC），放在 (400, 200)
+        /// </summary>
+        internal static BranchUnit DropBranch(Floor floor)
+        {
+            Assert.True(DrawACUtil.GetBranchSort(Toolbox, Toolbox.BranchSorts[0].ID, new Point(400, 200), floor, null));
+            return floor.BranchUnitList.Single();
+        }
+
+        /// <summary>
+        /// 拖入分歧管（DropBranch），依次点：室外机出口、分歧管入口；分歧管出口、房间的内机
         /// （FrmMain.IsChooseODAC/IsChooseBranch/IsChooseIDAC）：室外机 → 分歧管 → 两个房间的第一台内机
         /// </summary>
         internal static BranchUnit PipeTwoRoomsThroughABranch(ProjectInfo project, Floor floor, RoomUnit first, RoomUnit second)
         {
-            Assert.True(DrawACUtil.GetBranchSort(Toolbox, Toolbox.BranchSorts[0].ID, new Point(400, 200), floor, null));
-            BranchUnit branch = floor.BranchUnitList.Single();
+            BranchUnit branch = DropBranch(floor);
             bool isMatching = false;
             ODACUnit odac = floor.ODACUnitList[0];
             Point p = odac.connectPointList[0].headPoint;

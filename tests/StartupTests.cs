@@ -148,6 +148,20 @@ namespace VALVAFEN.Tests
         }
 
         /// <summary>
+        /// 开始路径（StartPath）；保存对话框（Mono 的 FileDialog）里填 path 后按“保存”
+        /// </summary>
+        void RunMainSavingTo(string path, Action<FrmMain> atMain)
+        {
+            RunMain(f =>
+            {
+                if (f.GetType().Name == "DialogForm")
+                    PickFile(f, path);
+                else
+                    StartPath(f, atMain);
+            });
+        }
+
+        /// <summary>
         /// 主窗体、工具箱和向导按 Application.StartupPath 读图片（images、skin、Pic）。它是入口程序的目录：
         /// 这些测试要求 xunit.console.exe 从程序目录运行（从 NuGet 缓存运行时它指向运行器的目录，图片都读不到）。
         /// </summary>
@@ -376,22 +390,16 @@ namespace VALVAFEN.Tests
             AssertRunFromTheProgramFolder();
             string path = Path.Combine(_dir, "Copied.ghs");
             List<string> copied = null;
-            RunMain(f =>
+            RunMainSavingTo(path, main =>
             {
-                if (f.GetType().Name == "DialogForm")
-                    PickFile(f, path);
-                else
-                    StartPath(f, main =>
-                    {
-                        ProjectInfo project = Project(main);
-                        Floor system = project.AllFloor[0];
-                        RoomUnit office = ModelTests.DropIndoor(project, system, "UpperHighPresDuct", 810, 180);
-                        RoomUnit meeting = ModelTests.DropIndoor(project, system, "UpperHighPresDuct", 810, 300);
-                        ModelTests.PipeTwoRoomsThroughABranch(project, system, office, meeting);
-                        Field<ToolStripMenuItem>(main, "kcmFloorCopy").PerformClick();
-                        copied = project.AllFloor.Select(Describe).ToList();
-                        Field<ToolStripMenuItem>(main, "kcmProjectSave").PerformClick();
-                    });
+                ProjectInfo project = Project(main);
+                Floor system = project.AllFloor[0];
+                RoomUnit office = ModelTests.DropIndoor(project, system, "UpperHighPresDuct", 810, 180);
+                RoomUnit meeting = ModelTests.DropIndoor(project, system, "UpperHighPresDuct", 810, 300);
+                ModelTests.PipeTwoRoomsThroughABranch(project, system, office, meeting);
+                Field<ToolStripMenuItem>(main, "kcmFloorCopy").PerformClick();
+                copied = project.AllFloor.Select(Describe).ToList();
+                Field<ToolStripMenuItem>(main, "kcmProjectSave").PerformClick();
             });
             Assert.Empty(_messages);
             Assert.Equal(2, copied.Count);
@@ -451,37 +459,29 @@ namespace VALVAFEN.Tests
             string path = Path.Combine(_dir, "OutletFirst.ghs");
             string piped = null, pasted = null;
             bool matching = true, drawn = false;
-            RunMain(f =>
+            RunMainSavingTo(path, main =>
             {
-                if (f.GetType().Name == "DialogForm")
-                    PickFile(f, path);
-                else
-                    StartPath(f, main =>
-                    {
-                        ProjectInfo project = Project(main);
-                        Floor system = project.AllFloor[0];
-                        RoomUnit office = ModelTests.DropIndoor(project, system, "UpperHighPresDuct", 810, 180);
-                        RoomUnit meeting = ModelTests.DropIndoor(project, system, "UpperHighPresDuct", 810, 300);
-                        Resolution toolbox = ACSysMag.acGroupList[0];
-                        Assert.True(DrawACUtil.GetBranchSort(toolbox, toolbox.BranchSorts[0].ID, new System.Drawing.Point(400, 200), system, null));
-                        BranchUnit branch = system.BranchUnitList.Single();
-                        ACSystem.ConnectPoint entrance = branch.connectPointList[0], outdoor = system.ODACUnitList[0].connectPointList[0];
-                        // 入口还空着时先点分歧管的出口、再点内机，两路都接好后点室外机的出口、再点分歧管的入口
-                        foreach (ACSystem.ConnectPoint cp in new[] { branch.connectPointList[1], office.IDACUnitList[0].connectPointList[0],
-                            branch.connectPointList[2], meeting.IDACUnitList[0].connectPointList[0], outdoor, entrance })
-                            ClickCanvas(main, cp.headPoint);
-                        piped = Describe(system);
-                        matching = Field<bool>(main, "isMatching");
-                        drawn = system.conLineList.Any(l => l.primeHeadPoint == outdoor.headPoint && l.primeTailPoint == entrance.headPoint);
-                        // 入口接着自己出口的分歧管让粘贴（PipingHelper.RefleshDataSource）栈溢出而结束整个进程
-                        if (piped.Contains("branch entrance->branch"))
-                            return;
-                        FieldOf(main, "currChooseBranchUnit").SetValue(main, branch);
-                        Click(main, "branchCopyMenu_Click");
-                        Click(main, "branchPaste_Click");
-                        pasted = Describe(system);
-                        Field<ToolStripMenuItem>(main, "kcmProjectSave").PerformClick();
-                    });
+                ProjectInfo project = Project(main);
+                Floor system = project.AllFloor[0];
+                RoomUnit office = ModelTests.DropIndoor(project, system, "UpperHighPresDuct", 810, 180);
+                RoomUnit meeting = ModelTests.DropIndoor(project, system, "UpperHighPresDuct", 810, 300);
+                BranchUnit branch = ModelTests.DropBranch(system);
+                ACSystem.ConnectPoint entrance = branch.connectPointList[0], outdoor = system.ODACUnitList[0].connectPointList[0];
+                // 入口还空着时先点分歧管的出口、再点内机，两路都接好后点室外机的出口、再点分歧管的入口
+                foreach (ACSystem.ConnectPoint cp in new[] { branch.connectPointList[1], office.IDACUnitList[0].connectPointList[0],
+                    branch.connectPointList[2], meeting.IDACUnitList[0].connectPointList[0], outdoor, entrance })
+                    ClickCanvas(main, cp.headPoint);
+                piped = Describe(system);
+                matching = Field<bool>(main, "isMatching");
+                drawn = system.conLineList.Any(l => l.primeHeadPoint == outdoor.headPoint && l.primeTailPoint == entrance.headPoint);
+                // 入口接着自己出口的分歧管让粘贴（PipingHelper.RefleshDataSource）栈溢出而结束整个进程
+                if (piped.Contains("branch entrance->branch"))
+                    return;
+                FieldOf(main, "currChooseBranchUnit").SetValue(main, branch);
+                Click(main, "branchCopyMenu_Click");
+                Click(main, "branchPaste_Click");
+                pasted = Describe(system);
+                Field<ToolStripMenuItem>(main, "kcmProjectSave").PerformClick();
             });
             Assert.Empty(_messages);
             Assert.Equal("System1\noutdoor System1_1 exit_first->branch\nbranch entrance->odac exit_first->idac exit_second->idac"
@@ -607,16 +607,7 @@ namespace VALVAFEN.Tests
         {
             AssertRunFromTheProgramFolder();
             string path = Path.Combine(_dir, "Saved.ghs");
-            RunMain(f =>
-            {
-                // 保存对话框（Mono 的 FileDialog）：填文件名后按“保存”
-                if (f.GetType().Name == "DialogForm")
-                    PickFile(f, path);
-                else
-                {
-                    StartPath(f, main => Field<ToolStripMenuItem>(main, "kcmProjectSave").PerformClick());
-                }
-            });
+            RunMainSavingTo(path, main => Field<ToolStripMenuItem>(main, "kcmProjectSave").PerformClick());
             Assert.Empty(_messages);
             Assert.True(File.Exists(path));
 
