@@ -648,6 +648,31 @@ namespace VALVAFEN.Tests
             Assert.Equal(new[] { "2", "3" }, new[] { "FQ-M01", "FQ-T01" }.Select(m => stored.Select("AreaId = 1 AND BranchModel = '" + m + "'").Single()["Type"].ToString()));
         }
 
+        [Fact]
+        public void BranchModels_ATypeListOpenedAndLeftWithoutAPick_LeavesTheRowUnchanged()
+        {
+            var frm = new FrmBranchModel();
+            frm.Show();
+            DataGridView grid = Field<DataGridView>(frm, "dgvBranchModel");
+            try
+            {
+                // 第 7 行（FQ-B03，室内侧三管分歧管）打开类型列表，不选就点别的单元格
+                grid.CurrentCell = grid["Type", 6];
+                grid.BeginEdit(true);
+                Assert.Equal("室内侧三管分歧管", grid.EditingControl.Text);
+                grid.CurrentCell = grid["BranchModel", 0];
+                Assert.Equal(DataRowState.Unchanged, ((DataRowView)grid.Rows[6].DataBoundItem).Row.RowState);
+                Run(() => Click(frm, "kbOK_Click"));
+            }
+            finally
+            {
+                frm.Close();
+            }
+
+            Assert.Empty(_messages);
+            Assert.Equal("1", BranchModelHelper.GetBranchModel().Select("AreaId = 1 AND BranchModel = 'FQ-B03'").Single()["Type"].ToString());
+        }
+
         [Theory]
         [InlineData(typeof(FrmodusImparameter), "FrmodusImparameter_Load", "dgvParameter")]
         [InlineData(typeof(FrmFrostingCoefficient), "FrmFrostingCoefficient_Load", "dgvFrosting")]

@@ -237,22 +237,41 @@ namespace VALVAFEN.Comm
         }
 
         /// <summary>
-        /// Mono：下拉列的编辑框按列的数据源列出名称。
+        /// Mono：下拉列的编辑框按列的数据源列出名称，并选中单元格自己的项。
         /// Mono gives the editing combo box only the cell's own DataSource, which the cells of a
-        /// column bound after they were made don't have.
+        /// column bound after they were made don't have; from a DataSource it selects the list's
+        /// current item rather than the cell's, which leaving the cell would then store.
         /// </summary>
         protected override void OnEditingControlShowing(DataGridViewEditingControlShowingEventArgs e)
         {
             base.OnEditingControlShowing(e);
             DataGridViewComboBoxColumn combo = this.CurrentCell.OwningColumn as DataGridViewComboBoxColumn;
             ComboBox box = e.Control as ComboBox;
-            if (IsMono && box != null && box.DataSource == null && combo != null && combo.DataSource != null)
+            if (IsMono && box != null && combo != null && combo.DataSource != null)
             {
-                box.DataSource = combo.DataSource;
-                box.ValueMember = combo.ValueMember;
-                box.DisplayMember = combo.DisplayMember;
+                if (box.DataSource == null)
+                {
+                    box.DataSource = combo.DataSource;
+                    box.ValueMember = combo.ValueMember;
+                    box.DisplayMember = combo.DisplayMember;
+                }
                 box.Text = Convert.ToString(this.CurrentCell.FormattedValue);
             }
+        }
+
+        /// <summary>
+        /// Mono：结束编辑后，各列仍是原值的行恢复为未修改。
+        /// Mono commits every edit, a combo list opened and left without a pick too, and setting a
+        /// field marks its row modified even to the same value; Windows commits no unchanged cell.
+        /// </summary>
+        protected override void OnCellEndEdit(DataGridViewCellEventArgs e)
+        {
+            DataRow row = (this.Rows[e.RowIndex].DataBoundItem as DataRowView)?.Row;
+            if (IsMono && row != null && row.RowState == DataRowState.Modified && row.Table.Columns.Cast<DataColumn>().All(c => Equals(row[c, DataRowVersion.Original], row[c])))
+            {
+                row.RejectChanges();
+            }
+            base.OnCellEndEdit(e);
         }
 
         /// <summary>
