@@ -447,7 +447,8 @@ namespace VALVAFEN.Tests
 
         /// <summary>
         /// 像 FrmGroups 那样：对话框（FrmRenameSystem）里再打开一个以它为 Owner 的对话框（FrmPassword），都用 ShowDialog，
-        /// 关闭后都不释放；所有者在界面线程以外的布局记入 offThread
+        /// 关闭后都不释放；它还先弹出一个提示框（Mono 的提示框窗体归当时活动的窗体所有，也不释放）；
+        /// 所有者在界面线程以外的布局记入 offThread
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         static WeakReference[] ShowDialogsAndDropThem(List<string> offThread)
@@ -461,7 +462,7 @@ namespace VALVAFEN.Tests
             };
             var dialog = new FrmPassword();
             dialog.Owner = owner;
-            using (new Answerer(f => { if (f == owner) dialog.ShowDialog(); f.Close(); return null; }))
+            using (new Answerer(f => { if (f == owner) { MessageBox.Show("1"); dialog.ShowDialog(); } f.Close(); return null; }))
                 owner.ShowDialog();
             return new[] { new WeakReference(owner), new WeakReference(dialog) };
         }

@@ -77,6 +77,18 @@ namespace VALVAFEN.UIUtil
                 base.Dispose(disposing);
         }
 
+        /// <summary>
+        /// 关闭后放开它拥有的窗体。Mono's message box form stays owned by the form that was active and is
+        /// never disposed; finalized later, it would remove itself from this form and lay it out on the
+        /// finalizer thread, as in Dispose above.
+        /// </summary>
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            base.OnFormClosed(e);
+            foreach (Form owned in this.OwnedForms)
+                owned.Owner = null;
+        }
+
         protected override void OnLayout(LayoutEventArgs levent)
         {
             base.OnLayout(levent);
