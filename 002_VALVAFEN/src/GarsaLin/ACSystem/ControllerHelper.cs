@@ -59,8 +59,8 @@ namespace GarsaLin.ACSystem
                 // dropped.
                 string[] zhixiQKZ = accessoryDT.XK.Split(new char[2] { '/', '|' }, StringSplitOptions.RemoveEmptyEntries);
                 string[] zhibianQKZ = accessoryDT.YK.Split(new char[2] { '/', '|' }, StringSplitOptions.RemoveEmptyEntries);
-                // An empty separator array splits on whitespace, and empty pieces are kept here.
-                string[] jiaoliuQKZ = accessoryDT.JS.Split(new char[0]);
+                // Field JS is split the same way as XK and YK.
+                string[] jiaoliuQKZ = accessoryDT.JS.Split(new char[2] { '/', '|' }, StringSplitOptions.RemoveEmptyEntries);
 
                 // BPLX names the type of the standard controller ("yk", "xk" or "js") and BPXH its
                 // name.
