@@ -553,9 +553,8 @@ namespace GarsaLin.Common
             }
             else if (heatingCool == 2)
             {
-                // In mode 2 the message is added only when both cooling and heating fall short. A
-                // shortfall in just one of them adds nothing.
-                if (roomBurthenSum_C < room.RoomBurthen && roomBurthenSum_H < room.RoomBurthenH)
+                // In mode 2 the message is added when either cooling or heating falls short.
+                if (roomBurthenSum_C < room.RoomBurthen || roomBurthenSum_H < room.RoomBurthenH)
                 {
                     string str = Localization.GetShonMsg("24006");
                     room.ErrorMsg.Add(room.strRoomDIYName + str);
