@@ -557,11 +557,12 @@ namespace GarsaLin.Common
             }
             else if (heatingCool == 2) //制冷+制热
             {
-                // In combined mode, either capacity being in its 1.7 window qualifies. The list is
+                // In combined mode, either capacity being in its 1.7 window qualifies, as long as
+                // the other capacity does not drop. The list is
                 // ordered by heating capacity, and the heating message is used when nothing is
                 // found.
-                var odusMinErr = odusLst.FindAll(o => (o.HeatCap > odusHeatCap && o.HeatCap <= odusHeatCap * 1.7) ||
-                    (o.CoolCap > odusCoolCap && o.CoolCap <= odusCoolCap * 1.7)).OrderBy(o => o.HeatCap).ToList();
+                var odusMinErr = odusLst.FindAll(o => (o.HeatCap > odusHeatCap && o.HeatCap <= odusHeatCap * 1.7 && o.CoolCap >= odusCoolCap) ||
+                    (o.CoolCap > odusCoolCap && o.CoolCap <= odusCoolCap * 1.7 && o.HeatCap >= odusHeatCap)).OrderBy(o => o.HeatCap).ToList();
 
                 if (odusMinErr.Count == 0)
                 {
