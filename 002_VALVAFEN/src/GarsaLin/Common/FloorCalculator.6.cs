@@ -64,18 +64,18 @@ namespace GarsaLin.Common
             }
             else if (heatingCool == 1)
             {
-                if (dHeat * dModifyA_C * dModifyB_C * dModifyC_C < idusAllHeat)
+                if (dHeat * dModifyA_H * dModifyB_H * dModifyC_H < idusAllHeat)
                 {
                     currChooseFloor.ODACUnitList.First().ErrorMsg.Add(view.OUT_Unit.SystemNum + Localization.GetShonMsg("24005"));
                 }
                 else
                 {
-                    // Heating capacity here is derated with the cooling factors (_C), not the _H
+                    // Heating capacity here is derated with the heating factors (_H), the same
                     // factors that the mode 2 check uses.
                     view.ActualBurthenH = dHeat
-                    * dModifyA_C
-                    * dModifyB_C
-                    * dModifyC_C
+                    * dModifyA_H
+                    * dModifyB_H
+                    * dModifyC_H
                     ;
                 }
             }
@@ -92,13 +92,13 @@ namespace GarsaLin.Common
                        * dModifyB_C
                        * dModifyC_C
                         ;
-                    // The stored heating value uses the _C factors, even though the check above
-                    // tested heating against the _H factors.
+                    // The stored heating value uses the _H factors, the same ones the check above
+                    // tested heating against.
                     view.ActualBurthenH =
                         dHeat
-                       * dModifyA_C
-                       * dModifyB_C
-                       * dModifyC_C
+                       * dModifyA_H
+                       * dModifyB_H
+                       * dModifyC_H
                         ;
                 }
                 else
