@@ -1078,7 +1078,10 @@ namespace GarsaLin.Common
                             {
                                 if(item.IN_Unit.connectPointList[0].tailUnit.conUnitName != null)
                                 {
-                                    lengthBtIDUAndNBranch += item.BranchLength;
+                                    if (item.BranchLength > lengthBtIDUAndNBranch)
+                                    {
+                                        lengthBtIDUAndNBranch = item.BranchLength;
+                                    }
                                 }
                             }
                         }
