@@ -302,7 +302,7 @@ namespace GarsaLin.Common
                 ICell cell = headerRow.GetCell(i);
                 // Blank header cells are skipped, and a repeated header keeps only its first
                 // column.
-                if (cell.ToString() == string.Empty)
+                if (cell == null || cell.ToString() == string.Empty)
                     continue;
                 if (dt.Columns.Contains(cell.ToString()))
                     continue;
@@ -1613,10 +1613,6 @@ namespace GarsaLin.Common
                         SetCellValue(sheetSPEC, nextRow2, 3, strINPowerSourceU);
                         SetCellValue(sheetSPEC, nextRow2, 4, strIPNY);
                         SetCellValue(sheetSPEC, nextRow2, 5, strIDUPassage);
-
-                        // Each indoor unit overwrites the main line wire cell, so after the loop
-                        // it holds the wire text of the last indoor unit with a model row.
-                        SetCellValue(sheetSPEC, 22 + intExtend, 4, strIPNY);
                     }
 
 
