@@ -612,7 +612,7 @@ namespace GarsaLin.Common
                                 // hit wins.
                                 if (tmpMvOdus.OUT_Unit.connectPointList != null)
                                 {
-                                    if (tmpMvOdus.OUT_Unit.connectPointList.Count > 0)
+                                    if (tmpMvOdus.OUT_Unit.connectPointList.Count > 0 && tmpMvOdus.OUT_Unit.connectPointList[0].tailUnit != null)
                                     {
                                         bool bFound = false;
                                         foreach (ModeConvertUnit modeconvert in floor.ModeConvertUnitList)
@@ -671,7 +671,7 @@ namespace GarsaLin.Common
                                                     // connectPointList[0], which is assumed to exist
                                                     // here. The length comes from the matching indoor
                                                     // view's BranchLength.
-                                                    if (idac.connectPointList[0].headPoint == tmpMvOdus.OUT_Unit.connectPointList[0].tailUnit.tailPoint)
+                                                    if (idac.connectPointList.Count > 0 && idac.connectPointList[0].headPoint == tmpMvOdus.OUT_Unit.connectPointList[0].tailUnit.tailPoint)
                                                     {
                                                         View_IDUS viewIdus = roomunit.ListViewIDUS.Find(
                                                             o => o.IN_Unit.IDACUnitId == idac.IDACUnitId);
