@@ -9,8 +9,8 @@ namespace GarsaLin.Forms
 {
     /// <summary>
     /// Dialog that edits the project's CheckingMethod and AdjustType in place. The radio handlers
-    /// write to the project as soon as a button toggles, so values change before OK is pressed and
-    /// Cancel does not restore them.
+    /// write to the project as soon as a button toggles, so values change before OK is pressed.
+    /// Closing without OK restores the values the project held when the dialog loaded.
     /// </summary>
     public class FrmAdjustType : VALVAFEN.UIUtil.MyForm
     {
@@ -171,6 +171,16 @@ namespace GarsaLin.Forms
 
         private void FrmAdjustType_Load(object sender, EventArgs e)
         {
+            var origCheckingMethod = currProject.CheckingMethod;
+            var origAdjustType = currProject.AdjustType;
+            this.FormClosed += delegate
+            {
+                if (this.DialogResult != DialogResult.OK)
+                {
+                    currProject.CheckingMethod = origCheckingMethod;
+                    currProject.AdjustType = origAdjustType;
+                }
+            };
             // CheckingMethod 0 means manual and any other value means automatic. Setting Checked
             // here raises CheckedChanged, which writes the value back to the project as 0 or 1.
             if (currProject.CheckingMethod == 0)
