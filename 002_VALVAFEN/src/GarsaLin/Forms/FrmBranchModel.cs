@@ -146,7 +146,7 @@ namespace GarsaLin.Forms
                 DataTable changes = tbl.GetChanges();
                 if (changes != null)
                 {
-                    bool isSave = false;
+                    bool isSave = true;
                     foreach (DataRow dr in changes.Rows)
                     {
                         // Deleted rows only expose their original values; reading the default
@@ -161,21 +161,20 @@ namespace GarsaLin.Forms
                         string Type = dr["Type", version].ToString();
                         if (dr.RowState == DataRowState.Added)
                         {
-                            isSave = BranchModelHelper.Add(Area_ID, Branch_Model, LoadMin, LoadMax, Type);
+                            isSave &= BranchModelHelper.Add(Area_ID, Branch_Model, LoadMin, LoadMax, Type);
                         }
                         else if (dr.RowState == DataRowState.Modified)
                         {
-                            isSave = BranchModelHelper.Update(dr);
+                            isSave &= BranchModelHelper.Update(dr);
                         }
                         else if (dr.RowState == DataRowState.Deleted)
                         {
                             int id = int.Parse(dr["ID", version].ToString());
 
-                            isSave = BranchModelHelper.Delete(id);
+                            isSave &= BranchModelHelper.Delete(id);
                         }
                     }
-                    // As with deletion, only the outcome of the last changed row decides which
-                    // message is shown.
+                    // The success message is shown only when every changed row was saved.
                     if (isSave)
                     {
                         MessageBox.Show(Localization.GetShonMsg("5003"));
