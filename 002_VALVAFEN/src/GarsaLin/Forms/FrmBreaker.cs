@@ -150,11 +150,12 @@ namespace GarsaLin.Forms
                     {
                         // 添加 修改 删除 
                         int Area_ID = Utiltity.ConvertInt(areaId);//区域
-                        double MaxCapacity = Utiltity.ConvertDouble(row["MaxCapacity"].ToString());//最大电流
-                        double IdusCapacity = Utiltity.ConvertDouble(row["IdusCapacity"].ToString());//额定容量
-                        double MinCapacity = Utiltity.ConvertDouble(row["MinCapacity"].ToString());//最小电流
-                        double ConductingSectional = Utiltity.ConvertDouble(row["ConductingSectional"].ToString());
-                        double GroundSectional = Utiltity.ConvertDouble(row["GroundSectional"].ToString());
+                        DataRowVersion version = row.RowState == DataRowState.Deleted ? DataRowVersion.Original : DataRowVersion.Default;
+                        double MaxCapacity = Utiltity.ConvertDouble(row["MaxCapacity", version].ToString());//最大电流
+                        double IdusCapacity = Utiltity.ConvertDouble(row["IdusCapacity", version].ToString());//额定容量
+                        double MinCapacity = Utiltity.ConvertDouble(row["MinCapacity", version].ToString());//最小电流
+                        double ConductingSectional = Utiltity.ConvertDouble(row["ConductingSectional", version].ToString());
+                        double GroundSectional = Utiltity.ConvertDouble(row["GroundSectional", version].ToString());
                         // New rows are always saved with breaker type 1.
                         double Type = 1;//类型
                         if (row.RowState == DataRowState.Added)
@@ -168,9 +169,8 @@ namespace GarsaLin.Forms
                         }
                         else if (row.RowState == DataRowState.Deleted)
                         {
-                            // Reading a Deleted row's current version throws; the catch below then
-                            // reports that nothing changed.
-                            int id = int.Parse(row["ID"].ToString());
+                            // A Deleted row has no current version, so its original values are read.
+                            int id = int.Parse(row["ID", DataRowVersion.Original].ToString());
                             flag = IdusCapacityHelper.Delete(id);
                         }
                     }
