@@ -87,10 +87,9 @@ namespace GarsaLin.Forms
                     }
                 }
                 // This drops the trailing comma: ids 2 and 5 give "2,5". If nothing is checked,
-                // Substring(0, -1) throws inside the try, and both properties keep their earlier
-                // values.
-                Building_Id = p.Substring(0, p.Length - 1);
-                Building_Name = pname.Substring(0, pname.Length - 1);
+                // both properties become empty strings.
+                Building_Id = p.Length > 0 ? p.Substring(0, p.Length - 1) : string.Empty;
+                Building_Name = pname.Length > 0 ? pname.Substring(0, pname.Length - 1) : string.Empty;
             }
             catch
             {
