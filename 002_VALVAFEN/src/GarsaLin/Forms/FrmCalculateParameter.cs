@@ -101,16 +101,17 @@ namespace GarsaLin.Forms
                     bool isSave = false;
                     foreach (DataRow dr in changes.Rows)
                     {
-                        string ParaValue = dr["ParaValue"].ToString();
+                        DataRowVersion ver = dr.RowState == DataRowState.Deleted ? DataRowVersion.Original : DataRowVersion.Default;
+                        string ParaValue = dr["ParaValue", ver].ToString();
                         // Rows added here always get "-" as OtherParaValue, because that column is
                         // hidden in the grid.
                         string OtherParaValue = "-";
-                        string Min = dr["ParaRangeMin"].ToString();
-                        string Max = dr["ParaRangeMax"].ToString();
-                        string OMin = dr["OtherMin"].ToString();
-                        string OMax = dr["OtherMax"].ToString();
-                        string CalculateValue = dr["CalculateValue"].ToString();
-                        string ParaType = dr["ParaType"].ToString();
+                        string Min = dr["ParaRangeMin", ver].ToString();
+                        string Max = dr["ParaRangeMax", ver].ToString();
+                        string OMin = dr["OtherMin", ver].ToString();
+                        string OMax = dr["OtherMax", ver].ToString();
+                        string CalculateValue = dr["CalculateValue", ver].ToString();
+                        string ParaType = dr["ParaType", ver].ToString();
                         if (dr.RowState == DataRowState.Added)
                         {
                             isSave = CalculateParameterHelper.Add(ParaValue, OtherParaValue, Min, Max, OMin, OMax, ParaType, CalculateValue);
@@ -121,7 +122,7 @@ namespace GarsaLin.Forms
                         }
                         else if (dr.RowState == DataRowState.Deleted)
                         {
-                            int id = int.Parse(dr["ID"].ToString());
+                            int id = int.Parse(dr["ID", ver].ToString());
                             isSave = CalculateParameterHelper.Delete(id);
                         }
                     }
