@@ -89,6 +89,7 @@ namespace GarsaLin.Forms
             // GetChanges returns null when nothing was edited, added or deleted.
             DataTable changes = table.GetChanges();
             int n = 0;
+            int failed = 0;
             bool result = false;
             try
             {
@@ -120,6 +121,10 @@ namespace GarsaLin.Forms
                         {
                             n++;
                         }
+                        else
+                        {
+                            failed++;
+                        }
                     }
                 }
             }
@@ -127,10 +132,15 @@ namespace GarsaLin.Forms
             {
                 throw;
             }
-            if (n > 0)
+            if (failed > 0)
+            {
+                MessageBox.Show(Localization.GetShonMsg("5004"));
+            }
+            else if (n > 0)
             {
                 MessageBox.Show(Localization.GetShonMsg("5003"));
             }
+            InitData();
         }
 
         private void button1_Click(object sender, EventArgs e)
