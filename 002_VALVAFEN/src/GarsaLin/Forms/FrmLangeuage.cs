@@ -76,6 +76,10 @@ namespace GarsaLin.Forms
             // The combo entry "key(value)" splits to its key, which names the screen's element in
             // each language file.
             string[] str = cmbtitle.Text.Trim().Split('(');
+            if (str[0].Trim().Length == 0)
+            {
+                return;
+            }
 
             IEnumerable<XElement> zhItems = docZh.Descendants(str[0]).Descendants("Item");
             IEnumerable<XElement> enItems = docEn.Descendants(str[0]).Descendants("Item");
@@ -116,6 +120,10 @@ namespace GarsaLin.Forms
         private void kbOK_Click(object sender, EventArgs e)
         {
             string[] str = cmbtitle.Text.Trim().Split('(');
+            if (str[0].Trim().Length == 0)
+            {
+                return;
+            }
 
             IEnumerable<XElement> zhItems = docZh.Descendants(str[0]).Descendants("Item");
             IEnumerable<XElement> enItems = docEn.Descendants(str[0]).Descendants("Item");
@@ -156,13 +164,15 @@ namespace GarsaLin.Forms
             try
             {
                 // The Chinese file is written first; if the English save fails the files are left
-                // out of step, and the empty catch hides that failure.
+                // out of step, and the catch reports that failure.
                 docZh.Save(LangeuagePathZh);
                 docEn.Save(LangeuagePathEn);
                 MessageBox.Show("Saved");
             }
-            catch
-            { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
         }
 
         private void kbCancel_Click(object sender, EventArgs e)
