@@ -72,12 +72,17 @@ namespace GarsaLin.Forms
                     MessageBox.Show(string.Format(Localization.GetShonMsg("1096"), ((int)90).ToOutputUnit(UnitCode.LengthUnit).ToString(), UnitConversion.GetUnitSymbol(UnitCode.LengthUnit)));
                     return;
                 }
+                int elbowPipe;
+                if (!int.TryParse(txt_Count.Text.Trim(), out elbowPipe))
+                {
+                    txt_Count.Focus();
+                    return;
+                }
                 // Fields are written only after every check passes, so a rejected entry leaves the
                 // unit unchanged.
                 unit.PipingLength = txt_Length.Text.Trim().ToInputUnit(UnitCode.LengthUnit);
-                // txt_Count has no key filter, so non-numeric text makes Convert.ToInt32 throw,
-                // and the catch below swallows it.
-                unit.ElbowPipe = Convert.ToInt32(txt_Count.Text.Trim());
+                // txt_Count has no key filter, so its text is parsed above before any field is written.
+                unit.ElbowPipe = elbowPipe;
                 unit.ModeConvertFlag = txt_ModeFlag.Text.Trim();
 
                 // Piping data is refreshed only when a project was passed in; with a null project
