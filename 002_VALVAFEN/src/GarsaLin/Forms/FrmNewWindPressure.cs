@@ -144,8 +144,13 @@ namespace GarsaLin.Forms
                     bool isSuccess = false;
                     foreach (DataRow row in chanDT.Rows)
                     {
-                        // These fields are read before the row state is checked. On a deleted row
-                        // this throws, and the catch below shows the invalid-value message.
+                        // A deleted row has no current values, so it is removed by its original ID
+                        // before any field is read.
+                        if (row.RowState == DataRowState.Deleted)// 删除
+                        {
+                            isSuccess = NewWindPressureHelper.Delete(int.Parse(row["ID", DataRowVersion.Original].ToString()));
+                            continue;
+                        }
                         string model = row["Model"].ToString();
                         int area = Utiltity.ConvertInt(row["AreaId"].ToString());
                         string pressureOption = row["Pressure_Optional"].ToString();
