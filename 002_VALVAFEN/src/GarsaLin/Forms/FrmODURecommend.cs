@@ -172,9 +172,8 @@ namespace GarsaLin.Forms
                         {
                             DataRowVersion version = dr.RowState == DataRowState.Deleted ? DataRowVersion.Original : DataRowVersion.Current;
                             string buildTypeId = dr["BuildingTypeID", version].ToString(); ;
-                            // Rows on this tab take their area from the local setting, not from
-                            // the area chosen in the combo.
-                            int areaids = Utiltity.ConvertInt(VALVAFEN.Common.LocalSetting.SettingPar.AREA);
+                            // Rows on this tab take their area from the area chosen in the combo.
+                            int areaids = Utiltity.ConvertInt(areaId);
                             // The cast needs FuncType to hold an int. A new row with no function
                             // type chosen throws here, and the catch below reports it.
                             int funType = (int)dr["FuncType", version];
@@ -368,7 +367,7 @@ namespace GarsaLin.Forms
                 // current ID list.
                 if (dgvODU.SelectedCells[0].OwningColumn.Name.Equals("BuildingType"))
                 {
-                    string buildingId = dgvODU.CurrentRow.Cells["BuildingTypeID"].Value.ToString();
+                    string buildingId = Convert.ToString(dgvODU.CurrentRow.Cells["BuildingTypeID"].Value);
                     FrmBuildingType buildForm = new FrmBuildingType(buildingId);
                     if (System.Windows.Forms.DialogResult.OK == buildForm.ShowDialog())
                     {
