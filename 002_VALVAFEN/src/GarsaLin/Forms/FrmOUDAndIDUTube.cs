@@ -379,15 +379,16 @@ namespace GarsaLin.Forms
                         bool boo = false;
                         foreach (DataRow dr in delta.Rows)
                         {
-                            string OutdoorModel = dr["OutdoorModel"].ToString();
-                            string LTubeDiameter = dr["LTubeDiameter"].ToString();
-                            string GTubeDiameter1 = dr["GTubeDiameter1"].ToString();
-                            string GTubeDiameter2 = dr["GTubeDiameter2"].ToString();
+                            DataRowVersion ver = dr.RowState == DataRowState.Deleted ? DataRowVersion.Original : DataRowVersion.Current;
+                            string OutdoorModel = dr["OutdoorModel", ver].ToString();
+                            string LTubeDiameter = dr["LTubeDiameter", ver].ToString();
+                            string GTubeDiameter1 = dr["GTubeDiameter1", ver].ToString();
+                            string GTubeDiameter2 = dr["GTubeDiameter2", ver].ToString();
                             // Reading a field on a Deleted row throws unless
                             // DataRowVersion.Original is requested. Any such exception lands in
                             // the catch below and skips the rest of the batch.
-                            int areaid = int.Parse(dr["AreaId"].ToString());
-                            int type = int.Parse(dr["Type"].ToString());
+                            int areaid = int.Parse(dr["AreaId", ver].ToString());
+                            int type = int.Parse(dr["Type", ver].ToString());
 
                             if (dr.RowState == DataRowState.Added)
                             {
@@ -401,7 +402,7 @@ namespace GarsaLin.Forms
                             {
                                 // ID is read only for deleted rows. Added rows have no stored ID
                                 // yet, and Update is handed the whole row.
-                                int id = int.Parse(dr["ID"].ToString());
+                                int id = int.Parse(dr["ID", ver].ToString());
                                 boo = OdusTubeTieHelper.Delete(id);
                             }
                         }
@@ -442,13 +443,14 @@ namespace GarsaLin.Forms
                             // ConvertFloat is used on the indoor tab, while the outdoor tab keeps
                             // its diameters as strings. Empty or non-numeric cells get whatever
                             // ConvertFloat returns for them rather than throwing.
-                            float MinEnergy = Utiltity.ConvertFloat(dr["MinEnergy"].ToString());
-                            float MaxEnergy = Utiltity.ConvertFloat(dr["MaxEnergy"].ToString());
-                            float LTubeDiameter = Utiltity.ConvertFloat(dr["LTubeDiameter"].ToString());
-                            float GTubeDiameter1 = Utiltity.ConvertFloat(dr["GTubeDiameter1"].ToString());
-                            float GTubeDiameter2 = Utiltity.ConvertFloat(dr["GTubeDiameter2"].ToString());
-                            int areaid = int.Parse(dr["AreaId"].ToString());
-                            int type = int.Parse(dr["Type"].ToString());
+                            DataRowVersion ver = dr.RowState == DataRowState.Deleted ? DataRowVersion.Original : DataRowVersion.Current;
+                            float MinEnergy = Utiltity.ConvertFloat(dr["MinEnergy", ver].ToString());
+                            float MaxEnergy = Utiltity.ConvertFloat(dr["MaxEnergy", ver].ToString());
+                            float LTubeDiameter = Utiltity.ConvertFloat(dr["LTubeDiameter", ver].ToString());
+                            float GTubeDiameter1 = Utiltity.ConvertFloat(dr["GTubeDiameter1", ver].ToString());
+                            float GTubeDiameter2 = Utiltity.ConvertFloat(dr["GTubeDiameter2", ver].ToString());
+                            int areaid = int.Parse(dr["AreaId", ver].ToString());
+                            int type = int.Parse(dr["Type", ver].ToString());
 
                             if (dr.RowState == DataRowState.Added)
                             {
@@ -460,7 +462,7 @@ namespace GarsaLin.Forms
                             }
                             else if (dr.RowState == System.Data.DataRowState.Deleted)
                             {
-                                int id = int.Parse(dr["ID"].ToString());
+                                int id = int.Parse(dr["ID", ver].ToString());
                                 boo = IdusBranchTubeTieHelper.Delete(id);
                             }
                         }
