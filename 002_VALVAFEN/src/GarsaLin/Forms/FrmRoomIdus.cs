@@ -151,8 +151,9 @@ namespace GarsaLin.Forms
                     // or room rebinds the grid first, so pending changes always belong to the pair
                     // on screen.
                     int areaID = VALVAFEN.Common.Utiltity.ConvertInt(areaid); int roomId = VALVAFEN.Common.Utiltity.ConvertInt(RoomID);
-                    int IndoorSerialId = VALVAFEN.Common.Utiltity.ConvertInt(item["IndoorSerialId"].ToString());
-                    int sort = VALVAFEN.Common.Utiltity.ConvertInt(item["DisPlay"]);
+                    DataRowVersion version = item.RowState == DataRowState.Deleted ? DataRowVersion.Original : DataRowVersion.Current;
+                    int IndoorSerialId = VALVAFEN.Common.Utiltity.ConvertInt(item["IndoorSerialId", version].ToString());
+                    int sort = VALVAFEN.Common.Utiltity.ConvertInt(item["DisPlay", version]);
                     if (item.RowState == DataRowState.Added)
                     {
                         boolean = IdusRecommendHelper.Add(areaID, roomId, IndoorSerialId, (short)sort);
@@ -163,7 +164,7 @@ namespace GarsaLin.Forms
                     }
                     else if (item.RowState == DataRowState.Deleted)
                     {
-                        int id = int.Parse(item["ID"].ToString());
+                        int id = int.Parse(item["ID", DataRowVersion.Original].ToString());
                         boolean = IdusRecommendHelper.Delete(id);
                     }
                 }
