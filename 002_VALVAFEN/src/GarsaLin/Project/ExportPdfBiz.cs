@@ -40,17 +40,16 @@ namespace GarsaLin.Project
             {
                 try
                 {
-                    // Any of these early returns ends the whole loop, not just the current floor.
-                    // The floors after it get no file, and the caller receives the number of files
-                    // written so far.
+                    // Any of these early exits skips only the current floor; the floors after it
+                    // are still exported.
                     if (project == null || floor == null)
                     {
-                        return success.ToString();
+                        continue;
                     }
 
                     if (floor.ViewODUSList.Count == 0)
                     {
-                        return success.ToString();
+                        continue;
                     }
 
                     // Later sections read ViewODUSList[0] and its selected model row without
@@ -58,7 +57,7 @@ namespace GarsaLin.Project
                     // those reads from indexing into an empty list.
                     if (floor.ViewODUSList[0].SelectedModelItem.Rows.Count == 0)
                     {
-                        return success.ToString();
+                        continue;
                     }
 
                     string path = strFolder ?? System.AppDomain.CurrentDomain.BaseDirectory + "My Projects\\";
@@ -1058,8 +1057,8 @@ namespace GarsaLin.Project
                     string totalLength = "";
                     string TransLength = "-";
                     // totalLength actually holds the converted high-pressure gas size, and the
-                    // fourth column shows it. The column headers read liquid, high gas, low gas,
-                    // but the cells are filled as liquid, low gas, high gas.
+                    // third column shows it. The cells follow the column headers: liquid, high
+                    // gas, low gas.
                     if (row["GasHigh"].ToString() != "")
                     {
                         totalLength = row["GasHigh"].ToOutputUnit(UnitCode.DimensionUnit).ToString();
@@ -1077,9 +1076,9 @@ namespace GarsaLin.Project
                         TransLength = "-";
                     }
                     Table2.AddCell(NewPdfPCell(row["Location"].ToString(), fontText, Element.ALIGN_LEFT, Element.ALIGN_CENTER, -1));
-                    Table2.AddCell(NewPdfPCell(row["Liquid"].ToString(), fontText, Element.ALIGN_LEFT, Element.ALIGN_CENTER, -1));
-                    Table2.AddCell(NewPdfPCell(row["GasLow"].ToString(), fontText, Element.ALIGN_LEFT, Element.ALIGN_CENTER, -1));
+                    Table2.AddCell(NewPdfPCell(row["Liquid"].ToString() == "" ? "" : row["Liquid"].ToOutputUnit(UnitCode.DimensionUnit).ToString(), fontText, Element.ALIGN_LEFT, Element.ALIGN_CENTER, -1));
                     Table2.AddCell(NewPdfPCell(totalLength, fontText, Element.ALIGN_LEFT, Element.ALIGN_CENTER, -1));
+                    Table2.AddCell(NewPdfPCell(row["GasLow"].ToString() == "" ? "" : row["GasLow"].ToOutputUnit(UnitCode.DimensionUnit).ToString(), fontText, Element.ALIGN_LEFT, Element.ALIGN_CENTER, -1));
                     // The oil balance column is always left empty.
                     Table2.AddCell(NewPdfPCell("", fontText, Element.ALIGN_LEFT, Element.ALIGN_CENTER, -1));
                     Table2.AddCell(NewPdfPCell(TransLength, fontText, Element.ALIGN_LEFT, Element.ALIGN_CENTER, -1));
