@@ -120,7 +120,7 @@ namespace GarsaLin.Project
                 WriteDiagramPage(m_Docx, project, floor);
 
                 //保存文件
-                using (FileStream fs = File.OpenWrite(fileName))
+                using (FileStream fs = File.Create(fileName))
                 {
                     m_Docx.Write(fs);
                 }
@@ -784,12 +784,12 @@ namespace GarsaLin.Project
 
                     if (dODU_BurthenC > 0)
                     {
-                        strPuC = dODU_BurthenC.ToString();
+                        strCap_C = dODU_BurthenC.ToString();
                     }
 
                     if (dODU_BurthenH > 0)
                     {
-                        strPuH = dODU_BurthenH.ToString();
+                        strCap_H = dODU_BurthenH.ToString();
                     }
                 }
 
@@ -1082,8 +1082,8 @@ namespace GarsaLin.Project
 
                     SetTableCellText(piping, row, 0, dr_1["Location"].ToString(), iFontSizeNormal, false, AlignType.Left);
                     SetTableCellText(piping, row, 1, dr_1["Liquid"].ToString(), iFontSizeNormal, false, AlignType.Center);
-                    SetTableCellText(piping, row, 2, dr_1["GasLow"].ToString(), iFontSizeNormal, false, AlignType.Center);
-                    SetTableCellText(piping, row, 3, gasHigh, iFontSizeNormal, false, AlignType.Center);
+                    SetTableCellText(piping, row, 2, gasHigh, iFontSizeNormal, false, AlignType.Center);
+                    SetTableCellText(piping, row, 3, dr_1["GasLow"].ToString(), iFontSizeNormal, false, AlignType.Center);
                     SetTableCellText(piping, row, 4, "", iFontSizeNormal, false, AlignType.Center);
                     SetTableCellText(piping, row, 5, totalLength, iFontSizeNormal, false, AlignType.Center);
                     SetTableCellText(piping, row, 6, dr_1["NElbows"].ToString(), iFontSizeNormal, false, AlignType.Center);
@@ -1220,7 +1220,7 @@ namespace GarsaLin.Project
                 // 120 − 35 = 85.
                 double IDU_OfIDU_MaxLength = floor.PipingMaxActualLength.ToOutputUnit(UnitCode.LengthUnit) - m_FirstLength;
                 double IDU_OfIDU_MinLength = floor.PipingMaxActualLength.ToOutputUnit(UnitCode.LengthUnit) - dMinTotalPipingLength.ToOutputUnit(UnitCode.LengthUnit);
-                double IDU_OfIDU_MinLengthX = dMinTotalPipingLength;
+                double IDU_OfIDU_MinLengthX = dMinTotalPipingLength.ToOutputUnit(UnitCode.LengthUnit);
 
                 double UpDownDiff_Max = FloorCalculator.GetMaxFallHeight(floor).ToOutputUnit(UnitCode.LengthUnit);
                 double UpDownDiff_Min = FloorCalculator.GetMinFallHeight(floor).ToOutputUnit(UnitCode.LengthUnit);
@@ -1536,7 +1536,7 @@ namespace GarsaLin.Project
                 // cell stays empty.
                 if (floor.MainPlineCount != null)
                 {
-                    strPLine = floor.MainPlineCount.ToOutputUnit(UnitCode.DimensionUnit) + "*" + floor.MainPlineDia.ToOutputUnit(UnitCode.DimensionUnit);
+                    strPLine = floor.MainPlineCount + "*" + floor.MainPlineDia.ToOutputUnit(UnitCode.DimensionUnit);
                 }
                 SetTableCellText(oduElectric_2, 1, 1, strComponents, iFontSizeNormal, false, AlignType.Left);
                 SetTableCellText(oduElectric_2, 1, 2, strPLine, iFontSizeNormal, false, AlignType.Left);
@@ -1874,7 +1874,7 @@ namespace GarsaLin.Project
                 else
                 {
                     //宽度大于最大宽度
-                    r1.AddPicture(fs, paragraphType, strPicName, 5040000, 5040000);
+                    r1.AddPicture(fs, paragraphType, strPicName, 5040000, (int)(5040000 * tmp_Diff));
                 }
             }
             else
@@ -1885,8 +1885,8 @@ namespace GarsaLin.Project
                     double dD_H = 850d / m_Img.Height;
                     // Here the height alone is too large, so both sides are scaled by 850/height.
                     // For example, a 400×1700 image gives dD_H = 0.5 and is inserted as 2000000 ×
-                    // 4320000 EMU.
-                    r1.AddPicture(fs, paragraphType, strPicName, (int)(m_Img.Width * 10000 * dD_H), (int)(8640000 * dD_H));
+                    // 8500000 EMU.
+                    r1.AddPicture(fs, paragraphType, strPicName, (int)(m_Img.Width * 10000 * dD_H), (int)(m_Img.Height * 10000 * dD_H));
                 }
                 else
                 {
@@ -1898,6 +1898,7 @@ namespace GarsaLin.Project
             // The stream stays open until after AddPicture, because the picture data is read from
             // it during that call.
             fs.Close();
+            m_Img.Dispose();
         }
         #endregion
     }
