@@ -289,16 +289,15 @@ namespace VALVAFEN.ACSystem
                                     unit.ImgName = indoorSort.ImgName;
                                     unit.Generation = indoorSort.Generation;
                                     unit.Level = group.Level;
-                                    // The stacking index here is i, not the existing unit count,
-                                    // so when the room already holds units the new ones start
-                                    // again at the top slot. With gapY 12 and a unit length of 40,
-                                    // i = 0 sits 12 below the room origin and i = 1 sits 64 below
-                                    // it.
-                                    unit.Origin = new Point(currChooseRoom.Origin.X + 7, currChooseRoom.Origin.Y + gapY + (unit.Length + gapY) * i);
-                                    // After the last pass, lengthA is the height of the stack just
-                                    // placed. For example, 3 units of length 40 give 12 + 52 × 3 =
+                                    // The stacking index is the current unit count, so new units
+                                    // go below the ones already in the room. With gapY 12 and a
+                                    // unit length of 40, slot 0 sits 12 below the room origin and
+                                    // slot 1 sits 64 below it.
+                                    unit.Origin = new Point(currChooseRoom.Origin.X + 7, currChooseRoom.Origin.Y + gapY + (unit.Length + gapY) * currChooseRoom.IDACUnitList.Count);
+                                    // After the last pass, lengthA is the height of the whole
+                                    // stack. For example, 3 units of length 40 give 12 + 52 × 3 =
                                     // 168.
-                                    currChooseRoom.lengthA = gapY + (unit.Length + gapY) * (i + 1); //房间的动态长度
+                                    currChooseRoom.lengthA = gapY + (unit.Length + gapY) * (currChooseRoom.IDACUnitList.Count + 1); //房间的动态长度
                                     unit.IsWindIDUS = indoorSort.Serial == "NewWind" ? true : false;
                                     GetDistanceToWall(unit, currChooseRoom);
                                     unit.floorNum = currChooseRoom.FloorNum;
@@ -447,8 +446,8 @@ namespace VALVAFEN.ACSystem
                                     unit.ImgName = indoorSort.ImgName;
                                     unit.Generation = indoorSort.Generation;
                                     unit.Level = group.Level;
-                                    unit.Origin = new Point(currChooseRoom.Origin.X + 7, currChooseRoom.Origin.Y + gapY + (unit.Length + gapY) * i);
-                                    currChooseRoom.lengthA = gapY + (unit.Length + gapY) * (i + 1); //房间的动态长度
+                                    unit.Origin = new Point(currChooseRoom.Origin.X + 7, currChooseRoom.Origin.Y + gapY + (unit.Length + gapY) * currChooseRoom.IDACUnitList.Count);
+                                    currChooseRoom.lengthA = gapY + (unit.Length + gapY) * (currChooseRoom.IDACUnitList.Count + 1); //房间的动态长度
                                     unit.IsWindIDUS = indoorSort.Serial == "NewWind" ? true : false;
                                     GetDistanceToWall(unit, currChooseRoom);
                                     unit.floorNum = currChooseRoom.FloorNum;
