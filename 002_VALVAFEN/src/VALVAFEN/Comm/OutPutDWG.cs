@@ -293,12 +293,11 @@ namespace VALVAFEN.Comm
                     {
                         Point beginpoint = new Point();
                         Point endpoint = new Point();
-                        // Each child of the system gets a drop from just under the ODUs at x=200.
-                        // Two children of the same kind would share a start point, and Add would
-                        // throw.
-                        beginpoint.X = x;
+                        // Each child of the system gets a drop from just under the ODUs at its own
+                        // column, x plus the current addX, so each start point is distinct.
+                        beginpoint.X = x + addX;
                         beginpoint.Y = y-10;
-                        endpoint.X = x;
+                        endpoint.X = x + addX;
                         endpoint.Y = beginpoint.Y - 95;
                         connectpoint.Add(beginpoint, endpoint);
                         
@@ -309,9 +308,9 @@ namespace VALVAFEN.Comm
                     {
                         Point beginpoint = new Point();
                         Point endpoint = new Point();
-                        beginpoint.X = x;
+                        beginpoint.X = x + addX;
                         beginpoint.Y = y - 10;
-                        endpoint.X = x;
+                        endpoint.X = x + addX;
                         endpoint.Y = beginpoint.Y - 145;
                         connectpoint.Add(beginpoint, endpoint);
                         modeconvert = item2 as ModeConvertUnit;
@@ -321,9 +320,9 @@ namespace VALVAFEN.Comm
                     {
                         Point beginpoint = new Point();
                         Point endpoint = new Point();
-                        beginpoint.X = x;
+                        beginpoint.X = x + addX;
                         beginpoint.Y = y - 10;
-                        endpoint.X = x;
+                        endpoint.X = x + addX;
                         endpoint.Y = beginpoint.Y - 90;
                         connectpoint.Add(beginpoint, endpoint);
                         idus = item2 as IDACUnit;
