@@ -215,7 +215,11 @@ namespace VALVAFEN.Common
                 if (bt == null)
                     return null;
                 MemoryStream ms = new MemoryStream(bt);
-                Image photo = Image.FromStream(ms);
+                Image photo;
+                using (Image source = Image.FromStream(ms))
+                {
+                    photo = new Bitmap(source);
+                }
                 ms.Dispose();
                 return photo;
             }
@@ -236,6 +240,8 @@ namespace VALVAFEN.Common
             {
                 if (bt == null)
                     return null;
+                if (bt is byte[])
+                    return ReturnPhoto((byte[])bt);
                 MemoryStream ms = new MemoryStream();
                 IFormatter iFormatter = new BinaryFormatter();
                 iFormatter.Serialize(ms, bt);
