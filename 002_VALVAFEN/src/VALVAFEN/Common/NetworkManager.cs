@@ -143,7 +143,8 @@ namespace VALVAFEN.Common
                 // The timeout is 2000 ms, so on a dead network this call can block the calling
                 // thread for about 2 s.
                 request.Timeout = 2000;
-                Stream stream1 = request.GetResponse().GetResponseStream();
+                using (WebResponse response = request.GetResponse())
+                using (Stream stream1 = response.GetResponseStream())
                 if (stream1 != null)
                 {
                     Logger.Write("检测外网连接,isLink(" + checkUri + ").true");
