@@ -870,24 +870,24 @@ namespace VALVAFEN.Common
                         }
                         if (odacCount > 0)
                         {
-                            int[] odacIDs = DranoRen.ServiceFacade.ServiceBase.Face.SearchOutdoorACs(odacCount, 0, floorID, projectID);
+                            int[] odacIDs = DranoRen.ServiceFacade.ServiceBase.Face.SearchOutdoorACs(odacCount, ID, floorID, projectID);
                             if (odacIDs != null)
                             {
                                 for (int i = 0; i < odacIDs.Length; i++)
                                 {
-                                    ODACUnit odac = DownloadOneOutdoorAC(odacIDs[i], 0, floorID, projectID, withACs);
+                                    ODACUnit odac = DownloadOneOutdoorAC(odacIDs[i], ID, floorID, projectID, withACs);
                                     room.ODACUnitList.Add(odac);
                                 }
                             }
                         }
                         if (branchCount > 0)
                         {
-                            int[] branchIDs = DranoRen.ServiceFacade.ServiceBase.Face.SearchBranchs(branchCount, 0, floorID, projectID);
+                            int[] branchIDs = DranoRen.ServiceFacade.ServiceBase.Face.SearchBranchs(branchCount, ID, floorID, projectID);
                             if (branchIDs != null)
                             {
                                 for (int i = 0; i < branchIDs.Length; i++)
                                 {
-                                    BranchUnit branch = DownloadOneBranch(branchIDs[i], 0, floorID, projectID, withACs);
+                                    BranchUnit branch = DownloadOneBranch(branchIDs[i], ID, floorID, projectID, withACs);
                                     room.BranchUnitList.Add(branch);
                                 }
                             }
@@ -1331,7 +1331,7 @@ namespace VALVAFEN.Common
             try
             {
                 IDACUnit idac = new IDACUnit();
-                idac.IDACUnitId = new Guid();
+                idac.IDACUnitId = Guid.NewGuid();
                 Dictionary<string, object> downloadIDAC = DranoRen.ServiceFacade.ServiceBase.Face.DownloadOneIndoorAC(ID);
                 if (downloadIDAC != null)
                 {
@@ -1517,6 +1517,7 @@ namespace VALVAFEN.Common
                     wu.Num = (int)downloadWall["Num"];
                     wu.RoomNum = (int)downloadWall["RoomNum"];
                     Point wuOrigin = new Point((int)downloadWall["LocationX"], (int)downloadWall["LocationY"]);
+                    wu.Origin = wuOrigin;
                     wu.WallHeight = (int)downloadWall["Height"];
                     wu.Length = (int)downloadWall["Length"];
                     wu.Thickness = (int)downloadWall["Thickness"];
@@ -1648,6 +1649,7 @@ namespace VALVAFEN.Common
                 {
                     #region Assignment
                     Point duOrigin = new Point((int)downloadDoor["LocationX"], (int)downloadDoor["LocationY"]);
+                    du.Origin = duOrigin;
                     du.Width = (int)downloadDoor["Width"];
                     du.Lenght = (int)downloadDoor["Length"];
                     du.Thickness = (int)downloadDoor["Thickness"];
@@ -1730,6 +1732,7 @@ namespace VALVAFEN.Common
                     wu.Num = (int)downloadWindow["Num"];
                     wu.OWallNum = (int)downloadWindow["OutWallNum"];
                     Point wuOrigin = new Point((int)downloadWindow["LocationX"], (int)downloadWindow["LocationY"]);
+                    wu.Origin = wuOrigin;
                     switch ((int)downloadWindow["Direction"])
                     {
                         case 0:
