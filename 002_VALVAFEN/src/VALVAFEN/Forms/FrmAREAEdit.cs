@@ -68,9 +68,9 @@ namespace VALVAFEN.Forms
             else
                 id = Utiltity.ConvertInt(cmb_Area.SelectedValue);
             SeriesTableAdapter stb = new SeriesTableAdapter();
-            // The lookup is by Area_ID, while the combo's ValueMember is "ID". The two must hold
-            // the same value for the saved row to match the displayed one.
-            areaRow=AreaHelper.GetAreaList().Find(p=>p.Area_ID==id);
+            // The lookup is by ID, matching the combo's ValueMember, so the saved row is the
+            // displayed one.
+            areaRow=AreaHelper.GetAreaList().Find(p=>p.ID==id);
             // An unknown area leaves every checkbox unticked, and Save then does nothing.
             if (areaRow == null)
                 return;
@@ -225,7 +225,7 @@ namespace VALVAFEN.Forms
 
         private void cmb_Area_SelectedIndexChanged(object sender, EventArgs e)
         {
-            int id = Utiltity.ConvertInt(cmb_Area.SelectedValue);
+            int id = cmb_Area.SelectedValue is db5DataSet.areaRow ? (cmb_Area.SelectedValue as db5DataSet.areaRow).ID : Utiltity.ConvertInt(cmb_Area.SelectedValue);
             db5DataSet.areaRow areaRowInfo = AreaHelper.GetAreaInfoByID(id);
             if (areaRowInfo != null)
             {
