@@ -134,6 +134,10 @@ namespace VALVAFEN.Forms
             // SelectedItem is a CentralControlRow because the model list's DataSource is a list of
             // those rows.
             AlteVan.db5DataSet.CentralControlRow row = cbosolutionModel.SelectedItem as AlteVan.db5DataSet.CentralControlRow;
+            if (row == null)
+            {
+                return;
+            }
             if (VALVAFEN.Comm.Localization.Lang == "lang-zh")
             {
                 txt_Remark.Text = row.RemarkCN;
