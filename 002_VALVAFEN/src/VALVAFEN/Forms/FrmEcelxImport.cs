@@ -158,9 +158,8 @@ namespace VALVAFEN.Forms
                     }
                     else
                     {
-                        // The last sheet column is never read; only columns 1 to Count-2 are
-                        // treated as pipe lengths.
-                        for (int j = 1; j < dt.Columns.Count - 1; j++)
+                        // Every sheet column after the first is treated as a pipe length.
+                        for (int j = 1; j < dt.Columns.Count; j++)
                         {
                             DataRow dr = dtable.NewRow();
                             dr["FallHeight"] = dt.Rows[i][0];
