@@ -84,6 +84,11 @@ namespace VALVAFEN.Forms
         /// </summary>
         private string strBranchSortName = "Y";
 
+        /// <summary>
+        /// 楼层清单是否已初始化
+        /// </summary>
+        private bool floorListInited = false;
+
         #endregion
 
         /// <summary>
@@ -205,9 +210,15 @@ namespace VALVAFEN.Forms
 
                     RoomListkdgView.Rows[dgvRowID - 1].Cells[4].Value = AIdacTypekcbx.Text;
 
-                    // IDACNum starts at 1. System number, kind and series are left empty on an
-                    // added row.
+                    // IDACNum and the system number start at 1. Kind and series are left blank on
+                    // an added row, as on the default rooms.
                     RoomListkdgView.Rows[dgvRowID - 1].Cells[5].Value = 1;
+
+                    RoomListkdgView.Rows[dgvRowID - 1].Cells[6].Value = 1;
+
+                    RoomListkdgView.Rows[dgvRowID - 1].Cells[7].Value = "";
+
+                    RoomListkdgView.Rows[dgvRowID - 1].Cells[8].Value = "";
                 }
 
             }
@@ -735,17 +746,16 @@ namespace VALVAFEN.Forms
                                 {
                                     for (int k = 0; k < num; k++)
                                     {
-                                        GetFloorBranchInfo(branchInfo, floor);
+                                        if (GetFloorBranchInfo(branchInfo, floor))
+                                        {
+                                            // The model is written onto the last entry of
+                                            // BranchUnitList, which is the branch
+                                            // GetFloorBranchInfo has just appended. If the lookup
+                                            // finds no branch, nothing is written.
+                                            BranchUnit branch = floor.BranchUnitList[floor.BranchUnitList.Count - 1];
 
-                                        // The model is written onto the last entry of
-                                        // BranchUnitList, which is taken to be the branch
-                                        // GetFloorBranchInfo has just appended. If that call
-                                        // appends nothing, this overwrites whatever branch happens
-                                        // to be last. If the list is empty, the index is -1 and
-                                        // the exception is caught below.
-                                        BranchUnit branch = floor.BranchUnitList[floor.BranchUnitList.Count - 1];
-
-                                        branch.Model = keyValue.Key.Model;
+                                            branch.Model = keyValue.Key.Model;
+                                        }
                                     }
                                 }
                             }
@@ -1090,8 +1100,12 @@ namespace VALVAFEN.Forms
         {
             try
             {
-                //切换系统时先初始化每个楼层清单列表
-                InitFloorList();
+                //首次显示时初始化每个楼层清单列表
+                if (!floorListInited)
+                {
+                    InitFloorList();
+                    floorListInited = true;
+                }
 
                 //这个Table存放着当前楼层的清单
                 foreach (KeyValuePair<string, DataTable> keyValue in projectInfoTable)
@@ -1302,7 +1316,7 @@ namespace VALVAFEN.Forms
         {
             try
             {
-                // Every time the floor changes, every floor's table is rebuilt from the project
+                // The first time a floor is shown, every floor's table is built from the project
                 // data. A floor with rooms is rebuilt from its rooms if it already has a table,
                 // and otherwise gets the five defaults. A floor without rooms always gets the five
                 // defaults, even if a table saved earlier in projectInfoTable exists.
