@@ -113,10 +113,9 @@ namespace VALVAFEN.Forms
                             _s = ServiceFacade.ServiceBase.Face.ExitMyGroupOfUser(_s);
                             if (_s.bSign)
                             {
-                                // DeleteOpertion removes every row that is still ticked, not just
-                                // this item, so after the first success in a multi-row pass the
-                                // grid can already be missing rows the later calls are about.
-                                DeleteOpertion();
+                                // Only the row for this item is removed, so rows whose own call
+                                // fails stay in the grid.
+                                DeleteUserRow(item);
                                 MessageBox.Show(string.Format("已成功退出{0}分组!", item[0]), "提示");
                             } 
                             #endregion
@@ -135,7 +134,7 @@ namespace VALVAFEN.Forms
                             _s = ServiceFacade.ServiceBase.Face.ExitGroupOfUser(_s);
                             if (_s.bSign)
                             {
-                                DeleteOpertion();
+                                DeleteUserRow(item);
                                 MessageBox.Show(string.Format("已成功删除{0}组员!", item[0]), "提示");
                             }
                             #endregion
@@ -481,6 +480,20 @@ namespace VALVAFEN.Forms
             {
                 MessageBox.Show("删除行时出错.", "提示");
                 Logger.Write("FrmGroups分组界面上，删除一行时出错！DeleteOpertion()." + ex.ToString());
+            }
+        }
+
+        //删除与所选账号和角色对应的一行
+        private void DeleteUserRow(string[] user)
+        {
+            foreach (DataGridViewRow row in this.kdgvPeople.Rows)
+            {
+                if ((bool)row.Cells[0].Value && row.Cells[2].Value.ToString() == user[0]
+                    && (row.Cells[5].Value.ToString() == "组长") == (user[1] == "2"))
+                {
+                    this.kdgvPeople.Rows.Remove(row);
+                    return;
+                }
             }
         }
 
