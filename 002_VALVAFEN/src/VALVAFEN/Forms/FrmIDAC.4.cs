@@ -428,6 +428,19 @@ namespace VALVAFEN.Forms
             {
                 return;
             }
+            // 当前编辑的室内机移到首位，使其被保留
+            int editIndex = View_CurrChooseRoom.ListViewIDUS.IndexOf(view_IDUS);
+            if (editIndex > 0)
+            {
+                View_CurrChooseRoom.ListViewIDUS.RemoveAt(editIndex);
+                View_CurrChooseRoom.ListViewIDUS.Insert(0, view_IDUS);
+            }
+            IDACUnit editUnit = View_CurrChooseRoom.IDACUnitList.Find(o => o.Guid == view_IDUS.IN_Unit.Guid);
+            if (editUnit != null && View_CurrChooseRoom.IDACUnitList.IndexOf(editUnit) > 0)
+            {
+                View_CurrChooseRoom.IDACUnitList.Remove(editUnit);
+                View_CurrChooseRoom.IDACUnitList.Insert(0, editUnit);
+            }
             foreach (var idacUnit in View_CurrChooseRoom.IDACUnitList)
             {
                 // 非第一条连机管
@@ -459,8 +472,7 @@ namespace VALVAFEN.Forms
             View_CurrChooseRoom.IDACUnitList.RemoveRange(1, View_CurrChooseRoom.IDACUnitList.Count - 1);
             // 提示
             sbText.Append(Localization.GetShonMsg("21018"));
-            // The form switches to the first remaining unit and reloads, because the unit that was
-            // being edited may have been removed.
+            // The form switches to the remaining unit, which is the one being edited, and reloads.
             view_IDUS = View_CurrChooseRoom.ListViewIDUS[0];
             InitData();
         }
