@@ -104,7 +104,7 @@ namespace VALVAFEN.Forms
                     // CurrentRow is the row holding the current cell, which the grid has already
                     // moved to the clicked row by the time this handler runs.
                     DataGridViewRow dr = this.Templetkdgv.CurrentRow;
-                    if (dr == null)
+                    if (dr == null || e.RowIndex < 0 || e.ColumnIndex == 0)
 					
                         return;
                     
