@@ -277,7 +277,7 @@ namespace VALVAFEN.Forms
         //删除
         private void krybntDelete_Click(object sender, EventArgs e)
         {
-            if (dgvParams.SelectedRows.Count > 0)
+            if (dgvParams.SelectedVales.Count == 0)
             {
                 MessageBox.Show(Localization.GetShonMsg("1099"));
             }
