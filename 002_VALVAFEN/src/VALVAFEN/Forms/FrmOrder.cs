@@ -310,6 +310,7 @@ namespace VALVAFEN.Forms
                     return;
                 }
 
+                orderList = false;
                 foreach (string[] orderCurrent in orderLst)
                 {
                     ServiceData sd = new ServiceData();
