@@ -165,6 +165,10 @@ namespace VALVAFEN.Forms
 
         private void kbOk_Click(object sender, EventArgs e)
         {
+            if (cmb_seriName.SelectedValue == null)
+            {
+                return;
+            }
             // A failed save only shows a message and does not stop the dialog from returning OK.
             WriteConfig();
             if (rad_idus.Checked == true)
