@@ -233,7 +233,10 @@ namespace VALVAFEN.Forms
                     {
                         strRest = item;
                     }
-                    strRest = strRest + "," + item;
+                    else
+                    {
+                        strRest = strRest + "," + item;
+                    }
                 }
                 return strRest;
             }
