@@ -205,11 +205,11 @@ namespace VALVAFEN.Forms
                     for (int i = 0; i < lstIdus.Count; i++)
                     {
                         List<IdacController> lstIdacController = lstIdus[i].IdacControllerList.Where(o => o.ControllerType == type).ToList();
-                        // When the unit already has exactly as many controllers of this type as
+                        // When the unit already has at least as many controllers of this type as
                         // names came back, they are overwritten by position. The first existing
                         // entry takes the first name, and so on. All of them are marked
-                        // non-standard.
-                        if (lstIdacController.Count == ControllerName.Length)
+                        // non-standard, and entries beyond the returned names are removed.
+                        if (lstIdacController.Count >= ControllerName.Length)
                         {
                             for (int ix = 0; ix < ControllerName.Length; ix++)
                             {
@@ -219,17 +219,22 @@ namespace VALVAFEN.Forms
                                 lstIdacController[ix].IsStandard = false;
 
                             }
+                            for (int ix = ControllerName.Length; ix < lstIdacController.Count; ix++)
+                            {
+                                lstIdus[i].IdacControllerList.Remove(lstIdacController[ix]);
+                            }
                         }
                         else if (lstIdacController == null || lstIdacController.Count == 0 || (lstIdacController.Count < ControllerName.Length))
                         {
                             for (int j = 0; j < ControllerName.Length; j++)
                             {
                                 
-                                if (lstIdacController.Count !=0 && lstIdacController[i].ControllerName == ControllerName[j])
+                                IdacController existing = lstIdacController.Find(o => o.ControllerName == ControllerName[j]);
+                                if (existing != null)
                                 {
-                                    lstIdacController[i].ControllerName = ControllerName[j];
-                                    lstIdacController[i].Quantity = Utiltity.ConvertInt(Num[j]);
-                                    lstIdacController[i].IsStandard = false;
+                                    existing.ControllerName = ControllerName[j];
+                                    existing.Quantity = Utiltity.ConvertInt(Num[j]);
+                                    existing.IsStandard = false;
                                 }
                                 else 
                                 {
@@ -526,7 +531,7 @@ namespace VALVAFEN.Forms
                      lstIdacctroll.Where(o => o.ControllerType == 3).ToList()[0] : null;
 
                     // 获取集中控制的名字和数量
-                    List<GroupIdus> lstGroup = groupidlist != null && groupidlist.Where(o => o.SystemNum == model.IN_Unit.SystemNum).ToList().Count > 0 ? groupidlist.Where(o => o.SystemNum == model.IN_Unit.SystemNum).ToList() : null;
+                    List<GroupIdus> lstGroup = groupidlist != null && groupidlist.Where(o => o.IdusId == model.IN_Unit.IDACUnitId).ToList().Count > 0 ? groupidlist.Where(o => o.IdusId == model.IN_Unit.IDACUnitId).ToList() : null;
 
 
 
@@ -541,9 +546,9 @@ namespace VALVAFEN.Forms
                         dr["IdusName"] = idrow.Name;
                         dr["IdusID"] = model.IN_Unit.IDACUnitId;
                         dr["SystemNum"] = model.IN_Unit.SystemNum;
-                        dr["Remote"] = (lstRemote != null) && lstRemote.ControllerName != string.Empty ? lstRemote.ControllerName + " x " + lstRemote.Quantity : string.Empty;
-                        dr["Linecontrol"] = (lstcontrol != null) && lstcontrol.ControllerName != string.Empty ? lstcontrol.ControllerName + " x " + lstcontrol.Quantity : string.Empty;
-                        dr["RomoteReciever"] = (lstReciver != null) && lstReciver.ControllerName != string.Empty ? lstReciver.ControllerName + " x " + lstReciver.Quantity : string.Empty;
+                        dr["Remote"] = string.Join(";", lstIdacctroll.Where(o => o.ControllerType == 1 && !string.IsNullOrEmpty(o.ControllerName)).Select(o => o.ControllerName + " x " + o.Quantity).ToArray());
+                        dr["Linecontrol"] = string.Join(";", lstIdacctroll.Where(o => o.ControllerType == 2 && !string.IsNullOrEmpty(o.ControllerName)).Select(o => o.ControllerName + " x " + o.Quantity).ToArray());
+                        dr["RomoteReciever"] = string.Join(";", lstIdacctroll.Where(o => o.ControllerType == 3 && !string.IsNullOrEmpty(o.ControllerName)).Select(o => o.ControllerName + " x " + o.Quantity).ToArray());
                         // Only the first matching group is shown, without the leading ';' used in
                         // the all-systems view.
                         dr["Control"] = (lstGroup != null) && lstGroup.Count > 0 ? lstGroup[0].GroupName + lstGroup[0].ControlModel : string.Empty;
