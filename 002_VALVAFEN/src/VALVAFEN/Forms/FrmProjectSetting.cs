@@ -77,6 +77,14 @@ namespace VALVAFEN.Forms
                 // selections of existing indoor units must be cleared.
                 iHeatingCool = currProject.HeatingCool;
 
+                // These keep the indoor design values the project had when the dialog opened.
+                // At Finish, btnOk_Click compares against these values to see which
+                // project-wide conditions changed and must be pushed down to rooms.
+                dTmpInDBT_C = currProject.InDBT_C;
+                dTmpInWBT_C = currProject.InWBT_C;
+                dTmpRelativeHumidity_C = currProject.RelativeHumidity_C;
+                dTmpInDBT_H = currProject.InDBT_H;
+
                 IsNew = isNew;
                 frmMain = frm;
 
@@ -421,14 +429,6 @@ namespace VALVAFEN.Forms
                     project.HeatingCool = 2;
                 }
 
-                // These keep the indoor design values as they were before this page's input
-                // overwrites them. At Finish, btnOk_Click compares against these values to see
-                // which project-wide conditions changed and must be pushed down to rooms.
-                dTmpInDBT_C = project.InDBT_C;
-                dTmpInWBT_C = project.InWBT_C;
-                dTmpRelativeHumidity_C = project.RelativeHumidity_C;
-                dTmpInDBT_H = project.InDBT_H;
-
                 // Controls show values in the user's temperature unit; ToInputUnit converts them
                 // back to the unit stored in the project. Relative humidity is a plain percentage
                 // and is not converted.
@@ -480,7 +480,7 @@ namespace VALVAFEN.Forms
                 DataRow dr;
                 // The selected series row provides the supply frequency shown in the summary as
                 // "<Freq>Hz".
-                dr = (this.cbMainSeries.SelectedItem as DataRowView).Row;
+                dr = (this.cbMainSeries.SelectedItem is DataRowView) ? (this.cbMainSeries.SelectedItem as DataRowView).Row : null;
                 if (dr != null)
                 {
                     project.Frequency = dr["Freq"].ToString();
@@ -751,7 +751,7 @@ namespace VALVAFEN.Forms
             int floorNum = 1;
             if (this.project == null) this.project = new ProjectInfo();
             DataRow dr;
-            dr = (this.cbMainSeries.SelectedItem as DataRowView).Row;
+            dr = (this.cbMainSeries.SelectedItem is DataRowView) ? (this.cbMainSeries.SelectedItem as DataRowView).Row : null;
             if (dr != null)
             {
                 project.Frequency = dr["Freq"].ToString();
@@ -1044,7 +1044,7 @@ namespace VALVAFEN.Forms
             else
             {
                 #region 在进入壁挂位置布置界面此处需要给室内机冠名制冷制热工况
-                // For each project-wide condition that differs from its value at page 3 entry,
+                // For each project-wide condition that differs from its value when the dialog opened,
                 // rooms that did not set their own value take the new one. Rooms flagged as
                 // changed keep their own value.
                 bool tfInDBT_C = (dTmpInDBT_C == project.InDBT_C) ? false : true;
