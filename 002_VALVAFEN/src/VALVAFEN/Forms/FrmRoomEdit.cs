@@ -78,9 +78,10 @@ namespace VALVAFEN.Forms
         private bool SaveData(bool tfDelete)
         {
             bool reValue = true;
-            // RefreshEdit pushes the cell that is still being edited into the bound row, so its
+            // EndEdit pushes the cell that is still being edited into the bound row, so its
             // value is included in the checks and in GetChanges.
-            dgvRooms.RefreshEdit();
+            dgvRooms.EndEdit();
+            dgvRooms.BindingContext[dgvRooms.DataSource].EndCurrentEdit();
 
             bool blnJudge = true;
 
@@ -109,6 +110,15 @@ namespace VALVAFEN.Forms
             if (blnJudge)
             {
                 DataTable changedDt = dt_Source.GetChanges();
+                List<DataRow> changedRows = new List<DataRow>();
+                List<DataRow> failedRows = new List<DataRow>();
+                foreach (DataRow sr in dt_Source.Rows)
+                {
+                    if (sr.RowState != DataRowState.Unchanged)
+                    {
+                        changedRows.Add(sr);
+                    }
+                }
                 if (changedDt != null)
                 {
                     foreach (DataRow dr in changedDt.Rows)
@@ -125,6 +135,7 @@ namespace VALVAFEN.Forms
                             {
                                 MessageBox.Show(Localization.GetShonMsg("18000"));
                                 reValue = false;
+                                failedRows.Add(changedRows[changedDt.Rows.IndexOf(dr)]);
                             }
                         }
                         else
@@ -141,6 +152,7 @@ namespace VALVAFEN.Forms
                                     {
                                         MessageBox.Show(Localization.GetShonMsg("18000"));
                                         reValue = false;
+                                        failedRows.Add(changedRows[changedDt.Rows.IndexOf(dr)]);
                                     }
                                 }
                             }
@@ -151,14 +163,21 @@ namespace VALVAFEN.Forms
                                 {
                                     MessageBox.Show(Localization.GetShonMsg("18000"));
                                     reValue = false;
+                                    failedRows.Add(changedRows[changedDt.Rows.IndexOf(dr)]);
                                 }
                             }
                         }
                     }
                 }
-                // This accepts every change even when some AddRoom or UpdateRoom calls failed, so
-                // rows that failed are not sent again on the next save.
-                dt_Source.AcceptChanges();
+                // Only rows whose AddRoom or UpdateRoom call did not fail are accepted, so rows
+                // that failed are sent again on the next save.
+                foreach (DataRow sr in changedRows)
+                {
+                    if (!failedRows.Contains(sr))
+                    {
+                        sr.AcceptChanges();
+                    }
+                }
             }
             else
             {
@@ -282,7 +301,7 @@ namespace VALVAFEN.Forms
                     throw;
                 }
 
-                for (int i = 0; i < dt.Rows.Count - 1; i++)
+                for (int i = 0; i < dt.Rows.Count; i++)
                 {
                     if (dt.Rows[i]["RoomId"].ToString() == string.Empty)
                     {
@@ -349,11 +368,12 @@ namespace VALVAFEN.Forms
                     // A null result from NPOIHelper.Import stops the import quietly with no
                     // message.
                     if (dtOld == null) { return; }
-                    // The grid is reloaded only when every row imported successfully. After a
-                    // partial failure the grid still shows the list from before the import.
-                    if (ImportToDB(dtOld))
+                    // The grid is reloaded after the import; the success message is shown only
+                    // when every row imported successfully.
+                    bool imported = ImportToDB(dtOld);
+                    BindData();
+                    if (imported)
                     {
-                        BindData();
                         MessageBox.Show(Localization.GetShonMsg("18003"));
                     }
 
@@ -421,9 +441,9 @@ namespace VALVAFEN.Forms
                     this.DialogResult = DialogResult.OK;
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
             }
         }
 
