@@ -103,13 +103,19 @@ namespace VALVAFEN.Forms
             }
             else
             {
-                // Both Int32.Parse calls throw FormatException if either text is not an integer.
+                int roomId;
+                if (!Int32.TryParse(txtRoomId.Text.Trim(), out roomId))
+                {
+                    MessageBox.Show(Localization.GetShonMsg("16003"));
+                    return;
+                }
+                // Int32.Parse throws FormatException if label1 text is not an integer.
                 ret = RoomHelper.AddRoom(txtRoomType.Text,
                                      this.txtCoolLoad.Text,
                                      this.txtWindLoad.Text,
                                      this.txt_HeatLoad.Text,
                                      this.txtComment.Text,
-                                     Int32.Parse(txtRoomId.Text.Trim()), Int32.Parse(label1.Text));
+                                     roomId, Int32.Parse(label1.Text));
             }
            
 
