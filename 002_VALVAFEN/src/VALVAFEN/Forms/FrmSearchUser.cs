@@ -79,8 +79,8 @@ namespace VALVAFEN.Forms
                     MessageBox.Show(Localization.GetShonMsg("15002"), Localization.GetShonMsg("2000"));
                     return;
                 }
-                // sucess is overwritten on every pass, so the message shown afterwards reflects
-                // only the last selected user, and UserName holds only the most recent failure.
+                // sucess keeps the worst outcome across all passes, so the message shown afterwards
+                // reports any failure, and UserName holds only the most recent failure.
                 foreach (string[] user in checkedUserName)
                 {
                     //get peopleName
@@ -106,11 +106,11 @@ namespace VALVAFEN.Forms
                     // a failure for that user.
                     if (newdata.nData > 0)
                     {
-                        sucess = 1;//success 
+                        sucess = Math.Max(sucess, 1);//success 
                     }
                     else if (newdata.nData == -1)
                     {
-                        sucess = 2;//have
+                        sucess = Math.Max(sucess, 2);//have
                     }
                     else
                     {
