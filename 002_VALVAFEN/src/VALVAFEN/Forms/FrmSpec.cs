@@ -119,7 +119,8 @@ namespace VALVAFEN.Forms
                 {
                     // The first row of the selection table is the chosen indoor model. The lookup
                     // uses the Chinese name for China projects and the plain name otherwise.
-                    selectrow = (Idus.SelectedModelItem as System.Data.DataTable).Rows[0] as db5DataSet.idusRow;//选中的室内机
+                    selectrow = Idus.GetSelectModelItem();//选中的室内机
+                    if (selectrow == null) continue;
                     model = currproject.IsChina ? selectrow.NameCN : selectrow.Name;
                     info = IDUSHelper.GetIDUSByName(model, currproject.IsHeatPump.ConvertDouble(), currproject.Frequency.ConvertDouble());//匹配型号
                     // Models that cannot be matched for this heat-pump and frequency setting are
@@ -257,10 +258,12 @@ namespace VALVAFEN.Forms
                 if (!currproject.IsMetric)
                 {
                     // Imperial mode rescales mm² by 0.00155 in² per mm², e.g. 2.5 mm² × 0.00155 =
-                    // 0.003875 in². Only the first recommended row is scaled; any further rows
-                    // keep their mm² values while sitting under the imperial columns.
-                    capacityInfo[0].ConductingSectional = System.Convert.ToDouble(capacityInfo[0].ConductingSectional * 0.00155);
-                    capacityInfo[0].GroundSectional = System.Convert.ToDouble(capacityInfo[0].GroundSectional * 0.00155);
+                    // 0.003875 in². Every recommended row is scaled.
+                    foreach (db5DataSet.IdusCapacityRow cap in capacityInfo)
+                    {
+                        cap.ConductingSectional = System.Convert.ToDouble(cap.ConductingSectional * 0.00155);
+                        cap.GroundSectional = System.Convert.ToDouble(cap.GroundSectional * 0.00155);
+                    }
                     
                 }
                 IdusCapacityList.AddRange(capacityInfo);
@@ -276,8 +279,16 @@ namespace VALVAFEN.Forms
         {
             // Save runs before the dialog result is set, so callers see OK only after every floor
             // has been written.
-            Save();
-            DialogResult = DialogResult.OK;
+            try
+            {
+                Save();
+                DialogResult = DialogResult.OK;
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(VALVAFEN.Comm.Localization.GetShonMsg("5004"), VALVAFEN.Comm.Localization.GetShonMsg("2000"));
+                Logger.Write("FrmSpec类中保存主电源出错,kbOK_Click()." + ex.ToString());
+            }
         }
 
         /// <summary>
@@ -290,10 +301,11 @@ namespace VALVAFEN.Forms
                 List<Floor> FloorList = View_Common.GetAllFloor();
                 foreach (Floor Info in FloorList)
                 {
-                    // Setting SelectedItem raises SelectedValueChanged. When the indoor tab is
-                    // active, that rebinds dgvRoomsIdusAll for this floor, so CurrentRow below
-                    // reads this floor's recommendation. Keep the selection step before the reads.
+                    // Setting SelectedItem raises SelectedValueChanged. dgvRoomsIdusAll is then
+                    // rebound for this floor, so CurrentRow below reads this floor's
+                    // recommendation. Keep the selection step before the reads.
                     cboProject.SelectedItem = Info;
+                    BindIdusAllData();
                     Floor Froom = cboProject.SelectedItem as Floor;
                     if (dgvRoomsIdusAll != null && dgvRoomsIdusAll.RowCount > 0)
                     {
@@ -325,6 +337,7 @@ namespace VALVAFEN.Forms
             }
             catch (Exception)
             { 
+                throw;
             }
         }
 
