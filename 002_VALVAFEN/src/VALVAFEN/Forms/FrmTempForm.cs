@@ -356,8 +356,8 @@ namespace VALVAFEN.Forms
 
                 else//父节点
                 {
-                    // For a floor node, its checked units are added. Unlike the unit branch,
-                    // ControlModel is not copied here.
+                    // For a floor node, its checked units are added. As in the unit branch,
+                    // ControlModel is copied here.
                     foreach (var item in treeIdus.SelectedNode.Nodes)
                     {
                         addtn = (TreeNode)item;
@@ -371,6 +371,7 @@ namespace VALVAFEN.Forms
                                 groupidus.Id = Guid.NewGuid();
                                 groupidus.GroupId = ((Group)treeGroup.SelectedNode.Tag).Id;
                                 groupidus.GroupName = ((Group)treeGroup.SelectedNode.Tag).Control;
+                                groupidus.ControlModel = ((Group)treeGroup.SelectedNode.Tag).ControlModel;
 
                                 groupidus.IdusId = ((IDACUnit)addtn.Tag).IDACUnitId;
                                 groupidus.SystemNum = ((IDACUnit)addtn.Tag).SystemNum;
