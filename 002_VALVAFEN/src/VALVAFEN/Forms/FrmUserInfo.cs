@@ -47,6 +47,11 @@ namespace VALVAFEN.Forms
                             UserBase.User.Password = Pwdktbx.Text.ToString();
                             MessageBox.Show(Localization.GetShonMsg("11001"), Localization.GetShonMsg("2000"));
                         }
+                        else
+                        {
+                            MessageBox.Show(Localization.GetShonMsg("1036"), Localization.GetShonMsg("2000"));
+                            return;
+                        }
                     }    
                 }
 
@@ -72,8 +77,12 @@ namespace VALVAFEN.Forms
                     {
                         MessageBox.Show(Localization.GetShonMsg("11003"), Localization.GetShonMsg("2000"));
                     }
-                    // Set even when UpdateUserInfo returns false, so the caller sees OK without a
-                    // success message having been shown.
+                    else
+                    {
+                        MessageBox.Show(Localization.GetShonMsg("1036"), Localization.GetShonMsg("2000"));
+                        return;
+                    }
+                    // Set only after UpdateUserInfo reports success.
                     this.DialogResult = DialogResult.OK;
                 }
             }
@@ -81,7 +90,7 @@ namespace VALVAFEN.Forms
             {
                 // A missing service endpoint is reported to the user; any other exception is only
                 // logged and the dialog stays open.
-                MessageBox.Show(Localization.GetShonMsg("11003"));
+                MessageBox.Show(Localization.GetShonMsg("2014"), Localization.GetShonMsg("2000"));
                 VALVAFEN.Common.Logger.Write("FrmUserInfo类获取服务器数据出现异常."+e1.ToString());
             }
             catch (Exception e2)
