@@ -238,6 +238,10 @@ namespace VALVAFEN.Forms
                 {
                     foreach (DataRow row in dt.Rows)
                     {
+                        if (row.RowState == DataRowState.Deleted)
+                        {
+                            continue;
+                        }
                         int ID = Utiltity.ConvertInt(row["ID"].ToString());
                         string PressureID = row["IdusPressureId"].ToString();
                         int IdusPressureId = Utiltity.ConvertInt(row["IdusPressureId"].ToString());
@@ -253,8 +257,8 @@ namespace VALVAFEN.Forms
                         int CapacityMax = Utiltity.ConvertInt(row["CapacityMax"]);
                         string Desctiption = row["Desctiption"].ToString();
 
-                        // Deleted rows appear in GetChanges too but match neither branch, so they
-                        // are skipped; deletion goes through btndelete_Click instead.
+                        // Deleted rows appear in GetChanges too and are skipped at the top of the
+                        // loop; deletion goes through btndelete_Click instead.
                         if (row.RowState == DataRowState.Added)
                         {
                             if (!add(DisPlay, IndoorId, Model, DefaultPressure, Pressure_Optional, CapacityMin, CapacityMax, Desctiption))
