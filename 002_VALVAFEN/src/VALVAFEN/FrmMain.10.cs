@@ -116,6 +116,8 @@ namespace VALVAFEN
                     // The number is assigned only after confirmation. It is the key for dicUndoMan
                     // and for floorNum on the units.
                     newFloor.Num = indexFloor;
+                    odac.SystemNum = newFloor.FloorName + "_" + odac.Num.ToString();
+                    odac.floorNum = newFloor.Num;
                     currProject.AllFloor.Add(newFloor);
                     currChooseFloor = newFloor;
                     VALVAFEN.ModelView.View_Common.CurrentFloor = currChooseFloor;
@@ -200,8 +202,7 @@ namespace VALVAFEN
 
                 if (!dicUndoMan.Keys.Contains(newFloor.Num))
                 {
-                    m_undoManager = new UndoManager();
-                    this.dicUndoMan.Add(newFloor.Num, m_undoManager);
+                    this.dicUndoMan.Add(newFloor.Num, new UndoManager());
                 }
                 else
                 {
@@ -310,8 +311,8 @@ namespace VALVAFEN
                 GarsaLin.Common.PipingHelper.RefleshDataSource(currProject);
                 VALVAFEN.Room.DrawConnectLines.isGetConLineAgain = true;
 
-                // This resets the undo history of the source system, not the copy. The copy
-                // already got its own history above.
+                // This keeps the undo history of the source system as the current one, not the
+                // copy's. The copy already got its own history above.
                 if (!dicUndoMan.Keys.Contains(currChooseFloor.Num))
                 {
                     m_undoManager = new UndoManager();
@@ -319,7 +320,7 @@ namespace VALVAFEN
                 }
                 else
                 {
-                    dicUndoMan[currChooseFloor.Num] = new UndoManager();
+                    m_undoManager = dicUndoMan[currChooseFloor.Num];
                 }
 
                 ProjectTree();
