@@ -190,9 +190,9 @@ namespace VALVAFEN
                                     }
                                 }
                             }
-                            // When one pipe of this indoor unit is kept, the loop stops. The later
-                            // points of that unit keep their ID, head point and link as they are.
-                            if (tailMoved) break;
+                            // When a pipe of this indoor unit is kept, its link is left as it is
+                            // and the next point of that unit is handled.
+                            if (tailMoved) { tailMoved = false; continue; }
                             //重置管
                             cntPnt.tailUnit = new CorrespondUnit();
                             cntPnt.isSelected = false;
