@@ -548,9 +548,9 @@ namespace VALVAFEN
                     g.DrawImage(img22, new Rectangle(new Point(width - 60, 30), new Size(30, 30)));
                 }
             }
-            img2.Clone();
-            img22.Clone();
-            img1.Clone();
+            img2.Dispose();
+            img22.Dispose();
+            img1.Dispose();
         }
         //标准模式下框选矩形框
         private void DrawingFrameChooseRect(Graphics g)
@@ -683,7 +683,8 @@ namespace VALVAFEN
                 RoomUnit newRoom = new VALVAFEN.Room.RoomUnit();
                 newRoom.RoomUnitId = Guid.NewGuid();
 
-                newRoom.Origin = new System.Drawing.Point(e.X - this.Location.X - panel1.Location.X, e.Y - this.Location.Y - panel1.Location.Y);
+                System.Drawing.Point dropPoint = panel1.PointToClient(new System.Drawing.Point(e.X, e.Y));
+                newRoom.Origin = dropPoint;
                 ListViewItem newRoomUnit = (ListViewItem)e.Data.GetData("System.Windows.Forms.ListViewItem", true);
 
                 // Windows go only on outer walls. Lenght is the offset along the wall from its
@@ -691,7 +692,7 @@ namespace VALVAFEN
                 // thickness 20, a drop 4 pixels in becomes 10.
                 if (newRoomUnit.Text == "窗")
                 {
-                    if (IsChooseOutWall(e.X - this.Location.X - panel1.Location.X, e.Y - this.Location.Y - panel1.Location.Y))
+                    if (IsChooseOutWall(dropPoint.X, dropPoint.Y))
                     {
                         if (currChooseOutWall == null) return;
                         if (currChooseOutWall.WallType != WallTypeEnum.OW) return;
@@ -702,11 +703,11 @@ namespace VALVAFEN
                         newWindow.Thickness = currChooseOutWall.Thickness;
                         if (newWindow.MyWindowForm == DirectionEnum.Top || newWindow.MyWindowForm == DirectionEnum.Bottom)
                         {
-                            newWindow.Lenght = e.X - this.Location.X - panel1.Location.X - currChooseOutWall.Origin.X;
+                            newWindow.Lenght = dropPoint.X - currChooseOutWall.Origin.X;
                         }
                         else
                         {
-                            newWindow.Lenght = e.Y - this.Location.Y - panel1.Location.Y - currChooseOutWall.Origin.Y;
+                            newWindow.Lenght = dropPoint.Y - currChooseOutWall.Origin.Y;
                         }
 
                         if (newWindow.Lenght < currChooseOutWall.Thickness / 2)
@@ -730,7 +731,7 @@ namespace VALVAFEN
                 }
                 else if (newRoomUnit.Text == "门")
                 {
-                    if (IsChooseOutWall(e.X - this.Location.X - panel1.Location.X, e.Y - this.Location.Y - panel1.Location.Y))
+                    if (IsChooseOutWall(dropPoint.X, dropPoint.Y))
                     {
                         if (currChooseOutWall == null) return;
                         if (currChooseOutWall.WallType != WallTypeEnum.OW) return;
@@ -740,11 +741,11 @@ namespace VALVAFEN
                         newDoor.Thickness = currChooseOutWall.Thickness;
                         if (newDoor.MyDoorForm == DirectionEnum.Top || newDoor.MyDoorForm == DirectionEnum.Bottom)
                         {
-                            newDoor.Lenght = e.X - this.Location.X - panel1.Location.X - currChooseOutWall.Origin.X;
+                            newDoor.Lenght = dropPoint.X - currChooseOutWall.Origin.X;
                         }
                         else
                         {
-                            newDoor.Lenght = e.Y - this.Location.Y - panel1.Location.Y - currChooseOutWall.Origin.Y;
+                            newDoor.Lenght = dropPoint.Y - currChooseOutWall.Origin.Y;
                         }
                         if (newDoor.Lenght < currChooseOutWall.Thickness / 2)
                         {
@@ -760,7 +761,7 @@ namespace VALVAFEN
                         AddCommand newCommand = new AddCommand(currChooseOutWall, newDoor);
                         m_undoManager.AddUndoCommand(newCommand, this);
                     }
-                    if (IsChooseIndoorWall(e.X - this.Location.X - panel1.Location.X, e.Y - this.Location.Y - panel1.Location.Y))
+                    if (IsChooseIndoorWall(dropPoint.X, dropPoint.Y))
                     {
                         if (currChooseIndoorWall == null) return;
                         if (currChooseIndoorWall.WallType != WallTypeEnum.IW) return;
@@ -770,11 +771,11 @@ namespace VALVAFEN
                         newDoor.Thickness = currChooseIndoorWall.Thickness;
                         if (newDoor.MyDoorForm == DirectionEnum.Top || newDoor.MyDoorForm == DirectionEnum.Bottom)
                         {
-                            newDoor.Lenght = e.X - this.Location.X - panel1.Location.X - currChooseIndoorWall.Origin.X;
+                            newDoor.Lenght = dropPoint.X - currChooseIndoorWall.Origin.X;
                         }
                         else
                         {
-                            newDoor.Lenght = e.Y - this.Location.Y - panel1.Location.Y - currChooseIndoorWall.Origin.Y;
+                            newDoor.Lenght = dropPoint.Y - currChooseIndoorWall.Origin.Y;
                         }
                         if (newDoor.Lenght < currChooseIndoorWall.Thickness / 2)
                         {
