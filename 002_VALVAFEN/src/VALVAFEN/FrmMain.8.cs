@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using System.ServiceModel;
 using System.Windows.Forms;
 using VALVAFEN.ACSystem;
@@ -30,9 +31,11 @@ namespace VALVAFEN
                 if (currChooseODACUnit == null)
                     return;
 
-                // Uses the floor's first outdoor-unit view, whichever unit was right-clicked. An
-                // empty list throws here, and the catch below reports it.
-                View_ODUS data = currChooseFloor.ViewODUSList[0];
+                // Uses the floor's outdoor-unit view for the unit that was right-clicked, else the
+                // floor's first view (a unit from the toolbox, or one reopened from a file, has no
+                // view of its own). An empty list throws here, and the catch below reports it.
+                View_ODUS data = currChooseFloor.ViewODUSList.FirstOrDefault(p => p.OUT_Unit == currChooseODACUnit)
+                    ?? currChooseFloor.ViewODUSList[0];
 
                 // Details are shown only once the unit has at least one matched connect point.
                 // Otherwise the user gets message 22021 and no dialog.
@@ -689,6 +692,7 @@ namespace VALVAFEN
                     // The thumbnail is redrawn at its own size, so the copy has the same
                     // dimensions under the new name.
                     Image img = ImgUtil.ReduceImage(bmp, bmp.Width, bmp.Height);// 缩略图.
+                    bmp.Dispose();
 
                     img.Save(FileMag.GetTempletPath() + floor.FloorName + ".jpg");
                     img.Dispose();
