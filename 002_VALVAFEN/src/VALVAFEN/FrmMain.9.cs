@@ -255,12 +255,12 @@ namespace VALVAFEN
                                                         break;
                                                     }
                                                 }
-                                                // A new manager is created only when none exists. If
-                                                // no entry matches, the manager from the previous
-                                                // selection stays in use.
-                                                if (m_undoManager == null)
+                                                // If no entry matches, a new manager is created for
+                                                // this floor and kept in the table.
+                                                if (!dicUndoMan.ContainsKey(currChooseFloor.Num))
                                                 {
                                                     m_undoManager = new UndoManager();
+                                                    dicUndoMan.Add(currChooseFloor.Num, m_undoManager);
                                                 }
                                                 UpdateTwoScroll();
                                                 UpdateToolStates();
@@ -382,6 +382,10 @@ namespace VALVAFEN
                             // Answering No discards the floors of that project in memory.
                             currProject.AllFloor.Clear();
                         }
+                        else
+                        {
+                            break;
+                        }
                     }
                 }
             }
@@ -470,7 +474,7 @@ namespace VALVAFEN
                     // The settings dialog is expected to have created at least one floor; an empty
                     // floor list throws and is caught below.
                     currChooseFloor = project.AllFloor[0];
-                    currChooseFloor = currChooseFloor;
+                    View_Common.CurrentFloor = currChooseFloor;
                     DrawConnectLines.isGetConLineAgain = true;
                     DrawConnectLines.ClearCorrespondUnit();
                     isMatching = false;
@@ -602,9 +606,6 @@ namespace VALVAFEN
                 {
                     return;
                 }
-                // Opening replaces the workspace: every open project is dropped once the user has
-                // not cancelled.
-                currWork.AllProject.Clear();
                 if (currProject != null)
                 {
                     if (currProject.IsDrawProject && !newProject.IsDrawProject)
@@ -624,6 +625,9 @@ namespace VALVAFEN
                         currWork.AllProject.Clear();
                     }
                 }
+                // Opening replaces the workspace: every open project is dropped once the user has
+                // not cancelled.
+                currWork.AllProject.Clear();
                 if (newProject.AllFloor.Count < 1)
                 {
                     MessageBox.Show(Localization.GetShonMsg("23023"), Localization.GetShonMsg("2000"));
@@ -819,6 +823,13 @@ namespace VALVAFEN
                 FrmOpenLast openLast = new FrmOpenLast(lastFiles);
                 if (DialogResult.OK == openLast.ShowDialog())
                 {
+                    filePath = openLast.getFilePath();
+                    project = FileMag.OpenLastProject(filePath);
+                    // An unreadable file stops here, before the workspace is touched.
+                    if (project == null)
+                    {
+                        return;
+                    }
                     if (currWork.AllProject.Count > 0)
                     {
                         // Open projects are cleared only after a Yes or No to the save prompt;
@@ -832,14 +843,6 @@ namespace VALVAFEN
                         {
                             return;
                         }
-                    }
-                    filePath = openLast.getFilePath();
-                    project = FileMag.OpenLastProject(filePath);
-                    // An unreadable file stops here, after the workspace may already have been
-                    // cleared.
-                    if (project == null)
-                    {
-                        return;
                     }
                     if (currProject != null)
                     {
