@@ -355,7 +355,9 @@ namespace VALVAFEN.ModelView
             {
                 foreach (var idus in r.ListViewIDUS)
                 {
-                    totalCap += Convert.ToInt32(GetIdusRow(idus.SelectedModelItem_C).Breaker);
+                    var idusRow = GetIdusRow(idus.SelectedModelItem_C);
+                    if (idusRow != null)
+                        totalCap += Convert.ToInt32(idusRow.Breaker);
                 }
             }
             return totalCap;
@@ -374,7 +376,7 @@ namespace VALVAFEN.ModelView
             list.ForEach(p =>
             {
                 var idus = p.GetSelectModelItem();
-                if (idus != null)
+                if (idus != null && p.IN_Unit.IsWindIDUS == isWind)
                 {
                     if (heatingCool == VALVAFEN.Common.HeatingCool.Cool)
                     {
