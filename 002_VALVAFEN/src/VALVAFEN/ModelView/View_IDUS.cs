@@ -669,7 +669,7 @@ namespace VALVAFEN.ModelView
                         double tmpC = (dResultBruthenC * _RoomUnit.IDACUnitList.Count) / (dMax_C * e_modify);
                         // Both cooling and heating ratios are computed, and the larger one decides
                         // the count, so the added units cover both loads.
-                        double tmpH = (dResultBruthenH * _RoomUnit.IDACUnitList.Count) / (dMax_H * e_modify);
+                        double tmpH = dMax_H > 0 ? (dResultBruthenH * _RoomUnit.IDACUnitList.Count) / (dMax_H * e_modify) : 0;
 
                         if (tmpC > tmpH)
                         {
@@ -1221,11 +1221,15 @@ namespace VALVAFEN.ModelView
                                     // The room's units and their connection points and lines are
                                     // removed before the replacement unit is placed. The room is
                                     // then redrawn.
+                                    List<IDACUnit> oldUnits = _RoomUnit.IDACUnitList.ToList();
                                     _RoomUnit.IDACUnitList.Clear();
                                     _RoomUnit.ListViewIDUS.Clear();
                                     bool isDel = false;
-                                    DrawConnectLines.DeleteIDACRelatedConnectPoints(View_Common.CurProjectInfo, _Floor, IN_Unit, ref isDel);
-                                    DrawConnectLines.RemoveIDACConnectLine(IN_Unit, _Floor, View_Common.CurProjectInfo);
+                                    foreach (IDACUnit oldUnit in oldUnits)
+                                    {
+                                        DrawConnectLines.DeleteIDACRelatedConnectPoints(View_Common.CurProjectInfo, _Floor, oldUnit, ref isDel);
+                                        DrawConnectLines.RemoveIDACConnectLine(oldUnit, _Floor, View_Common.CurProjectInfo);
+                                    }
                                     DrawConnectLines.isGetConLineAgain = true;
                                     if (DrawACUtil.GetIndoorSortVirtual(View_Common.CurProjectInfo, _Floor, group, indoorSerialRow[0]["SubSerial"].ToString().Trim(), new Point(0, 0), _RoomUnit))
                                     {
@@ -1321,11 +1325,15 @@ namespace VALVAFEN.ModelView
                                     strMsg = Localization.GetShonMsg("28010");
                                     return new List<db5DataSet.idusRow>();
                                 }
+                                List<IDACUnit> oldUnits = _RoomUnit.IDACUnitList.ToList();
                                 _RoomUnit.IDACUnitList.Clear();
                                 _RoomUnit.ListViewIDUS.Clear();
                                 bool isDel = false;
-                                DrawConnectLines.DeleteIDACRelatedConnectPoints(View_Common.CurProjectInfo, _Floor, IN_Unit, ref isDel);
-                                DrawConnectLines.RemoveIDACConnectLine(IN_Unit, _Floor, View_Common.CurProjectInfo);
+                                foreach (IDACUnit oldUnit in oldUnits)
+                                {
+                                    DrawConnectLines.DeleteIDACRelatedConnectPoints(View_Common.CurProjectInfo, _Floor, oldUnit, ref isDel);
+                                    DrawConnectLines.RemoveIDACConnectLine(oldUnit, _Floor, View_Common.CurProjectInfo);
+                                }
                                 DrawConnectLines.isGetConLineAgain = true;
                                 if (DrawACUtil.GetIndoorSortVirtual(View_Common.CurProjectInfo, _Floor, group, indoorSerialRow[0]["SubSerial"].ToString().Trim(), new Point(0, 0), _RoomUnit))
                                 {
