@@ -34,12 +34,18 @@ namespace VALVAFEN.Project
                     foreach (ODACUnit ODAC in tmpFloor.ODACUnitList)
                     {
                         tmpODAC = ODAC;
-                        // An outdoor unit whose system already exists only refreshes its kind and
-                        // generation; the last unit found decides both.
+                        // An outdoor unit whose system already exists refreshes its kind,
+                        // generation, length and fall; the last unit found decides them.
                         if (IsExistSystemInList(tmpODAC.SystemNum, systems, ref system))
                         {
                             system.OutdoorKind = GetOutdoorSerial(tmpODAC);
                             system.Generation = tmpODAC.Generation.ToString();
+                            BurthenSystem odacSystem = AddSystem(tmpODAC, project, tmpODAC.Generation.ToString());
+                            if (odacSystem != null)
+                            {
+                                system.MaxDistance = odacSystem.MaxDistance;
+                                system.MaxFall = odacSystem.MaxFall;
+                            }
                         }
                         else
                         {
@@ -58,6 +64,12 @@ namespace VALVAFEN.Project
                             {
                                 system.OutdoorKind = GetOutdoorSerial(tmpODAC);
                                 system.Generation = tmpODAC.Generation.ToString();
+                                BurthenSystem odacSystem = AddSystem(tmpODAC, project, tmpODAC.Generation.ToString());
+                                if (odacSystem != null)
+                                {
+                                    system.MaxDistance = odacSystem.MaxDistance;
+                                    system.MaxFall = odacSystem.MaxFall;
+                                }
                             }
                             else
                             {
