@@ -125,10 +125,12 @@ namespace VALVAFEN.Project
                 {
                     string FilePathName = frmSave.FileName;
                     if (Set(FilePathName, project))
+                    {
                         EncryptFile(FilePathName, SecretKey);
-
-
-                    ReserveInfo.ConfigHelperManager.setLastFiles(FilePathName);
+                        ReserveInfo.ConfigHelperManager.setLastFiles(FilePathName);
+                    }
+                    else
+                        MessageBox.Show("保存工程文件出错.", "警告", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     
 
                 }
@@ -262,7 +264,7 @@ namespace VALVAFEN.Project
                 return Get<ProjectInfo>(strFile);
 
             }
-            catch (System.IO.IOException ex)
+            catch (Exception ex)
             {
                 MessageBox.Show("打开工程文件出错!", "警告", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
@@ -291,7 +293,7 @@ namespace VALVAFEN.Project
                 return Get<ProjectInfo>(strFile);
 
             }
-            catch (System.IO.IOException ex)
+            catch (Exception ex)
             {
                 MessageBox.Show("读取工程文件出错!", "警告", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
