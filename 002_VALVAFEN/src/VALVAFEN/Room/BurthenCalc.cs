@@ -98,7 +98,6 @@ namespace VALVAFEN.Room
                 #region 自动选型结束后及人工输入后的系统校验
 
                 SysCheck(project);
-                AllSelectorError.Add("测试....");
 
                 #endregion
 
