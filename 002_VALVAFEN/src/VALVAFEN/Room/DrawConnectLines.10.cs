@@ -349,9 +349,7 @@ namespace VALVAFEN.Room
                 // such as "S2_P5".
                 Dictionary<string, NumberCorresp> sysNumDic = new Dictionary<string, NumberCorresp>();
                 NumberCorresp numCorresp = new NumberCorresp();
-                // An outdoor unit whose system is already in the map is removed and re-added with
-                // index Count + 1. With systems A and B present, a second unit of A gets 2 while B
-                // keeps 2 as well, so two systems can share an index.
+                // An outdoor unit whose system is already in the map keeps that system's index.
                 foreach (ODACUnit odac in floor.ODACUnitList)
                 {
                     if (null == odac.SystemNum)
@@ -361,7 +359,7 @@ namespace VALVAFEN.Room
                     numCorresp = new NumberCorresp();
                     if (sysNumDic.ContainsKey(odac.SystemNum))
                     {
-                        sysNumDic.Remove(odac.SystemNum);
+                        continue;
                     }
                     numCorresp.systemNum = sysNumDic.Count + 1;
                     sysNumDic.Add(odac.SystemNum, numCorresp);
@@ -394,7 +392,7 @@ namespace VALVAFEN.Room
                         numCorresp = new NumberCorresp();
                         if (sysNumDic.ContainsKey(odac.SystemNum))
                         {
-                            sysNumDic.Remove(odac.SystemNum);
+                            continue;
                         }
                         numCorresp.systemNum = sysNumDic.Count + 1;
                         sysNumDic.Add(odac.SystemNum, numCorresp);
@@ -612,10 +610,9 @@ namespace VALVAFEN.Room
 
                         if (null != branch.Model)
                         {
-                            // Unlike floor-level joints, joints in rooms are keyed by system
-                            // number. Two such joints of one system with models, or a key already
-                            // used, make Add throw.
-                            branch.numCorresp = branch.SystemNum;
+                            // Like floor-level joints, joints in rooms are keyed by their
+                            // BranchFlag.
+                            branch.numCorresp = branch.BranchFlag;
                             modelDiaCorresp.diaCorrespDic.Add(branch.numCorresp, branch.Model);
                         }
 
