@@ -1005,7 +1005,7 @@ namespace VALVAFEN.Room
             }
             else if (unit.Corner == 270)
             {
-                roundCenter.X += unit.Width;
+                roundCenter.X += unit.Width / 2;
                 unit.connectPointList[0].conUnitTowards = "down";
             }
 
