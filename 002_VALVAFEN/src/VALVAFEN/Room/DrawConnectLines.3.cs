@@ -49,7 +49,7 @@ namespace VALVAFEN.Room
                     // Lines that share an endpoint with this vertical line, including the line
                     // itself. A count of exactly 3 means one vertical piece with one neighbor at
                     // each end. Any other shape is left where it is.
-                    List<ConnectLine> List_2 = lst_FloorLines.FindAll(p => p.headPoint == lineVertical.headPoint || p.tailPoint == lineVertical.headPoint || p.tailPoint == lineVertical.tailPoint || p.headPoint == lineVertical.headPoint).ToList();
+                    List<ConnectLine> List_2 = lst_FloorLines.FindAll(p => p.headPoint == lineVertical.headPoint || p.tailPoint == lineVertical.headPoint || p.tailPoint == lineVertical.tailPoint || p.headPoint == lineVertical.tailPoint).ToList();
 
                     if (List_2.Count == 3)
                     {                                                                   
