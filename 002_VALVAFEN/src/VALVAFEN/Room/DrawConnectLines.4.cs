@@ -584,6 +584,14 @@ namespace VALVAFEN.Room
                 }
                 else
                 {
+                    ConnectLine conLine = new ConnectLine();
+                    conLine.primeHeadPoint = primeHeadPoint;
+                    conLine.primeTailPoint = primeTailPoint;
+                    conLine.headPoint = point1;
+                    conLine.tailPoint = point2;
+                    conLine.LineType = lineTypeId;
+                    if (point1 != point2 && !IsConnectLineExited(conLine, floor.conLineList))
+                        floor.conLineList.Add(conLine);
                     if (point2.Y < point.Y)
                     {
                         IncreaseOrdinate(isInRoom, offset, point2, point2, point, primeHeadPoint, primeTailPoint, unitTowards, floor, lineTypeId);
@@ -597,6 +605,34 @@ namespace VALVAFEN.Room
                         if (point2.X < point.X)
                         {
                             IncreaseAbscissa(isInRoom, offset, point2, point2, point, primeHeadPoint, primeTailPoint, unitTowards, floor, lineTypeId);
+                        }
+                        else if (point2.X == point.X)
+                        {
+                            Point corner = point;
+                            if (point.X != primeTailPoint.X && point.Y != primeTailPoint.Y)
+                            {
+                                if (unitTowards == "up" || unitTowards == "down")
+                                    corner.X = primeTailPoint.X;
+                                else
+                                    corner.Y = primeTailPoint.Y;
+                                conLine = new ConnectLine();
+                                conLine.primeHeadPoint = primeHeadPoint;
+                                conLine.primeTailPoint = primeTailPoint;
+                                conLine.headPoint = point;
+                                conLine.tailPoint = corner;
+                                conLine.LineType = lineTypeId;
+                                if (!IsConnectLineExited(conLine, floor.conLineList))
+                                    floor.conLineList.Add(conLine);
+                            }
+                            conLine = new ConnectLine();
+                            conLine.primeHeadPoint = primeHeadPoint;
+                            conLine.primeTailPoint = primeTailPoint;
+                            conLine.headPoint = corner;
+                            conLine.tailPoint = primeTailPoint;
+                            conLine.isCanMoved = false;
+                            conLine.LineType = lineTypeId;
+                            if (!IsConnectLineExited(conLine, floor.conLineList))
+                                floor.conLineList.Add(conLine);
                         }
                     }
                 }
