@@ -843,7 +843,8 @@ namespace VALVAFEN.Room
                                     {
                                         // The room's first indoor unit is taken. Other indoor
                                         // units in the same room are not linked here.
-                                        if (room.RoomNum == roomUnit.Num && room.Indoors.Count > 0)
+                                        if (room.RoomNum == roomUnit.Num && room.Indoors.Count > 0
+                                            && RoomHasIDACAt(roomUnit, conPoint.tailUnit.tailPoint))
                                         {
                                             indoor = room.Indoors[0];
                                             isFound = true;
@@ -961,6 +962,18 @@ namespace VALVAFEN.Room
                 Logger.Write("DrawConnectLines类中，删除内机相连连接管有异常;" +
                    "BuildWholeLinkSystem()." + ex.ToString());
             }
+        }
+
+        private static bool RoomHasIDACAt(RoomUnit roomUnit, Point point)
+        {
+            foreach (IDACUnit idac in roomUnit.IDACUnitList)
+            {
+                if (idac.IsChoose(point.X, point.Y))
+                {
+                    return true;
+                }
+            }
+            return false;
         }
       
     }
