@@ -208,7 +208,7 @@ namespace VALVAFEN.Room
                 MessageBox.Show("快速选型计算房间负荷有问题,", "提示");
                 Logger.Write("快速选型FastRoomUtil中,房间模型负荷计算有问题,FastRoomBurthenCalc()." + ex.ToString());
             }
-            return true;
+            return false;
         }
 
         /// <summary>
