@@ -417,9 +417,9 @@ namespace VALVAFEN.UndoSupport
                             RoomUnit zRoom = DrawRoomUnit.GetRoomByOWall(mfloor, zWall);
                             if (zRoom == null) return;
                             if (zRoom.isLocked) return;
-                            // Unlike the undo path, the offset is not added back. ZoomRoomByWall
-                            // is called with the wall's current origin.
-                            Point newP = new Point(zWall.Origin.X, zWall.Origin.Y);
+                            // The target point is the wall's current origin plus the recorded
+                            // offset. ZoomRoomByWall moves the wall there and resizes its room.
+                            Point newP = new Point(zWall.Origin.X + x, zWall.Origin.Y + y);
                             DrawRoomUnit.ZoomRoomByWall(mfloor, zWall, newP);
                             DrawRoomUnit.InspectAllRoomOutsideWall(mfloor, zRoom, false);
                             DrawRoomUnit.AllRoomOutsideWallHang(mproj, mfloor, zRoom);
