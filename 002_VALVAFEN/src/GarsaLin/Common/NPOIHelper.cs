@@ -234,9 +234,9 @@ namespace GarsaLin.Common
             for (int j = 0; j < cellCount; j++)
             {
                 ICell cell = headerRow.GetCell(j);
-                // Every column is typed string; a missing header cell (null) throws here, and
-                // duplicate header text makes Columns.Add throw.
-                dt.Columns.Add(cell.ToString(), typeof(string));
+                // Every column is typed string; a missing header cell (null) gets a default
+                // column name, and duplicate header text makes Columns.Add throw.
+                dt.Columns.Add(cell == null ? null : cell.ToString(), typeof(string));
             }
             // Starts one row after the first used row; physically missing rows are skipped and
             // produce no DataRow.
@@ -464,9 +464,8 @@ namespace GarsaLin.Common
                         picture.Resize();
                         #endregion
                     }
-                    // OpenWrite does not truncate; because the name is timestamped the target is
-                    // normally new.
-                    using (FileStream fs = File.OpenWrite(destProjectPath))
+                    // Create truncates a file of the same name, so no old bytes are left behind.
+                    using (FileStream fs = File.Create(destProjectPath))
                     {
                         xssfworkbook.Write(fs);
                     }
@@ -1730,7 +1729,7 @@ namespace GarsaLin.Common
                             }
                         }
                     }
-                    using (FileStream fs = File.OpenWrite(destProjectPath))
+                    using (FileStream fs = File.Create(destProjectPath))
                     {
                         xssfworkbook.Write(fs);
                     }
