@@ -277,9 +277,10 @@ namespace VALVAFEN.Forms
                 {
                     case 1:
                         // Type 1 takes names from YK, type 2 from XK and type 3 from JS. Each
-                        // field is split on '/' and every piece is added to all four combo boxes.
+                        // field is split on '/' or '|' as in ControllerHelper, and every non-empty
+                        // piece is added to all four combo boxes.
                         // Any other type adds nothing but still returns true.
-                        string[] strArr1 = iRow.YK.Split('/');
+                        string[] strArr1 = iRow.YK.Split(new char[2] { '/', '|' }, StringSplitOptions.RemoveEmptyEntries);
                         foreach (var item in strArr1)
                         {
                             this.cmb_Telecontroller.Items.Add(item);
@@ -301,7 +302,7 @@ namespace VALVAFEN.Forms
                         }
                         break;
                     case 2:
-                        string[] strArr2 = iRow.XK.Split('/');
+                        string[] strArr2 = iRow.XK.Split(new char[2] { '/', '|' }, StringSplitOptions.RemoveEmptyEntries);
                         foreach (var item in strArr2)
                         {
                             this.cmb_Telecontroller.Items.Add(item);
@@ -323,7 +324,7 @@ namespace VALVAFEN.Forms
                         }
                         break;
                     case 3:
-                        string[] strArr3 = iRow.JS.Split('/');
+                        string[] strArr3 = iRow.JS.Split(new char[2] { '/', '|' }, StringSplitOptions.RemoveEmptyEntries);
                         foreach (var item in strArr3)
                         {
                             this.cmb_Telecontroller.Items.Add(item);
