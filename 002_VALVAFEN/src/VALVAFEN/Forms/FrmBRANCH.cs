@@ -79,10 +79,15 @@ namespace VALVAFEN.Forms
                     MessageBox.Show(string.Format(Localization.GetShonMsg("1096"), maxPiplineLen.ToOutputUnit(UnitCode.LengthUnit).ToString(), UnitConversion.GetUnitSymbol(UnitCode.LengthUnit)));
                     return;
                 }
+                int elbowPipe;
+                if (!int.TryParse(txt_Count.Text.Trim(), out elbowPipe))
+                {
+                    txt_Count.Focus();
+                    return;
+                }
                 unit.PipingLength = txt_Length.Text.ToInputUnit(UnitCode.LengthUnit);    //长度
-                // Non-integer bend text throws here. The exception is logged, fields assigned
-                // above keep their new values, and the dialog still closes with OK.
-                unit.ElbowPipe = Convert.ToInt32( txt_Count.Text.Trim());    //转弯数
+                // The bend text is parsed above, before any field is written.
+                unit.ElbowPipe = elbowPipe;    //转弯数
                 unit.BranchFlag = txt_BranchFlag.Text.Trim();
                 // cornerTemp starts at the direction the unit had on opening (InitChecked) and
                 // changes through the radio button clicks.
