@@ -1081,9 +1081,9 @@ namespace GarsaLin.Project
                     }
 
                     SetTableCellText(piping, row, 0, dr_1["Location"].ToString(), iFontSizeNormal, false, AlignType.Left);
-                    SetTableCellText(piping, row, 1, dr_1["Liquid"].ToString(), iFontSizeNormal, false, AlignType.Center);
+                    SetTableCellText(piping, row, 1, dr_1["Liquid"].ToString() == "" ? "" : dr_1["Liquid"].ToOutputUnit(UnitCode.DimensionUnit).ToString(), iFontSizeNormal, false, AlignType.Center);
                     SetTableCellText(piping, row, 2, gasHigh, iFontSizeNormal, false, AlignType.Center);
-                    SetTableCellText(piping, row, 3, dr_1["GasLow"].ToString(), iFontSizeNormal, false, AlignType.Center);
+                    SetTableCellText(piping, row, 3, dr_1["GasLow"].ToString() == "" ? "" : dr_1["GasLow"].ToOutputUnit(UnitCode.DimensionUnit).ToString(), iFontSizeNormal, false, AlignType.Center);
                     SetTableCellText(piping, row, 4, "", iFontSizeNormal, false, AlignType.Center);
                     SetTableCellText(piping, row, 5, totalLength, iFontSizeNormal, false, AlignType.Center);
                     SetTableCellText(piping, row, 6, dr_1["NElbows"].ToString(), iFontSizeNormal, false, AlignType.Center);
