@@ -1435,9 +1435,9 @@ namespace GarsaLin.Project
                 string str_BackerStr = floor.MainBreaker.ToString();
                 if (floor.MainPlineCount != null)
                 {
-                    // The count is also passed through the dimension conversion before it is
-                    // joined with the diameter.
-                    str_PLineStr = floor.MainPlineCount.ToOutputUnit(UnitCode.DimensionUnit).ToString() + "*" + floor.MainPlineDia.ToOutputUnit(UnitCode.DimensionUnit).ToString();
+                    // The count is a plain number and is joined as it is with the converted
+                    // diameter.
+                    str_PLineStr = floor.MainPlineCount + "*" + floor.MainPlineDia.ToOutputUnit(UnitCode.DimensionUnit).ToString();
                 }
 
                 Table4.AddCell(NewPdfPCell(str_BackerStr, fontText, Element.ALIGN_LEFT, Element.ALIGN_CENTER, -1));
