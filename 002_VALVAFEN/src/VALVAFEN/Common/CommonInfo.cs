@@ -181,7 +181,8 @@ namespace VALVAFEN.Common
                 // into false.
                 Uri uri = new Uri(gb2312);  
                 WebRequest webReq = WebRequest.Create(uri);  
-                Stream instream = webReq.GetResponse().GetResponseStream();  
+                using (WebResponse response = webReq.GetResponse())
+                using (Stream instream = response.GetResponseStream())
                 if (instream != null)
                 {  
                     // Encoding.Default is the system ANSI code page, and the Chinese markers below
