@@ -359,9 +359,8 @@ namespace VALVAFEN
 
                 ListViewItem currLvItem = (ListViewItem)(e.Data.GetData(typeof(System.Windows.Forms.ListViewItem)));
 
-                // Converts the drop point from screen coordinates to panel1 coordinates by
-                // subtracting the form and panel1 offsets.
-                Point pt = new Point(e.X - Location.X - panel1.Location.X, e.Y - Location.Y - panel1.Location.Y);
+                // Converts the drop point from screen coordinates to panel1 coordinates.
+                Point pt = panel1.PointToClient(new Point(e.X, e.Y));
 
                 // 工具数据信息          
                 ToolData toolData = currLvItem.Tag as ToolData;
