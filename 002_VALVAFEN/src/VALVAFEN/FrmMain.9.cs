@@ -832,14 +832,8 @@ namespace VALVAFEN
                     }
                     if (currWork.AllProject.Count > 0)
                     {
-                        // Open projects are cleared only after a Yes or No to the save prompt;
-                        // Cancel keeps them and stops.
-                        DialogResult saveResult = IsSave();
-                        if (saveResult == DialogResult.Yes || saveResult == DialogResult.No)
-                        {
-                            currWork.AllProject.Clear();
-                        }
-                        else
+                        // Cancel at the save prompt keeps the open projects and stops.
+                        if (IsSave() == DialogResult.Cancel)
                         {
                             return;
                         }
@@ -863,6 +857,8 @@ namespace VALVAFEN
                             currWork.AllProject.Clear();
                         }
                     }
+                    // Open projects are dropped only once neither prompt was refused.
+                    currWork.AllProject.Clear();
                     // A project without floors is refused before it gets an UndoNum.
                     if (project.AllFloor.Count < 1)
                     {
