@@ -150,7 +150,8 @@ namespace VALVAFEN.Room
                                     // only the first indoor unit of that room is taken.
                                     foreach (RoomUnit roomUnit in floor.AllRoomUnit)
                                     {
-                                        if (mRoom.RoomNum == roomUnit.Num && mRoom.Indoors.Count > 0)
+                                        if (mRoom.RoomNum == roomUnit.Num && mRoom.Indoors.Count > 0
+                                            && RoomHasIDACAt(roomUnit, connectPoint.tailUnit.tailPoint))
                                         {
                                             indoor = mRoom.Indoors[0];
                                             isFindIndoor = true;
@@ -261,7 +262,8 @@ namespace VALVAFEN.Room
                                         bool isFindIndoor = false;
                                         foreach (RoomUnit room in floor.AllRoomUnit)
                                         {
-                                            if (mRoom.RoomNum == room.Num && mRoom.Indoors.Count > 0)
+                                            if (mRoom.RoomNum == room.Num && mRoom.Indoors.Count > 0
+                                                && RoomHasIDACAt(room, connectPoint.tailUnit.tailPoint))
                                             {
                                                 indoor = mRoom.Indoors[0];
                                                 isFindIndoor = true;
