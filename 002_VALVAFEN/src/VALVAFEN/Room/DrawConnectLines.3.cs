@@ -89,7 +89,7 @@ namespace VALVAFEN.Room
                                 // The candidate's own endpoints always match it, so a count above
                                 // 1 means it is joined to other lines. Only free-standing lines
                                 // are counted as crossings.
-                                if (lst_FloorLines.FindAll(p => p.headPoint == lineTmp.headPoint || p.tailPoint == lineTmp.headPoint || p.tailPoint == lineTmp.tailPoint || p.headPoint == lineTmp.headPoint).ToList().Count > 1)
+                                if (lst_FloorLines.FindAll(p => p.headPoint == lineTmp.headPoint || p.tailPoint == lineTmp.headPoint || p.tailPoint == lineTmp.tailPoint || p.headPoint == lineTmp.tailPoint).ToList().Count > 1)
                                 {
                                     continue;
                                 }
@@ -137,12 +137,12 @@ namespace VALVAFEN.Room
                         // Each neighbor that is not excluded overwrites iTargetX with its own X
                         // minus one step. The last neighbor that passes wins, unless the clamp
                         // fires first and stops the loop.
-                        foreach (ConnectLine lineTmp_1 in lst_FloorLines.FindAll(p => p.headPoint == lineVertical.headPoint || p.tailPoint == lineVertical.headPoint || p.tailPoint == lineVertical.tailPoint || p.headPoint == lineVertical.headPoint).ToList())
+                        foreach (ConnectLine lineTmp_1 in lst_FloorLines.FindAll(p => p.headPoint == lineVertical.headPoint || p.tailPoint == lineVertical.headPoint || p.tailPoint == lineVertical.tailPoint || p.headPoint == lineVertical.tailPoint).ToList())
                         {
                             xLine = lineTmp_1;
                             // The same 3-line group test applied to the neighbor, to find whether
                             // it belongs to another jog.
-                            List<ConnectLine> list3 = lst_FloorLines.FindAll(p => p.headPoint == xLine.headPoint || p.tailPoint == xLine.headPoint || p.tailPoint == xLine.tailPoint || p.headPoint == xLine.headPoint).ToList();
+                            List<ConnectLine> list3 = lst_FloorLines.FindAll(p => p.headPoint == xLine.headPoint || p.tailPoint == xLine.headPoint || p.tailPoint == xLine.tailPoint || p.headPoint == xLine.tailPoint).ToList();
 
                             if (list3.Count == 3)
                             {
@@ -199,7 +199,7 @@ namespace VALVAFEN.Room
                             foreach (ConnectLine lineTmp_2 in lst_FloorLines.FindAll(p => p.headPoint.X == lineHorizon.headPoint.X || p.tailPoint.X == lineHorizon.headPoint.X).ToList())
                             {
                                 ConnectLine yLine = lineTmp_2;
-                                List<ConnectLine> lstTmpY = lst_FloorLines.FindAll(p => p.headPoint == yLine.headPoint || p.tailPoint == yLine.headPoint || p.tailPoint == yLine.tailPoint || p.headPoint == yLine.headPoint).ToList();
+                                List<ConnectLine> lstTmpY = lst_FloorLines.FindAll(p => p.headPoint == yLine.headPoint || p.tailPoint == yLine.headPoint || p.tailPoint == yLine.tailPoint || p.headPoint == yLine.tailPoint).ToList();
 
                                 if (lstTmpY.Count == 3)
                                 {
@@ -245,7 +245,7 @@ namespace VALVAFEN.Room
                 foreach (ConnectLine lineVertical in lstTmp_Down)
                 {
                     // Same 3-line group requirement as in the upward pass.
-                    List<ConnectLine> list2 = lst_FloorLines.FindAll(p => p.headPoint == lineVertical.headPoint || p.tailPoint == lineVertical.headPoint || p.tailPoint == lineVertical.tailPoint || p.headPoint == lineVertical.headPoint).ToList();
+                    List<ConnectLine> list2 = lst_FloorLines.FindAll(p => p.headPoint == lineVertical.headPoint || p.tailPoint == lineVertical.headPoint || p.tailPoint == lineVertical.tailPoint || p.headPoint == lineVertical.tailPoint).ToList();
 
                     if (list2.Count == 3)
                     {
@@ -279,7 +279,7 @@ namespace VALVAFEN.Room
                                     yTail = lineTmp.headPoint.Y;
                                 }
 
-                                if (lst_FloorLines.FindAll(p => p.headPoint == lineTmp.headPoint || p.tailPoint == lineTmp.headPoint || p.tailPoint == lineTmp.tailPoint || p.headPoint == lineTmp.headPoint).ToList().Count > 1)
+                                if (lst_FloorLines.FindAll(p => p.headPoint == lineTmp.headPoint || p.tailPoint == lineTmp.headPoint || p.tailPoint == lineTmp.tailPoint || p.headPoint == lineTmp.tailPoint).ToList().Count > 1)
                                 {
                                     continue;
                                 }
@@ -324,10 +324,10 @@ namespace VALVAFEN.Room
 
                         ConnectLine xLine;
 
-                        foreach (ConnectLine lineTmp_1 in lst_FloorLines.FindAll(p => p.headPoint == lineVertical.headPoint || p.tailPoint == lineVertical.headPoint || p.tailPoint == lineVertical.tailPoint || p.headPoint == lineVertical.headPoint).ToList())
+                        foreach (ConnectLine lineTmp_1 in lst_FloorLines.FindAll(p => p.headPoint == lineVertical.headPoint || p.tailPoint == lineVertical.headPoint || p.tailPoint == lineVertical.tailPoint || p.headPoint == lineVertical.tailPoint).ToList())
                         {
                             xLine = lineTmp_1;
-                            List<ConnectLine> list3 = lst_FloorLines.FindAll(p => p.headPoint == xLine.headPoint || p.tailPoint == xLine.headPoint || p.tailPoint == xLine.tailPoint || p.headPoint == xLine.headPoint).ToList();
+                            List<ConnectLine> list3 = lst_FloorLines.FindAll(p => p.headPoint == xLine.headPoint || p.tailPoint == xLine.headPoint || p.tailPoint == xLine.tailPoint || p.headPoint == xLine.tailPoint).ToList();
 
                             if (list3.Count == 3)
                             {
@@ -367,7 +367,7 @@ namespace VALVAFEN.Room
                             foreach (ConnectLine lineTmp_2 in lst_FloorLines.FindAll(p => p.headPoint.X == lineHorizon.headPoint.X || p.tailPoint.X == lineHorizon.headPoint.X).ToList())
                             {
                                 ConnectLine yLine = lineTmp_2;
-                                List<ConnectLine> lstTmpY = lst_FloorLines.FindAll(p => p.headPoint == yLine.headPoint || p.tailPoint == yLine.headPoint || p.tailPoint == yLine.tailPoint || p.headPoint == yLine.headPoint).ToList();
+                                List<ConnectLine> lstTmpY = lst_FloorLines.FindAll(p => p.headPoint == yLine.headPoint || p.tailPoint == yLine.headPoint || p.tailPoint == yLine.tailPoint || p.headPoint == yLine.tailPoint).ToList();
 
                                 if (lstTmpY.Count == 3)
                                 {
@@ -417,7 +417,7 @@ namespace VALVAFEN.Room
         {
             // Lines touching this line's endpoints. They are collected before any point changes,
             // because matching is done on the current coordinates.
-            List<ConnectLine> lstCausedTurn = lst_FloorLines.FindAll(p => p.headPoint == floorLine.headPoint || p.tailPoint == floorLine.headPoint || p.tailPoint == floorLine.tailPoint || p.headPoint == floorLine.headPoint);
+            List<ConnectLine> lstCausedTurn = lst_FloorLines.FindAll(p => p.headPoint == floorLine.headPoint || p.tailPoint == floorLine.headPoint || p.tailPoint == floorLine.tailPoint || p.headPoint == floorLine.tailPoint);
             // All vertical lines on the floor, at any X.
             List<ConnectLine> lstTmp = lst_FloorLines.FindAll(p => p.headPoint.X == p.tailPoint.X);
 
