@@ -212,6 +212,7 @@ namespace VALVAFEN.Forms
                 {
                     foreach (DataRow row in ch.Rows)
                     {
+                        if (row.RowState == DataRowState.Deleted) continue;
                         // s is not used further on.
                         string s = row["ID"].ToString().Trim();
                         bool flag = false;
