@@ -145,7 +145,7 @@ namespace GarsaLin.Forms
                 DataTable dt = table.GetChanges();
                 if (dt != null)
                 {
-                    bool flag = false;
+                    bool flag = true;
                     foreach (DataRow row in dt.Rows)
                     {
                         // 添加 修改 删除 
@@ -161,21 +161,21 @@ namespace GarsaLin.Forms
                         if (row.RowState == DataRowState.Added)
                         {
 
-                            flag = IdusCapacityHelper.Add(Area_ID, MaxCapacity, IdusCapacity, MinCapacity, ConductingSectional, GroundSectional, Type);
+                            flag &= IdusCapacityHelper.Add(Area_ID, MaxCapacity, IdusCapacity, MinCapacity, ConductingSectional, GroundSectional, Type);
                         }
                         else if (row.RowState == DataRowState.Modified)
                         {
-                            flag = IdusCapacityHelper.Update(row);
+                            flag &= IdusCapacityHelper.Update(row);
                         }
                         else if (row.RowState == DataRowState.Deleted)
                         {
                             // A Deleted row has no current version, so its original values are read.
                             int id = int.Parse(row["ID", DataRowVersion.Original].ToString());
-                            flag = IdusCapacityHelper.Delete(id);
+                            flag &= IdusCapacityHelper.Delete(id);
                         }
                     }
 
-                    // As with deletion, only the last row's result decides success or failure.
+                    // The success message is shown only when every changed row was saved.
                     if (flag)
                     {
                         MessageBox.Show(Localization.GetShonMsg("5003"));//保存成功！

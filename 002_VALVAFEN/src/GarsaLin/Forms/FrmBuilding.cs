@@ -109,9 +109,10 @@ namespace GarsaLin.Forms
                 DataTable changes = dt.GetChanges();
                 if (changes!=null)
                 {
-                    bool isOk = false;
+                    bool isOk = true;
                     foreach (DataRow item in changes.Rows)
                     {
+                        if (item.RowState == DataRowState.Deleted) continue;
                         string buildingName = item["BuildingType_Ch"].ToString();
                         string remark = item["Remark"].ToString();
                         string nameEn = item["BuildingType_En"].ToString();
@@ -125,18 +126,18 @@ namespace GarsaLin.Forms
                         // button.
                         if (item.RowState == DataRowState.Added)
                         {
-                            isOk = BuildingTypeHelper.AddBuildingType(buildingName, remark,nameEn, id, display);
+                            isOk &= BuildingTypeHelper.AddBuildingType(buildingName, remark,nameEn, id, display);
                         }
                         else if (item.RowState == DataRowState.Modified)
                         {
                             
                             // Modified rows are passed whole, leaving column mapping to the
                             // helper.
-                            isOk = BuildingTypeHelper.Update(item);
+                            isOk &= BuildingTypeHelper.Update(item);
                         }
 
                     }
-                    // Like delete, isOk holds only the last row's outcome.
+                    // The success message is shown only when every changed row was saved.
                     if (isOk)
                     {
                         MessageBox.Show(Localization.GetShonMsg("5003"));

@@ -98,7 +98,7 @@ namespace GarsaLin.Forms
 
                 if (changes != null)
                 {
-                    bool isSave = false;
+                    bool isSave = true;
                     foreach (DataRow dr in changes.Rows)
                     {
                         DataRowVersion ver = dr.RowState == DataRowState.Deleted ? DataRowVersion.Original : DataRowVersion.Default;
@@ -114,16 +114,16 @@ namespace GarsaLin.Forms
                         string ParaType = dr["ParaType", ver].ToString();
                         if (dr.RowState == DataRowState.Added)
                         {
-                            isSave = CalculateParameterHelper.Add(ParaValue, OtherParaValue, Min, Max, OMin, OMax, ParaType, CalculateValue);
+                            isSave &= CalculateParameterHelper.Add(ParaValue, OtherParaValue, Min, Max, OMin, OMax, ParaType, CalculateValue);
                         }
                         else if (dr.RowState == DataRowState.Modified)
                         {
-                            isSave = CalculateParameterHelper.Update(dr);
+                            isSave &= CalculateParameterHelper.Update(dr);
                         }
                         else if (dr.RowState == DataRowState.Deleted)
                         {
                             int id = int.Parse(dr["ID", ver].ToString());
-                            isSave = CalculateParameterHelper.Delete(id);
+                            isSave &= CalculateParameterHelper.Delete(id);
                         }
                     }
 

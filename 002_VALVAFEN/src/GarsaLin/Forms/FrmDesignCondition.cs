@@ -111,7 +111,7 @@ namespace GarsaLin.Forms
                 DataTable dt1 = dt.GetChanges();
                 if (dt1 != null)
                 {
-                    bool message = false;
+                    bool message = true;
                     foreach (DataRow dr in dt1.Rows)
                     {
                         if (dr.RowState == DataRowState.Deleted)
@@ -119,12 +119,11 @@ namespace GarsaLin.Forms
                             // A deleted row's current values cannot be read, so the ID is taken
                             // from the Original version.
                             int id = int.Parse(dr["ID", DataRowVersion.Original].ToString());
-                            message = DesignConditionHelper.Delete(id);
+                            message &= DesignConditionHelper.Delete(id);
                             continue;
                         }
 
-                        // Every Add, Update or Delete call overwrites message, so the success or
-                        // failure prompt reflects only the last row processed.
+                        // The success message is shown only when every changed row was saved.
                         int isCooling = VALVAFEN.Common.Utiltity.ConvertInt(dr["IsCooling"].ToString());
                         string outDbt = dr["OutDBT"].ToString();
                         string outWbt = dr["OutWBT"].ToString();
@@ -138,11 +137,11 @@ namespace GarsaLin.Forms
                         string OutRelativeHumidity = dr["OutRelativeHumidity"].ToString();
                         if (dr.RowState == DataRowState.Added)
                         {
-                            message = DesignConditionHelper.Add(isCooling, outDbt, outWbt, Indbt, InWbt, InRelativeHumidity, FunType, OutRelativeHumidity);
+                            message &= DesignConditionHelper.Add(isCooling, outDbt, outWbt, Indbt, InWbt, InRelativeHumidity, FunType, OutRelativeHumidity);
                         }
                         else if (dr.RowState == DataRowState.Modified)
                         {
-                            message = DesignConditionHelper.Update(dr);
+                            message &= DesignConditionHelper.Update(dr);
                         }
                     }
                     if (message)

@@ -69,20 +69,20 @@ namespace GarsaLin.Forms
             {
                 if (chanDT != null)
                 {
-                    bool isSuccess = false;
+                    bool isSuccess = true;
                     foreach (DataRow row in chanDT.Rows)
                     {
                         if (row.RowState == DataRowState.Added)// 插入
                         {
-                            isSuccess = FrostingCoefficientHelper.AddFrostingCoefficient(Utiltity.ConvertDouble(row["OutDBT"]), Utiltity.ConvertDouble(row["Coefficient"]));
+                            isSuccess &= FrostingCoefficientHelper.AddFrostingCoefficient(Utiltity.ConvertDouble(row["OutDBT"]), Utiltity.ConvertDouble(row["Coefficient"]));
                         }
                         else if (row.RowState == DataRowState.Modified)// 更新
                         {
-                            isSuccess = FrostingCoefficientHelper.UpdateFrostingCoefficient(row);
+                            isSuccess &= FrostingCoefficientHelper.UpdateFrostingCoefficient(row);
                         }
                         else if (row.RowState == DataRowState.Deleted)// 删除
                         {
-                            isSuccess = FrostingCoefficientHelper.DeleteFrostingCoefficient(Utiltity.ConvertInt(row["ID", DataRowVersion.Original]));
+                            isSuccess &= FrostingCoefficientHelper.DeleteFrostingCoefficient(Utiltity.ConvertInt(row["ID", DataRowVersion.Original]));
                         }
                     }
                     if (isSuccess)

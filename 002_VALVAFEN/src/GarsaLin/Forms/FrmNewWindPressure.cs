@@ -141,14 +141,14 @@ namespace GarsaLin.Forms
             {
                 if (chanDT != null)
                 {
-                    bool isSuccess = false;
+                    bool isSuccess = true;
                     foreach (DataRow row in chanDT.Rows)
                     {
                         // A deleted row has no current values, so it is removed by its original ID
                         // before any field is read.
                         if (row.RowState == DataRowState.Deleted)// 删除
                         {
-                            isSuccess = NewWindPressureHelper.Delete(int.Parse(row["ID", DataRowVersion.Original].ToString()));
+                            isSuccess &= NewWindPressureHelper.Delete(int.Parse(row["ID", DataRowVersion.Original].ToString()));
                             continue;
                         }
                         string model = row["Model"].ToString();
@@ -161,22 +161,23 @@ namespace GarsaLin.Forms
                         // whole to Update, and deleted rows are removed by ID.
                         if (row.RowState == DataRowState.Added)// 插入
                         {
-                            isSuccess = NewWindPressureHelper.Add(model, area, pressureOption, parameter, type, isRecommend);
+                            isSuccess &= NewWindPressureHelper.Add(model, area, pressureOption, parameter, type, isRecommend);
                         }
                         else if (row.RowState == DataRowState.Modified)// 更新
                         {
-                            isSuccess = NewWindPressureHelper.Update(row);
+                            isSuccess &= NewWindPressureHelper.Update(row);
                         }
                         else if (row.RowState == DataRowState.Deleted)// 删除
                         {
                             int ID = int.Parse(row["ID"].ToString());
-                            isSuccess = NewWindPressureHelper.Delete(ID);
+                            isSuccess &= NewWindPressureHelper.Delete(ID);
                         }
                     }
-                    // Only the result of the last changed row decides which message is shown.
+                    // The success message is shown only when every changed row was saved. The
+                    // grid is rebound either way, so rows already saved are not added again.
+                    count++;
                     if (isSuccess)
                     {
-                        count++;
                         MessageBox.Show(Localization.GetShonMsg("5003"));
                     }
                     else

@@ -126,7 +126,7 @@ namespace GarsaLin.Forms
                     DataTable dtChanged = dt.GetChanges();
                     if (null != dtChanged)
                     {
-                        bool bAdd = false;
+                        bool bAdd = true;
                         foreach (DataRow dr in dtChanged.Rows)
                         {
                             // A deleted row exposes only its Original version. Reading Current on
@@ -138,20 +138,19 @@ namespace GarsaLin.Forms
                             bool _isrecommend = Utiltity.ConvertBool(dr["IsRecommend", version]);
                             if (dr.RowState == DataRowState.Added)
                             {
-                                bAdd = OdusRecommendHelper.Add(areaids,_idname,_oduname,_isrecommend);
+                                bAdd &= OdusRecommendHelper.Add(areaids,_idname,_oduname,_isrecommend);
                             }
                             else if (dr.RowState == DataRowState.Modified)
                             {
-                                bAdd = OdusRecommendHelper.Update(dr);
+                                bAdd &= OdusRecommendHelper.Update(dr);
                             }
                             else if (dr.RowState == DataRowState.Deleted)
                             {
                                 int id = int.Parse(dr["ID", DataRowVersion.Original].ToString());
-                                bAdd = OdusRecommendHelper.Delete(id, areaids, _idname, _oduname,_isrecommend);
+                                bAdd &= OdusRecommendHelper.Delete(id, areaids, _idname, _oduname,_isrecommend);
                             }
                         }
-                        // bAdd holds the result of the last row processed. An earlier failure
-                        // followed by a success still shows the success message.
+                        // The success message is shown only when every changed row was saved.
                         if (bAdd)
                             MessageBox.Show(VALVAFEN.Comm.Localization.GetShonMsg("5003"));
                         else
@@ -167,7 +166,7 @@ namespace GarsaLin.Forms
                     if (dtChanged == null) return;
                     if (null != dtChanged)
                     {
-                        bool bAdd = false;
+                        bool bAdd = true;
                         foreach (DataRow dr in dtChanged.Rows)
                         {
                             DataRowVersion version = dr.RowState == DataRowState.Deleted ? DataRowVersion.Original : DataRowVersion.Current;
@@ -181,19 +180,19 @@ namespace GarsaLin.Forms
                             bool _isrecommend = Utiltity.ConvertBool(dr["IsRecommend", version]);
                             if (dr.RowState == DataRowState.Added)
                             {
-                                bAdd = OdusSeriesRecommendHelper.Add(buildTypeId, funType, areaids, _model, _isrecommend);
+                                bAdd &= OdusSeriesRecommendHelper.Add(buildTypeId, funType, areaids, _model, _isrecommend);
                             }
                             else if (dr.RowState == DataRowState.Modified)
                             {
-                                bAdd = OdusSeriesRecommendHelper.Update(dr);
+                                bAdd &= OdusSeriesRecommendHelper.Update(dr);
                             }
                             else if (dr.RowState == DataRowState.Deleted)
                             {
                                 int id = int.Parse(dr["ID", DataRowVersion.Original].ToString());
-                                bAdd = OdusSeriesRecommendHelper.Delete(id);
+                                bAdd &= OdusSeriesRecommendHelper.Delete(id);
                             }
                         }
-                        // As above, only the last row's result decides the message.
+                        // As above, success is shown only when every changed row was saved.
                         if (bAdd)
                             MessageBox.Show(VALVAFEN.Comm.Localization.GetShonMsg("5003"));
                         else

@@ -373,10 +373,8 @@ namespace GarsaLin.Forms
 
                     if (delta != null)
                     {
-                        // This flag is overwritten by each row, so the success or failure message
-                        // reflects only the last changed row. A failure on an earlier row is
-                        // hidden when a later row succeeds.
-                        bool boo = false;
+                        // The success message is shown only when every changed row was saved.
+                        bool boo = true;
                         foreach (DataRow dr in delta.Rows)
                         {
                             DataRowVersion ver = dr.RowState == DataRowState.Deleted ? DataRowVersion.Original : DataRowVersion.Current;
@@ -392,18 +390,18 @@ namespace GarsaLin.Forms
 
                             if (dr.RowState == DataRowState.Added)
                             {
-                                boo = OdusTubeTieHelper.Add(OutdoorModel, LTubeDiameter, GTubeDiameter1, GTubeDiameter2, areaid, type);
+                                boo &= OdusTubeTieHelper.Add(OutdoorModel, LTubeDiameter, GTubeDiameter1, GTubeDiameter2, areaid, type);
                             }
                             else if (dr.RowState == System.Data.DataRowState.Modified)
                             {
-                                boo = OdusTubeTieHelper.Update(dr);
+                                boo &= OdusTubeTieHelper.Update(dr);
                             }
                             else if (dr.RowState == System.Data.DataRowState.Deleted)
                             {
                                 // ID is read only for deleted rows. Added rows have no stored ID
                                 // yet, and Update is handed the whole row.
                                 int id = int.Parse(dr["ID", ver].ToString());
-                                boo = OdusTubeTieHelper.Delete(id);
+                                boo &= OdusTubeTieHelper.Delete(id);
                             }
                         }
 
@@ -437,7 +435,7 @@ namespace GarsaLin.Forms
 
                     if (delta != null)
                     {
-                        bool boo = false;
+                        bool boo = true;
                         foreach (DataRow dr in delta.Rows)
                         {
                             // ConvertFloat is used on the indoor tab, while the outdoor tab keeps
@@ -454,16 +452,16 @@ namespace GarsaLin.Forms
 
                             if (dr.RowState == DataRowState.Added)
                             {
-                                boo = IdusBranchTubeTieHelper.Add(MinEnergy,MaxEnergy, LTubeDiameter, GTubeDiameter1, GTubeDiameter2, areaid, type);
+                                boo &= IdusBranchTubeTieHelper.Add(MinEnergy,MaxEnergy, LTubeDiameter, GTubeDiameter1, GTubeDiameter2, areaid, type);
                             }
                             else if (dr.RowState == System.Data.DataRowState.Modified)
                             {
-                                boo = IdusBranchTubeTieHelper.Update(dr);
+                                boo &= IdusBranchTubeTieHelper.Update(dr);
                             }
                             else if (dr.RowState == System.Data.DataRowState.Deleted)
                             {
                                 int id = int.Parse(dr["ID", ver].ToString());
-                                boo = IdusBranchTubeTieHelper.Delete(id);
+                                boo &= IdusBranchTubeTieHelper.Delete(id);
                             }
                         }
 

@@ -144,7 +144,7 @@ namespace GarsaLin.Forms
             DataTable dtNew = dt.GetChanges();
             if (dtNew != null)
             {
-                bool boolean = false;
+                bool boolean = true;
                 foreach (DataRow item in dtNew.Rows)
                 {
                     // areaid and RoomID are read at save time, not from the row. Switching region
@@ -156,20 +156,19 @@ namespace GarsaLin.Forms
                     int sort = VALVAFEN.Common.Utiltity.ConvertInt(item["DisPlay", version]);
                     if (item.RowState == DataRowState.Added)
                     {
-                        boolean = IdusRecommendHelper.Add(areaID, roomId, IndoorSerialId, (short)sort);
+                        boolean &= IdusRecommendHelper.Add(areaID, roomId, IndoorSerialId, (short)sort);
                     }
                     else if (item.RowState == DataRowState.Modified)
                     {
-                        boolean = IdusRecommendHelper.Update(item);
+                        boolean &= IdusRecommendHelper.Update(item);
                     }
                     else if (item.RowState == DataRowState.Deleted)
                     {
                         int id = int.Parse(item["ID", DataRowVersion.Original].ToString());
-                        boolean = IdusRecommendHelper.Delete(id);
+                        boolean &= IdusRecommendHelper.Delete(id);
                     }
                 }
-                // Only the last processed row decides which message is shown. An earlier failure
-                // is hidden if a later row succeeds.
+                // The success message is shown only when every changed row was saved.
                 if (boolean)
                 {
                     MessageBox.Show(VALVAFEN.Comm.Localization.GetShonMsg("5003"));

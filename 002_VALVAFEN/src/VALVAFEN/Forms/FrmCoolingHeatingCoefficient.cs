@@ -98,14 +98,14 @@ namespace VALVAFEN.Forms
             {
                 if (chanDT != null)
                 {
-                    bool isSuccess = false;
+                    bool isSuccess = true;
                     foreach (DataRow row in chanDT.Rows)
                     {
                         if (row.RowState == DataRowState.Added)// 插入
                         {
                             if (isCool)
                             {
-                                isSuccess = CoolingCoefficientHelper.AddData(GetValue(row, "I_RelHumid"), GetValue(row, "Odoor_DBT"),
+                                isSuccess &= CoolingCoefficientHelper.AddData(GetValue(row, "I_RelHumid"), GetValue(row, "Odoor_DBT"),
                                     GetValue(row, "InDBT_20"), GetValue(row, "InDBT_21"), GetValue(row, "InDBT_22"), GetValue(row, "InDBT_23"),
                                     GetValue(row, "InDBT_24"), GetValue(row, "InDBT_25"), GetValue(row, "InDBT_26"), GetValue(row, "InDBT_27"),
                                     GetValue(row, "InDBT_28"), GetValue(row, "InDBT_29"), GetValue(row, "InDBT_30"), GetValue(row, "InDBT_31"),
@@ -113,7 +113,7 @@ namespace VALVAFEN.Forms
                             }
                             else
                             {
-                                isSuccess = HeatingCoefficientHelper.addData(GetValue(row, "O_RelHumid"), GetValue(row, "Odoor_DBT"),
+                                isSuccess &= HeatingCoefficientHelper.addData(GetValue(row, "O_RelHumid"), GetValue(row, "Odoor_DBT"),
                                     GetValue(row, "InDBT_16"), GetValue(row, "InDBT_17"), GetValue(row, "InDBT_18"), GetValue(row, "InDBT_19"),
                                     GetValue(row, "InDBT_20"), GetValue(row, "InDBT_21"), GetValue(row, "InDBT_22"), GetValue(row, "InDBT_23"),
                                     GetValue(row, "InDBT_24"));
@@ -121,12 +121,12 @@ namespace VALVAFEN.Forms
                         }
                         else if (row.RowState == DataRowState.Modified)// 更新
                         {
-                            isSuccess = isCool ? CoolingCoefficientHelper.UpData(row) : HeatingCoefficientHelper.UpData(row);
+                            isSuccess &= isCool ? CoolingCoefficientHelper.UpData(row) : HeatingCoefficientHelper.UpData(row);
                         }
                         else if (row.RowState == DataRowState.Deleted)// 删除
                         {
                             int id = Utiltity.ConvertInt(row["ID", DataRowVersion.Original]);
-                            isSuccess = isCool ? CoolingCoefficientHelper.Remove(id) : HeatingCoefficientHelper.ReMove(id);
+                            isSuccess &= isCool ? CoolingCoefficientHelper.Remove(id) : HeatingCoefficientHelper.ReMove(id);
                         }
                     }
                     if (isSuccess)

@@ -68,20 +68,20 @@ namespace VALVAFEN.Forms
             {
                 if (chanDT != null)
                 {
-                    bool isSuccess = false;
+                    bool isSuccess = true;
                     foreach (DataRow row in chanDT.Rows)
                     {
                         if (row.RowState == DataRowState.Added)// 插入
                         {
-                            isSuccess = OdusImportParameterHelper.AddToDB(row["OdusName"].ToString(), row["PictureName"].ToString());
+                            isSuccess &= OdusImportParameterHelper.AddToDB(row["OdusName"].ToString(), row["PictureName"].ToString());
                         }
                         else if (row.RowState == DataRowState.Modified)// 更新
                         {
-                            isSuccess = OdusImportParameterHelper.Updata(row);
+                            isSuccess &= OdusImportParameterHelper.Updata(row);
                         }
                         else if (row.RowState == DataRowState.Deleted)// 删除
                         {
-                            isSuccess = OdusImportParameterHelper.deleteByID(Utiltity.ConvertInt(row["ID", DataRowVersion.Original]));
+                            isSuccess &= OdusImportParameterHelper.deleteByID(Utiltity.ConvertInt(row["ID", DataRowVersion.Original]));
                         }
                     }
                     if (isSuccess)
