@@ -355,7 +355,11 @@ namespace VALVAFEN.Tests
         [Fact]
         public void Pdf_HasAPagePerSection_AndTheModelsInItsText()
         {
-            string file = ExportOne(false, false, true, false);
+            // 选中的系统里前一个还没放室外机：跳过它，后面的系统照样导出
+            List<string> files;
+            using (FrmOutput form = new FrmOutput(_floor, new List<Floor> { new Floor { FloorName = "Empty", Num = 2 }, _floor }, _project))
+                files = form.Export(_out, false, false, true, false);
+            string file = Assert.Single(files);
 
             Assert.Matches(@"System1\d{14}\.pdf$", file);
             PdfReader reader = new PdfReader(file);
@@ -366,6 +370,9 @@ namespace VALVAFEN.Tests
                 string text = PdfText(reader);
                 foreach (string expected in new[] { "Office_ODU", "VX-224", "IH-90", "IH-112" })
                     Assert.Contains(expected, text);
+                // 连接管表：室外机出口一行按表头依次是液管、气管（高压，热泵机组没有）、气管（低压）
+                List<string> cells = text.Split('\n').Select(l => l.Trim()).Where(l => l != "").ToList();
+                Assert.Equal(new[] { "9.52", "-", "19.05" }, cells.Skip(cells.IndexOf("System1_1") + 1).Take(3));
             }
             finally
             {
