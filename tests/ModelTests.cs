@@ -253,7 +253,7 @@ namespace VALVAFEN.Tests
 
         /// <summary>
         /// 编辑房间（FrmIDAC）：房间沿用工程的设计工况，填冷负荷，为各台室内机选定型号
-        /// （制冷工程写 SelectedModelItem 和 SelectedModelItem_C，FillCap 写额定能力）
+        /// （写 SelectedModelItem，制冷工程再写 SelectedModelItem_C、制热工程写 SelectedModelItem_H、冷暖工程两者都写，FillCap 写额定能力）
         /// </summary>
         static void EditRoom(ProjectInfo project, RoomUnit room, double coolLoad, params string[] models)
         {
@@ -263,6 +263,8 @@ namespace VALVAFEN.Tests
                 room.InWBT_C = project.InWBT_C;
             if (room.RelativeHumidity_C == 0)
                 room.RelativeHumidity_C = project.RelativeHumidity_C;
+            if (room.InDBT_H == 0)
+                room.InDBT_H = project.InDBT_H;
             room.RoomBurthen = coolLoad;
             List<db5DataSet.idusRow> catalogue = IDUSHelper.GetIdusList(project.IsChina, (short)project.IsHeatPump, project.RClass, 50);
             for (int i = 0; i < models.Length; i++)
@@ -272,7 +274,11 @@ namespace VALVAFEN.Tests
                 view.SelectedModelItem.Rows.Clear();
                 view.SelectedModelItem.ImportRow(row);
                 view.SelectedModelItem_C.Rows.Clear();
-                view.SelectedModelItem_C.ImportRow(row);
+                view.SelectedModelItem_H.Rows.Clear();
+                if (project.HeatingCool != 1)
+                    view.SelectedModelItem_C.ImportRow(row);
+                if (project.HeatingCool != 0)
+                    view.SelectedModelItem_H.ImportRow(row);
                 view.IN_Unit.CoolCap = row.CoolCap;
                 view.IN_Unit.HeatCap = row.HeatCap;
             }
@@ -584,6 +590,29 @@ namespace VALVAFEN.Tests
         }
 
         [Fact]
+        public void ManualCheck_InHeatingOnly_DeratesTheOutdoorHeatingCapacityWithTheHeatingFactors()
+        {
+            ProjectInfo project = OneRoomSystem("UpperFourWayCassette", 20, "IC-56", "IC-71", "IC-90");
+            Floor floor = project.AllFloor[0];
+            project.CheckingMethod = 0;
+            // 改为仅制热（FrmProjectSetting）：室外 2℃、湿球 1℃、相对湿度 90%，室内 20℃；再在 FrmIDAC 中保存房间
+            project.HeatingCool = 1;
+            project.OutDBT_H = 2;
+            project.OutWBT_H = 1;
+            project.RelativeHumidity_H = 90;
+            project.InDBT_H = 20;
+            EditRoom(project, floor.AllRoomUnit[0], 20, "IC-56", "IC-71", "IC-90");
+
+            Select(project);
+
+            // 制热修正：配比 24.3/25 约 100% 时 0.925 × 落差 0.952 × 结霜 0.87，室外机与室内机相同
+            double heating = 0.925 * 0.952 * 0.87;
+            Assert.Equal(25 * heating, floor.ViewODUSList[0].ActualBurthenH, 6);
+            Assert.Equal(10 * heating, floor.AllRoomUnit[0].ListViewIDUS[2].ActualBurthenH, 6);
+            Assert.Empty(FloorCalculator.AllSelectorError);
+        }
+
+        [Fact]
         public void ManualCheck_ARoomLoadNotMet_IsShownInTheErrorDialog_AndInTheSystemsErrorList()
         {
             // 21.7 × 0.96 满足不了 30kW
@@ -603,6 +632,23 @@ namespace VALVAFEN.Tests
                 DataGridView grid = list.Controls.Find("dgv", true).OfType<DataGridView>().Single();
                 Assert.Equal(Localization.GetShonMsg("30004") + message, grid.Rows[0].Cells[1].Value);
             }
+        }
+
+        [Fact]
+        public void ManualCheck_InCoolingAndHeating_ARoomWhoseHeatingLoadAloneIsNotMet_IsReported()
+        {
+            // 冷暖工程：20kW 的冷负荷由 21.7 × 0.96 满足，30kW 的热负荷超过全部内机的额定制热 24.3kW
+            ProjectInfo project = OneRoomSystem("UpperFourWayCassette", 20, "IC-56", "IC-71", "IC-90");
+            Floor floor = project.AllFloor[0];
+            RoomUnit room = floor.AllRoomUnit[0];
+            project.CheckingMethod = 0;
+            project.HeatingCool = 2;
+            EditRoom(project, room, 20, "IC-56", "IC-71", "IC-90");
+            room.RoomBurthenH = 30;
+
+            Select(project);
+
+            Assert.Equal(new[] { room.strRoomDIYName + Localization.GetShonMsg("24006") }, FloorCalculator.AllSelectorError);
         }
 
         [Fact]
