@@ -3,7 +3,7 @@ namespace VALVAFEN
     partial class FrmMain
     {
         /// <summary>
-        /// 清理所有正在使用的资源。(components 在 FrmMain.5.cs 中声明)
+        /// 清理所有正在使用的资源。(components 在 FrmMain.InitAndDragDrop.cs 中声明)
         /// </summary>
         /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
         protected override void Dispose(bool disposing)
