@@ -1,5 +1,5 @@
 // Stand-in for the maker's remote service behind http://127.0.0.1:8181/ServerFace, which can't be
-// had. It replaces that server for the client in 004_DranoRen (ServiceBase.Face, made by
+// had. It replaces that server for the client in DranoRen (ServiceBase.Face, made by
 // ServiceFactory through stubs/WCFManager): a console program for Mono that hosts
 // DranoRen.WCFContract.IServerFace over basicHttpBinding and keeps users, groups and their notices,
 // orders, questions, uploaded files and projects in a data folder of its own (store.xml plus the
