@@ -190,6 +190,25 @@ namespace VALVAFEN.Tests
         }
 
         [Fact]
+        public void OutdoorImport_ACombinedUnitsComponents_AreStoredOncePerModule()
+        {
+            // FrmParameterImport.addodusToDb：Excel 转成的表（列名即参数名），组成写作“VX-224+VX-280”
+            MethodInfo add = typeof(ODUSHelper).GetMethod("AddToDB");
+            string[] args = ImportArgs(add, new Dictionary<string, string> {
+                { "SeriesName", "VX" }, { "Name", "VX-504" }, { "Components", "VX-224+VX-280" }, { "FuncType", "1" }, { "Volt", "380" }, { "Freq", "50" } });
+            var sheet = new DataTable();
+            foreach (ParameterInfo p in add.GetParameters())
+                sheet.Columns.Add(p.Name);
+            sheet.Rows.Add(args);
+            var frm = new VALVAFEN.Forms.FrmParameterImport();
+            Field<System.Windows.Forms.TextBox>(frm, "txt_seriaName").Text = "VX";
+            FieldOf(frm, "excelseries").SetValue(frm, "VX");
+
+            Assert.True((bool)frm.GetType().GetMethod("addodusToDb", Any).Invoke(frm, new object[] { sheet }));
+            Assert.Equal("VX-224,VX-280", ODUSHelper.GetODUSByName("VX-504").Components);
+        }
+
+        [Fact]
         public void StartupCleanup_DeletesById_AndDeletedOrUnknownKeysLookUpAsNothing()
         {
             // Program.Main 删除热回收室内机：按 ID 删除

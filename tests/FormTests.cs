@@ -548,6 +548,29 @@ namespace VALVAFEN.Tests
             Assert.Equal("VX-280.png", OdusImportParameterHelper.GetPicName("VX-280"));
         }
 
+        [Fact]
+        public void RoomRecommendations_ARowDeletedInTheGrid_IsDeletedByOk()
+        {
+            var frm = new FrmRoomIdus();
+            frm.Show();
+            int id;
+            try
+            {
+                // 第一个区域、第一个房间的推荐室内机；删去表格的第一行
+                DataTable grid = (DataTable)Field<DataGridView>(frm, "dgvOptionIdus").DataSource;
+                id = Convert.ToInt32(grid.Rows[0]["ID"]);
+                grid.Rows[0].Delete();
+                Run(() => Click(frm, "kbOK_Click"));
+            }
+            finally
+            {
+                frm.Close();
+            }
+
+            Assert.Equal(new[] { Msg("5003") }, _messages);
+            Assert.Empty(IdusRecommendHelper.GetIdusRecommend().Select("ID = " + id));
+        }
+
         // ---- 数据维护表格（DataGridViewEx）：经表格末尾的空行添加行 ----
 
         /// <summary>
