@@ -547,6 +547,34 @@ namespace VALVAFEN.Tests
             Assert.Equal(10, branch.ElbowPipe);
         }
 
+        [Fact]
+        public void PipeToAnIndoorUnitTurnedToFaceUp_RunsBackLeftAboveIt_AndIsDrawnWithoutAGapUpToItsInlet()
+        {
+            ProjectInfo project = NewProject();
+            Floor floor = project.AllFloor[0];
+            RoomUnit room = DropIndoor(project, floor, "WallMounted", 180, 0);
+            IDACUnit idac = room.IDACUnitList[0];
+            // FrmIDAC 中把内机转到 90°（保存时重算连接点）：入口朝上，在室外机出口的右上方、右侧不到 20 处
+            idac.Corner = 90;
+            DrawConnectLines.RelocationIDACConnectPoints(idac, floor, project);
+            PipeToOutdoor(project, floor, room, idac);
+
+            // 接好后 FrmMain 置 isGetConLineAgain 并重画，管线在画室外机的连线时生成（PaintSystemConnectLines）
+            DrawConnectLines.isGetConLineAgain = true;
+            using (Bitmap canvas = new Bitmap(1100, 700))
+            using (Graphics g = Graphics.FromImage(canvas))
+                DrawConnectLines.PaintODACConnectLines(g, floor.ODACUnitList[0], project, floor, false, canvas.Size);
+            DrawConnectLines.isGetConLineAgain = false;
+
+            // 这根管从室外机出口向上，转折点在入口上方偏左 20 处，已在出口左侧，故向左走到那里再折回向右、向下接入口：
+            // 各段首尾相接，有一段接到入口
+            Point start = floor.ODACUnitList[0].connectPointList[0].headPoint, end = idac.connectPointList[0].headPoint;
+            List<ConnectLine> pipe = floor.conLineList.Where(l => l.primeHeadPoint == start && l.primeTailPoint == end).ToList();
+            Assert.Equal(new string[0], pipe.Select((l, i) => l.headPoint == start || (i > 0 && l.headPoint == pipe[i - 1].tailPoint) ? null
+                : "gap before " + l.headPoint + "->" + l.tailPoint).Where(gap => gap != null));
+            Assert.Contains(end, pipe.Select(l => l.tailPoint));
+        }
+
         // ---- 选型 ----
 
         [Fact]
