@@ -1221,16 +1221,7 @@ namespace VALVAFEN.ModelView
                                     // The room's units and their connection points and lines are
                                     // removed before the replacement unit is placed. The room is
                                     // then redrawn.
-                                    List<IDACUnit> oldUnits = _RoomUnit.IDACUnitList.ToList();
-                                    _RoomUnit.IDACUnitList.Clear();
-                                    _RoomUnit.ListViewIDUS.Clear();
-                                    bool isDel = false;
-                                    foreach (IDACUnit oldUnit in oldUnits)
-                                    {
-                                        DrawConnectLines.DeleteIDACRelatedConnectPoints(View_Common.CurProjectInfo, _Floor, oldUnit, ref isDel);
-                                        DrawConnectLines.RemoveIDACConnectLine(oldUnit, _Floor, View_Common.CurProjectInfo);
-                                    }
-                                    DrawConnectLines.isGetConLineAgain = true;
+                                    RemoveRoomIDACUnits(_RoomUnit, _Floor);
                                     if (DrawACUtil.GetIndoorSortVirtual(View_Common.CurProjectInfo, _Floor, group, indoorSerialRow[0]["SubSerial"].ToString().Trim(), new Point(0, 0), _RoomUnit))
                                     {
                                         strMsg = Localization.GetShonMsg("28008");
@@ -1325,16 +1316,7 @@ namespace VALVAFEN.ModelView
                                     strMsg = Localization.GetShonMsg("28010");
                                     return new List<db5DataSet.idusRow>();
                                 }
-                                List<IDACUnit> oldUnits = _RoomUnit.IDACUnitList.ToList();
-                                _RoomUnit.IDACUnitList.Clear();
-                                _RoomUnit.ListViewIDUS.Clear();
-                                bool isDel = false;
-                                foreach (IDACUnit oldUnit in oldUnits)
-                                {
-                                    DrawConnectLines.DeleteIDACRelatedConnectPoints(View_Common.CurProjectInfo, _Floor, oldUnit, ref isDel);
-                                    DrawConnectLines.RemoveIDACConnectLine(oldUnit, _Floor, View_Common.CurProjectInfo);
-                                }
-                                DrawConnectLines.isGetConLineAgain = true;
+                                RemoveRoomIDACUnits(_RoomUnit, _Floor);
                                 if (DrawACUtil.GetIndoorSortVirtual(View_Common.CurProjectInfo, _Floor, group, indoorSerialRow[0]["SubSerial"].ToString().Trim(), new Point(0, 0), _RoomUnit))
                                 {
                                     strMsg = Localization.GetShonMsg("28008");
@@ -1359,6 +1341,23 @@ namespace VALVAFEN.ModelView
             // The result can hold the same row more than once when several pressure records match
             // it.
             return idacListRes;
+        }
+
+        /// <summary>
+        /// 去掉房间里的全部室内机，连同各自的连接点和连接管
+        /// </summary>
+        private static void RemoveRoomIDACUnits(RoomUnit room, Floor floor)
+        {
+            List<IDACUnit> oldUnits = room.IDACUnitList.ToList();
+            room.IDACUnitList.Clear();
+            room.ListViewIDUS.Clear();
+            bool isDel = false;
+            foreach (IDACUnit oldUnit in oldUnits)
+            {
+                DrawConnectLines.DeleteIDACRelatedConnectPoints(View_Common.CurProjectInfo, floor, oldUnit, ref isDel);
+                DrawConnectLines.RemoveIDACConnectLine(oldUnit, floor, View_Common.CurProjectInfo);
+            }
+            DrawConnectLines.isGetConLineAgain = true;
         }
 
         public List<db5DataSet.idusRow> GetNewWindloadListByWindVol(Floor floor, List<db5DataSet.idusRow> lstTarget
