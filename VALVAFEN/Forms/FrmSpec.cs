@@ -301,11 +301,13 @@ namespace VALVAFEN.Forms
                 List<Floor> FloorList = View_Common.GetAllFloor();
                 foreach (Floor Info in FloorList)
                 {
-                    // Setting SelectedItem raises SelectedValueChanged. dgvRoomsIdusAll is then
-                    // rebound for this floor, so CurrentRow below reads this floor's
-                    // recommendation. Keep the selection step before the reads.
+                    // Setting SelectedItem raises SelectedValueChanged. When the indoor tab is
+                    // active, that rebinds dgvRoomsIdusAll for this floor; otherwise it is rebound
+                    // here, so CurrentRow below reads this floor's recommendation. Keep the
+                    // selection step before the reads.
                     cboProject.SelectedItem = Info;
-                    BindIdusAllData();
+                    if (!kryptonNavigator1.SelectedTab.Equals(pageIdus))
+                        BindIdusAllData();
                     Floor Froom = cboProject.SelectedItem as Floor;
                     if (dgvRoomsIdusAll != null && dgvRoomsIdusAll.RowCount > 0)
                     {
