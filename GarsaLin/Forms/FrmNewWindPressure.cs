@@ -157,8 +157,8 @@ namespace GarsaLin.Forms
                         string parameter = row["Parameter"].ToString();
                         int type = Utiltity.ConvertInt(row["Type"].ToString());
                         bool isRecommend = Utiltity.ConvertBool(row["IsRecommend"]);
-                        // Added rows are inserted from their fields. Modified rows are passed
-                        // whole to Update, and deleted rows are removed by ID.
+                        // Added rows are inserted from their fields, and modified rows are passed
+                        // whole to Update.
                         if (row.RowState == DataRowState.Added)// 插入
                         {
                             isSuccess &= NewWindPressureHelper.Add(model, area, pressureOption, parameter, type, isRecommend);
@@ -166,11 +166,6 @@ namespace GarsaLin.Forms
                         else if (row.RowState == DataRowState.Modified)// 更新
                         {
                             isSuccess &= NewWindPressureHelper.Update(row);
-                        }
-                        else if (row.RowState == DataRowState.Deleted)// 删除
-                        {
-                            int ID = int.Parse(row["ID"].ToString());
-                            isSuccess &= NewWindPressureHelper.Delete(ID);
                         }
                     }
                     // The success message is shown only when every changed row was saved. The
