@@ -382,9 +382,8 @@ namespace GarsaLin.Forms
                             string LTubeDiameter = dr["LTubeDiameter", ver].ToString();
                             string GTubeDiameter1 = dr["GTubeDiameter1", ver].ToString();
                             string GTubeDiameter2 = dr["GTubeDiameter2", ver].ToString();
-                            // Reading a field on a Deleted row throws unless
-                            // DataRowVersion.Original is requested. Any such exception lands in
-                            // the catch below and skips the rest of the batch.
+                            // A Deleted row is read through its Original version (ver), since
+                            // reading its current values throws.
                             int areaid = int.Parse(dr["AreaId", ver].ToString());
                             int type = int.Parse(dr["Type", ver].ToString());
 
