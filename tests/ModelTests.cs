@@ -600,6 +600,36 @@ namespace VALVAFEN.Tests
             Assert.Equal("FrmModelChanged", _dialogs.Shown.Last());
         }
 
+        [Theory]
+        [InlineData(0)]
+        [InlineData(1)]
+        [InlineData(2)]
+        public void AutoSelection_ARoomThatTheLargestModelsCannotCover_GetsCopiesOfThatModel_EachPipedOnABranch(int heatingCool)
+        {
+            ProjectInfo project = OneRoomSystem("UpperHighPresDuct", 100, "IH-140", "IH-140", "IH-140");
+            Floor floor = project.AllFloor[0];
+            RoomUnit room = floor.AllRoomUnit[0];
+            project.CheckingMethod = 1;
+            project.AdjustType = 0;
+            // 制冷、仅制热或冷暖（FrmProjectSetting）：制热时室外 2℃、湿球 1℃、相对湿度 90%，室内 20℃
+            project.HeatingCool = heatingCool;
+            project.OutDBT_H = 2;
+            project.OutWBT_H = 1;
+            project.RelativeHumidity_H = 90;
+            project.InDBT_H = 20;
+            EditRoom(project, room, 100, "IH-140", "IH-140", "IH-140");
+            room.RoomBurthenH = 60;
+
+            Select(project);
+
+            // 三台逐级换到目录中最大的 IF-280 仍不够：按它再复制几台，也定为 IF-280，
+            // 每台由新插入的分歧管接在前一台的管路上
+            Assert.True(room.ListViewIDUS.Count > 3);
+            Assert.All(room.ListViewIDUS, v => Assert.Equal("IF-280", v.GetSelectModelItem().Name));
+            Assert.All(room.IDACUnitList, u => Assert.True(u.connectPointList[0].isMatch));
+            Assert.Equal(room.IDACUnitList.Count - 1, floor.BranchUnitList.Count);
+        }
+
         [Fact]
         public void ManualCheck_AtAFullCombinationRatio_CountsTheRatedIndoorCapacity()
         {

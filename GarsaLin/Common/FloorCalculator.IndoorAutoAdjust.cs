@@ -349,11 +349,10 @@ namespace GarsaLin.Common
                             }
 
                             // The number of copies to add is the target count minus the units
-                            // already in the room. If it is exactly zero, the method returns false
-                            // with no change. A negative value skips the loop below and falls
-                            // through to the recursive re-check.
+                            // already in the room. If it is zero or less, nothing would change, so
+                            // the method returns false instead of checking the same room again.
                             int iCount = iMaxCount - room.IDACUnitList.Count;
-                            if (iCount == 0)
+                            if (iCount <= 0)
                             {
                                 return false;
                             }
@@ -388,10 +387,9 @@ namespace GarsaLin.Common
                                     idusNewTmp = room.ListViewIDUS.Find(o => o.IN_Unit.ModelName == idacUnitNew.ModelName);
                                 }
 
-                                // The search here always applies the room maximum, even when
-                                // iRoomValue is -1. In that case no row can qualify, and the pass
-                                // neither resizes nor connects anything.
-                                idusLstTmp = idusLst.FindAll(o => o.CoolCap >= cActiveBurthen && o.CoolCap <= iRoomValue).OrderBy(o => o.CoolCap).ToList();
+                                // As in the search above, the room maximum applies only when
+                                // iRoomValue is above 0.
+                                idusLstTmp = idusLst.FindAll(o => o.CoolCap >= cActiveBurthen && (iRoomValue <= 0 || o.CoolCap <= iRoomValue)).OrderBy(o => o.CoolCap).ToList();
 
                                 if (idusLstTmp.Count > 0)
                                 {
@@ -565,7 +563,7 @@ namespace GarsaLin.Common
                             }
 
                             int iCount = iMaxCount - room.IDACUnitList.Count;
-                            if (iCount == 0)
+                            if (iCount <= 0)
                             {
                                 return false;
                             }
@@ -596,7 +594,7 @@ namespace GarsaLin.Common
 
                                 // Here the sort is by HeatCap, unlike the first heating search
                                 // above.
-                                idusLstTmp = idusLst.FindAll(o => o.HeatCap >= hActiveBurthen && o.HeatCap <= iRoomValue).OrderBy(o => o.HeatCap).ToList();
+                                idusLstTmp = idusLst.FindAll(o => o.HeatCap >= hActiveBurthen && (iRoomValue <= 0 || o.HeatCap <= iRoomValue)).OrderBy(o => o.HeatCap).ToList();
 
                                 if (idusLstTmp.Count > 0)
                                 {
@@ -775,9 +773,8 @@ namespace GarsaLin.Common
                             {
                                 iMaxCount = iMaxCount2 - room.IDACUnitList.Count;
                             }
-                            // Only an exact match of the count returns false. A negative count
-                            // falls through to the recursive check with nothing added.
-                            if (iMaxCount == 0)
+                            // A count of zero or less adds nothing, so it returns false.
+                            if (iMaxCount <= 0)
                             {
                                 return false;
                             }
@@ -808,7 +805,7 @@ namespace GarsaLin.Common
                                 }
 
 
-                                idusLstTmp = idusLst.FindAll(o => o.HeatCap >= hActiveBurthen && o.HeatCap <= iRoomValue).OrderBy(o => o.HeatCap).ToList();
+                                idusLstTmp = idusLst.FindAll(o => o.HeatCap >= hActiveBurthen && (iRoomValue <= 0 || o.HeatCap <= iRoomValue)).OrderBy(o => o.HeatCap).ToList();
 
                                 if (idusLstTmp.Count > 0)
                                 {
