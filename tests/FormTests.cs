@@ -297,6 +297,26 @@ namespace VALVAFEN.Tests
         }
 
         [Fact]
+        public void Idac_AStaticPressureEditedByTheUser_IsShownInRedWhenTheUnitIsOpenedAgain()
+        {
+            ProjectInfo project = NewProject();
+            Floor floor = FirstFloor(project);
+            // 高静压风管机有静压表，静压可改
+            RoomUnit room = ModelTests.DropIndoor(project, floor, "UpperHighPresDuct", 810, 180);
+            FrmIDAC frm = OpenIdac(project, room);
+            TextBox pressure = Field<TextBox>(frm, "txt_StaticPressure");
+            Assert.True(pressure.Enabled);
+            Assert.NotEqual(Color.Red, pressure.ForeColor);
+            pressure.Text = "80";
+            Run(() => Click(frm, "kbOK_Click"));
+            Assert.Equal(DialogResult.OK, frm.DialogResult);
+
+            pressure = Field<TextBox>(OpenIdac(project, floor.AllRoomUnit.Last()), "txt_StaticPressure");
+            Assert.Equal("80", pressure.Text);
+            Assert.Equal(Color.Red, pressure.ForeColor);
+        }
+
+        [Fact]
         public void Idac_ForARoomWithoutUnits_OkStoresTypeAreaAndTheAreaLoads()
         {
             ProjectInfo project = NewProject();

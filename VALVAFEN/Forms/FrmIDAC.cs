@@ -426,11 +426,6 @@ namespace VALVAFEN.Forms
                 View_CurrChooseRoom.RoomNameID = (int)cmbRoomType.SelectedValue; //房间类型
                 View_CurrChooseRoom.strRoomName = cmbRoomType.Text.Trim();
 
-                // The edited list is put on the original room before the comparisons below. The
-                // later comparisons of ListViewIDUS entries therefore compare the list with
-                // itself; the room-level fields are still the original values.
-                CurrChooseRoom.ListViewIDUS = View_CurrChooseRoom.ListViewIDUS;
-
                 // Each Changed flag marks a room condition that differs from the saved value, so
                 // that later calculations can tell edited inputs from defaults.
                 if (CurrChooseRoom.RelativeHumidity_C != View_CurrChooseRoom.RelativeHumidity_C)
@@ -471,6 +466,9 @@ namespace VALVAFEN.Forms
                         }
                     }
                 }
+                // The edited list is put on the original room only after the comparisons above, so
+                // that each unit is compared with the one the room held before.
+                CurrChooseRoom.ListViewIDUS = View_CurrChooseRoom.ListViewIDUS;
 
                 #endregion
 
