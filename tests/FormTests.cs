@@ -379,6 +379,30 @@ namespace VALVAFEN.Tests
             Assert.Equal(2, odus.CurveNum);
         }
 
+        // ---- FrmTempForm：集中控制分组 ----
+
+        [Fact]
+        public void CentralControl_ADeletedGroup_LeavesTheProjectOnlyByOk()
+        {
+            ProjectInfo project = NewProject();
+            project.groupList = new List<Group> { new Group { Id = Guid.NewGuid(), Name = "G1", Control = "CC-1" } };
+            project.groupIdusList = new List<GroupIdus>();
+            foreach (bool ok in new[] { false, true })
+            {
+                // FrmMain.tsmiCentralControl_Click；删除选中的分组，再按取消或确定
+                using (var frm = new FrmTempForm(FirstFloor(project), project))
+                {
+                    Click(frm, "TempForm_Load");
+                    TreeView groups = Field<TreeView>(frm, "treeGroup");
+                    groups.SelectedNode = groups.Nodes[0];
+                    Click(frm, "btnDelete_Click");
+                    if (ok)
+                        Click(frm, "kbOK_Click");
+                }
+                Assert.Equal(ok ? new string[0] : new[] { "G1" }, project.groupList.Select(g => g.Name));
+            }
+        }
+
         // ---- FrmPassword：价格管理密码 ----
 
         [Fact]

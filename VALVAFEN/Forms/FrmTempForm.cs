@@ -290,9 +290,7 @@ namespace VALVAFEN.Forms
             try 
             {
 
-                // The project gets these list references, not copies; once InitData has loaded
-                // them, they are the project's own lists, so earlier edits already changed the
-                // project.
+                // The project gets the dialog's edited lists; until now it kept its own.
                 currProject.groupList = groupList;
                 currProject.groupIdusList = groupIdusList;
 
@@ -573,11 +571,12 @@ namespace VALVAFEN.Forms
         private void InitData(ProjectInfo currProject)
         {
             // The project's lists are used only if groupList is set; otherwise this dialog starts
-            // with its own empty lists.
+            // with its own empty lists. It edits copies of the lists and of the groups, so closing
+            // it without OK leaves the project as it was.
             if (currProject.groupList != null)
             {
-                this.groupList = currProject.groupList;
-                this.groupIdusList = currProject.groupIdusList;
+                this.groupList = currProject.groupList.Select(g => new Group { Id = g.Id, Name = g.Name, Control = g.Control, ControlModel = g.ControlModel }).ToList();
+                this.groupIdusList = new List<GroupIdus>(currProject.groupIdusList);
 
                 BindTreeIdusGroup();
             }    
