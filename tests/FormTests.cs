@@ -379,6 +379,32 @@ namespace VALVAFEN.Tests
             Assert.Equal(2, odus.CurveNum);
         }
 
+        // ---- FrmWindow：窗户的宽、高、玻璃层数 ----
+
+        [Fact]
+        public void Window_ANonNumericHeight_KeepsTheDialogOpenAndTheWindowUnchanged_AndOkKeepsTheStoredGlassLayer()
+        {
+            ProjectInfo project = NewProject();
+            // FrmMain.DragDropAC：窗户拖到房间的外墙上；玻璃层数来自打开的工程
+            WallUnit wall = FirstFloor(project).AllRoomUnit[0].AllOWall.First(w => w.WallType == WallTypeEnum.OW);
+            var window = new WindowUnit { MyWindowForm = wall.WallForm, OWallNum = wall.Num, Thickness = wall.Thickness, Lenght = wall.Thickness / 2, GlassLayer = "双层" };
+            wall.WindowUnitList.Add(window);
+            int width = window.Width;
+
+            // FrmMain.panel1_MouseDoubleClick
+            var frm = new FrmWindow(wall, window);
+            Field<TextBox>(frm, "kryptonTextBox4").Text = "600";
+            Field<TextBox>(frm, "kryptonTextBox3").Text = "1.2m";
+            Click(frm, "kbOK_Click");
+            Assert.NotEqual(DialogResult.OK, frm.DialogResult);
+            Assert.Equal(new object[] { width, 1500 }, new object[] { window.Width, window.Height });
+
+            Field<TextBox>(frm, "kryptonTextBox3").Text = "1200";
+            Click(frm, "kbOK_Click");
+            Assert.Equal(DialogResult.OK, frm.DialogResult);
+            Assert.Equal(new object[] { CalcUtil.ConversionMMToPlain(600), 1200, "双层" }, new object[] { window.Width, window.Height, window.GlassLayer });
+        }
+
         // ---- FrmTempForm：集中控制分组 ----
 
         [Fact]

@@ -220,28 +220,36 @@ namespace VALVAFEN.Forms
                 {
                     kryptonTextBox4.Text = "750";
                 }
-                // A non-numeric entry makes Convert.ToInt32 throw, so the catch logs it and the
-                // later fields keep their old values.
-                window.Width = CalcUtil.ConversionMMToPlain(Convert.ToInt32(kryptonTextBox4.Text));
+                if (kryptonTextBox3.Text == "")
+                {
+                    kryptonTextBox3.Text = "1500";
+                }
+                // Both entries are read before any field is written, so a non-numeric one keeps
+                // the dialog open and the window unchanged.
+                int width, height;
+                if (!int.TryParse(kryptonTextBox4.Text, out width) || !int.TryParse(kryptonTextBox3.Text, out height))
+                {
+                    return;
+                }
+                window.Width = CalcUtil.ConversionMMToPlain(width);
                 // Width is capped so the window ends at the wall's end, e.g. wall 100, Lenght 80
                 // gives Width 20, in plain units.
                 if ((window.Lenght + window.Width) > wall.Length)
                 {
                     window.Width = wall.Length - window.Lenght;
                 }
-                if (kryptonTextBox3.Text == "")
-                {
-                    kryptonTextBox3.Text = "1500";
-                }
                 // Height is saved without unit conversion, unlike width.
-                window.Height = Convert.ToInt32(kryptonTextBox3.Text);
-                window.GlassLayer = kryptonComboBox1.Text;
+                window.Height = height;
+                // With no glass layer chosen in the list, the stored one is kept.
+                if (kryptonComboBox1.SelectedIndex >= 0)
+                {
+                    window.GlassLayer = kryptonComboBox1.Text;
+                }
             }
             catch (Exception ex)
             {
                 Logger.Write("FrmWindow窗户界面,初始化时有软件异常,FrmWindow()." + ex.ToString());
             }
-            // Runs after the catch too, so OK is returned even when an entry failed to parse.
             this.DialogResult = DialogResult.OK;
         }
 
