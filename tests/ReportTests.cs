@@ -306,7 +306,17 @@ namespace VALVAFEN.Tests
         [Fact]
         public void Excel_HasTheProjectOnTheCover_TheUnitsInTheProposalAndSpec_AndTheSystemPicture()
         {
-            string file = ExportOne(true, false, false, false);
+            // 工程设为英制能力单位（FrmProjectSetting；打开工程时 FrmMain 据此设 UnitConversion）
+            string file;
+            UnitConversion.m_bCapacityKw = false;
+            try
+            {
+                file = ExportOne(true, false, false, false);
+            }
+            finally
+            {
+                UnitConversion.m_bCapacityKw = true;
+            }
 
             Assert.Matches(@"ProjectReport\d{14}\.xls$", file);
             HSSFWorkbook book;
@@ -326,6 +336,8 @@ namespace VALVAFEN.Tests
                 .Select(r => cell(spec, r, 2) + " " + cell(spec, r, 3)).ToList();
             Assert.Equal(new[] { "IH-90 16A", "IH-112 16A" }, indoor);
             Assert.Contains(Enumerable.Range(0, spec.LastRowNum + 1), r => cell(spec, r, 1) == "VX-224" && cell(spec, r, 3) == "25A");
+            // 系统表：外机的能力和输入功率同按能力单位换算，表头的单位与之相同
+            Assert.Equal(new[] { "kBtu/h", "kBtu/h", "kBtu/h", "kBtu/h" }, Enumerable.Range(2, 4).Select(c => cell(book.GetSheetAt(3), 16, c)));
             // 系统图：写入的那张 JPEG
             Assert.Equal(File.ReadAllBytes(_image).Length, Assert.Single(book.GetAllPictures().Cast<HSSFPictureData>()).Data.Length);
             Assert.Empty(_shown);

@@ -913,10 +913,10 @@ namespace GarsaLin.Common
 
                 SetCellValue(sheetSystem, 16, 2, strUnit.CapacityUnitStr);
                 SetCellValue(sheetSystem, 16, 3, strUnit.CapacityUnitStr);
-                // Power columns are labelled kW fixed, while the power values below go through the
-                // capacity unit conversion.
-                SetCellValue(sheetSystem, 16, 4, "kW");
-                SetCellValue(sheetSystem, 16, 5, "kW");
+                // The power values below go through the capacity unit conversion, so their columns
+                // carry the capacity unit, as in the Word and PDF reports.
+                SetCellValue(sheetSystem, 16, 4, strUnit.CapacityUnitStr);
+                SetCellValue(sheetSystem, 16, 5, strUnit.CapacityUnitStr);
 
                 string strModel = string.Empty;
                 double dbResultPI, dbResultHPI;
