@@ -147,9 +147,6 @@ namespace VALVAFEN
 						}
 					}
 
-					// Prices and loads are fetched before logon. Each update does nothing unless
-					// the current user state is already SUCCESS.
-					updateDatas();
 					// With no arguments the user must log on first. Cancelling the logon returns
 					// at once, but the finally block still runs.
 					if (args.Length == 0)
@@ -163,6 +160,9 @@ namespace VALVAFEN
 						//充许登陆系统					
 						if (DranoRen.ServiceFacade.UserBase.User.States == (int)EnumLoginReturn.SUCCESS)
 						{
+							// Prices and loads are fetched once the user has logged on, since each
+							// update does nothing unless the user state is SUCCESS.
+							updateDatas();
 							Application.Run(new FrmMain());
 						}
 					}
