@@ -376,7 +376,7 @@ namespace VALVAFEN.ACSystem
             // Conversion happens only on assignment. The getter returns the stored, already
             // converted value, so a value read here and assigned again goes through ToInputUnit a
             // second time.
-            set { _staticPressure = Convert.ToDouble(value.ToInputUnit(UnitCode.CapacityUnit)); }
+            set { _staticPressure = Convert.ToDouble(value.ToInputUnit(UnitCode.PressureUnit)); }
         }
         #region 错误管理(暂不作统一)
         /// <summary>
