@@ -308,6 +308,7 @@ namespace VALVAFEN.Tests
         {
             // 工程设为英制能力单位（FrmProjectSetting；打开工程时 FrmMain 据此设 UnitConversion）
             string file;
+            bool capacityKw = UnitConversion.m_bCapacityKw;
             UnitConversion.m_bCapacityKw = false;
             try
             {
@@ -315,7 +316,7 @@ namespace VALVAFEN.Tests
             }
             finally
             {
-                UnitConversion.m_bCapacityKw = true;
+                UnitConversion.m_bCapacityKw = capacityKw;
             }
 
             Assert.Matches(@"ProjectReport\d{14}\.xls$", file);
