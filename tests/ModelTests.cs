@@ -502,6 +502,27 @@ namespace VALVAFEN.Tests
         }
 
         [Fact]
+        public void NumberList_GivesTheOutdoorUnitAndEachModelledIndoorUnitOfTheSystemTheirOwnEntry()
+        {
+            ProjectInfo project = Office();
+            Floor floor = project.AllFloor[0];
+            RoomUnit room = floor.AllRoomUnit[0];
+            // 快速选型：系统里各机都用系统编号（FastACUtil），室内机的型号由 FastRoomUtil 写入
+            foreach (View_IDUS view in room.ListViewIDUS)
+            {
+                view.IN_Unit.SystemNum = floor.ODACUnitList[0].SystemNum;
+                view.IN_Unit.Model = view.SelectedModelItem.Rows[0]["Name"].ToString();
+            }
+
+            // ListViewMag.CreateACMaterialListView：各系统的编号与型号、管径对照表
+            ModelDiameterCorresp list = new ModelDiameterCorresp();
+            DrawConnectLines.BulidModelDiameterCorrespond(floor, ref list);
+
+            Assert.Equal("VX-224", list.modelCorrespDic[floor.ODACUnitList[0].numCorresp]);
+            Assert.Equal(new[] { "IH-90", "IH-112", "IH-140" }, room.IDACUnitList.Select(u => list.modelCorrespDic[u.numCorresp]));
+        }
+
+        [Fact]
         public void SystemCheck_MeasuresTheLongestRun_AndReportsAnActualRunOver165m()
         {
             ProjectInfo project = Office();

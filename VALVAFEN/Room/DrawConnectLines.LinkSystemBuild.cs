@@ -665,10 +665,9 @@ namespace VALVAFEN.Room
 
                         if (null != idac.Model)
                         {
-                            idac.numCorresp = idac.SystemNum;
-                            // The model is keyed by system number, so a second modelled indoor
-                            // unit of the same system, or an outdoor unit of that system already
-                            // added, repeats the key.
+                            // The model is keyed by the system number and the unit's count in
+                            // that system, so it does not repeat the outdoor unit's key.
+                            idac.numCorresp = idac.SystemNum + "_" + numCorresp.indoorNum;
                             modelDiaCorresp.modelCorrespDic.Add(idac.numCorresp, idac.Model);
                         }
                     }
