@@ -429,6 +429,27 @@ namespace VALVAFEN.Tests
             }
         }
 
+        // ---- FrmFastSelect：快速选型的结果 ----
+
+        [Fact]
+        public void QuickSelection_ShowingTheFirstSystem_KeepsTheAreaOfTheRoomsWithUnitsOnEverySystem()
+        {
+            ProjectInfo project = NewProject();
+            project.IsDrawProject = false;
+            FirstFloor(project).AllRoomUnit[0].Area = 20;
+            // 第二个系统：一个有室内机的房间，一个没有的
+            var second = new Floor { FloorName = "System2", Num = 2 };
+            second.AllRoomUnit.Add(new RoomUnit { Area = 30, IDACUnitList = new List<IDACUnit> { new IDACUnit() } });
+            second.AllRoomUnit.Add(new RoomUnit { Area = 12 });
+            project.AllFloor.Add(second);
+
+            // FrmMain.kcmProjectFastSelect_Click：打开时列出第一个系统的结果
+            Run(() => new FrmFastSelect(project).Dispose());
+
+            Assert.Empty(_messages);
+            Assert.Equal(50, project.Area);
+        }
+
         // ---- FrmPassword：价格管理密码 ----
 
         [Fact]

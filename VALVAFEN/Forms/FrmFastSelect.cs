@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using VALVAFEN.Room;
 using VALVAFEN.Project;
@@ -2105,9 +2106,10 @@ namespace VALVAFEN.Forms
 
                 dgvRowID = 0;
 
-                // Area is reset and then summed only over rooms with indoor units on the floor
-                // shown, so it is not a whole-project total.
-                project.Area = 0;
+                // Area is the sum over the rooms with indoor units on every floor, not only on
+                // the floor shown.
+                project.Area = project.AllFloor == null ? 0 : project.AllFloor.Where(f => f.AllRoomUnit != null)
+                    .SelectMany(f => f.AllRoomUnit).Where(r => r.IDACUnitList.Count > 0).Sum(r => r.Area);
 
                 if (project.AllFloor != null)
                 {
@@ -2159,8 +2161,6 @@ namespace VALVAFEN.Forms
                                                                         acSysNum};
 
                                         ACInfokdgView.Rows.Add(objects);
-
-                                        project.Area += room.Area;
                                     }
                                 }
                             }
